@@ -1,0 +1,239 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Data;
+using System.Reflection;
+using Microsoft.Win32;
+using System.IO;
+using System.Text;
+using System.Xml.Linq;
+
+namespace WpfApplication13
+{
+    /// <summary>
+    /// MainWindow.xaml 的交互逻辑
+    /// </summary>
+    public partial class MainWindow : Window
+    {
+        private void bt_pingyi_save_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+            // Single throws unless exactly one pingyi_list_xml element exists. The empty catch
+            // then skips the save without any message.
+            XElement xmls = doc_per.Descendants("pingyi_list_xml").Select(ew => ew).Single();
+            xmls.RemoveNodes();
+            foreach (biaojue_ a in pingyi_list)
+            {
+                XElement newp = new XElement("pingyi_xml",
+                new XAttribute("per_1", a.Per_1),
+                new XAttribute("per_2", a.Per_2),
+                new XAttribute("per_3", a.Per_3),
+                new XAttribute("per_4", a.Per_4),
+                new XAttribute("per_5", a.Per_5),
+                new XAttribute("per_6", a.Per_6),
+                new XAttribute("per_7", a.Per_7),
+                new XAttribute("Name_zt", a.Name_zt),
+                new XAttribute("Name", a.Name)
+                );
+                xmls.Add(newp);
+            }
+            // This path is relative to the working directory, so the file is written two levels
+            // above wherever the program is started from.
+            doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        private void bt_xuanju_save_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+            // This replaces the children of the one xuanju_shijian element whose timer matches
+            // xuanju_time. A missing timer attribute or more than one match throws and is
+            // swallowed. Nothing here saves doc_per, so the change stays in memory until the
+            // evaluation save writes the file.
+            XElement timer_sss = doc_per.Descendants("xuanju_shijian").Where(el => el.Attribute("timer").Value == xuanju_time).Single();
+            timer_sss.RemoveNodes();
+            foreach (biaojue_ a in xuanju_list_child)
+            {
+                XElement newp = new XElement("xuanju_xml",
+                new XAttribute("name", a.Name),
+                new XAttribute("poll", a.Per_1),
+                new XAttribute("percentage", a.Pct_1)
+                );
+                timer_sss.Add(newp);
+            }
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        private void bt_pingfen_save_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+            // This follows the same rule as the election save: exactly one pingfen_shijian must
+            // match pingfen_time, and the document is changed in memory only.
+            XElement timer_sss = doc_per.Descendants("pingfen_shijian").Where(el => el.Attribute("timer").Value == pingfen_time).Single();
+            timer_sss.RemoveNodes();
+            foreach (biaojue_ a in pingfen_list_child)
+            {
+                XElement newp = new XElement("pingfen_xml",
+                new XAttribute("name", a.Name),
+                new XAttribute("score", a.Per_1)
+                );
+                timer_sss.Add(newp);
+            }
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        private void button2_Click(object sender, RoutedEventArgs e)
+        {
+            ExportDataGridSaveAs(true, dataGrid_biaojue_jieguo);
+        }
+
+        private void button3_Click(object sender, RoutedEventArgs e)
+        {
+            ExportDataGridSaveAs(true, dataGrid7);
+        }
+
+        private void button4_Click(object sender, RoutedEventArgs e)
+        {
+            ExportDataGridSaveAs(true, dataGrid_pingyi_jieguo);
+        }
+
+        private void button5_Click(object sender, RoutedEventArgs e)
+        {
+            ExportDataGridSaveAs(true, dataGrid_pingfen_jieguo_Copy);
+        }
+
+        private static string FormatCsvField(string data)
+        {
+            if (!string.IsNullOrEmpty(data))
+            {
+                // Only text containing '-' is tried as a date. A value that parses becomes month,
+                // day and a 12-hour time with no AM/PM marker and no year, for example "2015-03-07
+                // 14:05:09" becomes "03月07日 02:05:09".
+                if (data.IndexOf('-') != -1)
+                {
+                    DateTime parsed;
+                    if (DateTime.TryParse(data, out parsed))
+                        data = parsed.ToString("MM月dd日 hh:mm:ss");
+                }
+            }
+            //双引号替换为两个双引号
+            //去掉读出来的\n和\r
+            return string.Format("\"{0}\"", data.Replace("\"", "\"\"").Replace("\n", "").Replace("\r", ""));
+        }
+
+        public static string ExportDataGrid(bool withHeaders, DataGrid grid, bool dataBind)
+        {
+            try
+            {
+                StringBuilder csvBuilder = new StringBuilder();
+                // Only sources that implement IList are exported. With any other ItemsSource the
+                // result is an empty string, and the file is still written.
+                var items = grid.ItemsSource as System.Collections.IList;
+                if (items == null) return "";
+                List<string> strCol = new List<string>();
+                List<string> propCol = new List<string>();
+                foreach (DataGridColumn col in grid.Columns)
+                {
+                    strCol.Add(col.Header.ToString());
+                    if (col is DataGridTextColumn)
+                    {
+                        DataGridTextColumn _col = col as DataGridTextColumn;
+                        if (_col != null)
+                            propCol.Add(((_col.Binding as Binding).Path.Path).ToString());
+                    }
+                    else if (col is DataGridTemplateColumn)
+                    {
+                        // A template column yields a value only when its header is exactly "操作",
+                        // and that value is the Id property. Any other template column still adds
+                        // a header but no value, so the rows can end up with fewer fields than the
+                        // header.
+                        if (col.Header.Equals("操作"))
+                            propCol.Add("Id");
+                    }
+                    else { }
+                }
+                csvBuilder.Append(string.Join(",", strCol.ToArray())).Append("\r\n");
+
+                foreach (var obj in items)
+                {
+                    List<string> _list = new List<string>();
+                    foreach (var path in propCol)
+                    {
+                        // ToString runs before the null check, so a property that returns null
+                        // throws here. The catch then makes the whole export come back as an empty
+                        // string.
+                        var value = ReflectionUtil.GetProperty(obj, path).ToString();
+                        if (value != null)
+                        {
+                            _list.Add(FormatCsvField(value));
+                        }
+                        else
+                        {
+                            _list.Add("\t");
+                        }
+                    }
+                    csvBuilder.Append(string.Join(",", _list.ToArray())).Append("\r\n");
+                }
+                return csvBuilder.ToString();
+            }
+            catch (Exception ex)
+            {
+                return "";
+            }
+        }
+
+        public static void ExportDataGridSaveAs(bool withHeaders, DataGrid grid)
+        {
+            try
+            {
+                // This passes true for the header flag no matter what withHeaders is, and the flag
+                // is not read further down.
+                string csvString = ExportDataGrid(true, grid, true);
+                SaveFileDialog dlg = new SaveFileDialog();
+                dlg.DefaultExt = "csv";
+                dlg.Filter = "CSV Files (*.csv)|*.csv|All files (*.*)|*.*";
+                dlg.FilterIndex = 1;
+                if (dlg.ShowDialog() == true)
+                {
+                    // If the write throws, the catch skips stream.Close(), and the success message
+                    // is not shown.
+                    Stream stream = dlg.OpenFile();
+                    using (var writer = new StreamWriter(stream, Encoding.Unicode))
+                    {
+                        // Every comma becomes a tab here, including commas inside quoted field
+                        // values, so the saved file is tab-separated even though the dialog offers
+                        // .csv.
+                        csvString = csvString.Replace(",", "\t");
+                        writer.Write(csvString);
+                        writer.Close();
+                    }
+
+                    stream.Close();
+                    MessageBox.Show("导出成功！");
+
+                }
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+    }
+}

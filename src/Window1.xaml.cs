@@ -4,8 +4,7 @@ namespace WpfApplication13
     {
         public Window1()
         {
-            // Loads the XAML and wires named elements and the drag, minimize and close handlers;
-            // fields stay null until it runs.
+            // Loads the XAML and wires the named elements; fields stay null until it runs.
             InitializeComponent();
         }
     }

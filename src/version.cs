@@ -115,6 +115,42 @@ namespace WpfApplication13
             get { return h17; }
             set { h17 = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("H17")); }
         }
+        private string v0;
+        public string V0
+        {
+            get { return v0; }
+            set { v0 = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("V0")); }
+        }
+        private int v1;
+        public int V1
+        {
+            get { return v1; }
+            set { v1 = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("V1")); }
+        }
+        private string dot;
+        public string Dot
+        {
+            get { return dot; }
+            set { dot = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("Dot")); }
+        }
+        private int v2;
+        public int V2
+        {
+            get { return v2; }
+            set { v2 = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("V2")); }
+        }
+        private int v3;
+        public int V3
+        {
+            get { return v3; }
+            set { v3 = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("V3")); }
+        }
+        private int v_4;
+        public int v4
+        {
+            get { return v_4; }
+            set { v_4 = value; if (PropertyChanged != null) PropertyChanged(this, new PropertyChangedEventArgs("v4")); }
+        }
 
         #region INotifyPropertyChanged Members
 

@@ -1,12 +1,9 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
-using System.Management;
 using System.IO.Ports;
 using System.Windows.Threading;
 using System.Windows.Interop;
-using Microsoft.Expression.Drawing;
-using Microsoft.Expression.Shapes;
 using System.Collections.ObjectModel;
 namespace WpfApplication13
 {
@@ -21,8 +18,10 @@ namespace WpfApplication13
         /// happen on the UI thread.
         /// </summary>
         public static ObservableCollection<human> person = new ObservableCollection<human>();
-        public event Mhand MhandEvent;
-        public event M_clock M_clockEvent;
+        public event Mhand MhandEvent { add { ch += value; } remove { ch -= value; } }
+        public event M_clock M_clockEvent { add { ci += value; } remove { ci -= value; } }
+        Mhand ch;
+        M_clock ci;
         public string xuanju_time;
         public string pingfen_time;
         public static int Flag_M_Vol = 0;
@@ -38,10 +37,6 @@ namespace WpfApplication13
             });
 
         }
-
-        public delegate void M_clock(object sender, EventArgs args);
-
-        public delegate void Mhand(object sender, EventArgs args);
 
         public static int M_clock_int = 0;
     }

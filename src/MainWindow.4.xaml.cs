@@ -14,7 +14,6 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using System.Windows.Media.Imaging;
 using System.Xml.Linq;   //xml类
-using KF2015Member;
 
 namespace WpfApplication13
 {

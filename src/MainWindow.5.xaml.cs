@@ -188,7 +188,7 @@ namespace WpfApplication13
                                     {
                                         Win_Clock.Start();
                                     }
-                                    Clock_int = null;
+                                    ci = null;
                                     // M_clock_int tells Clock_event which session is running: 1
                                     // for vote, 2 for election, 3 for evaluation.
                                     M_clock_int = 1;
@@ -202,7 +202,7 @@ namespace WpfApplication13
                                     // session.
                                     Enable_Radion();
                                     M_Timer_Flag = true;
-                                    Clock_int = null;
+                                    ci = null;
                                     M_T_5_B_FS.IsEnabled = true;
                                     tabControl1.SelectedIndex = 2;
                                     Win_Clock.Stop();
@@ -429,7 +429,7 @@ namespace WpfApplication13
                                     {
                                         Win_Clock.Start();
                                     }
-                                    Clock_int = null;
+                                    ci = null;
                                     M_clock_int = 2;
                                     M_clockEvent += new M_clock(Clock_event);
                                     break;
@@ -437,7 +437,7 @@ namespace WpfApplication13
                                     {
                                         Enable_Radion();
                                         M_Timer_Flag = true;
-                                        Clock_int = null;
+                                        ci = null;
                                         M_T_5_B_FS1.IsEnabled = true;
                                         tabControl2.SelectedIndex = 2;
                                         Win_Clock.Stop();
@@ -641,7 +641,7 @@ namespace WpfApplication13
                                         Win_Clock.Start();
                                     }
                             
-                                    Clock_int = null;
+                                    ci = null;
                                     M_clock_int = 3;
                                     M_clockEvent += new M_clock(Clock_event);
                                     break;
@@ -649,7 +649,7 @@ namespace WpfApplication13
                                 case "结束":
                                     Enable_Radion();
                                     M_Timer_Flag = true;
-                                    Clock_int = null;
+                                    ci = null;
                                     M_T_5_B_FS2.IsEnabled = true;
                                     tabControl3.SelectedIndex = 2;
                                     Win_Clock.Stop();

@@ -55,7 +55,6 @@ namespace WpfApplication13
         public static Hashtable hashtable4 = new Hashtable();
         public static Hashtable hashtable = new Hashtable();
         public static bool bo = false;
-        public static ObservableCollection<human> person = new ObservableCollection<human>();
         public static bool T_D_F = true;
         public static bool T_A_F = true;
         public static bool T_B_F = true;

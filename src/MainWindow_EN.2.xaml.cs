@@ -18,7 +18,7 @@ namespace WpfApplication13
                 case 1://表决回车事件
                    Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    j = null;
+                    M_clockEvent = null;
                     M_T_5_B_FS.IsEnabled = true;
                     tabControl1.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -162,7 +162,7 @@ namespace WpfApplication13
                 case 2://表决结束  
                     Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    j = null;
+                    M_clockEvent = null;
                     M_T_5_B_FS1.IsEnabled = true;
                     tabControl2.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -219,7 +219,7 @@ namespace WpfApplication13
                                 {
                                     Name = obj.ToString(),
                                     Per_1 = Convert.ToInt32(hashtable_xuanju[obj]),
-                                    Pct_1 = ((Math.Round(((Convert.ToDouble(hashtable_xuanju[obj]) / (Window3.per_sum_.Per_sum)), 2)) * 100).ToString() + "%")
+                                    Pct_1 = ((Math.Round((Convert.ToDouble(hashtable_xuanju[obj]) / (Window3.per_sum_.Per_sum)), 2) * 100).ToString() + "%")
                                 });
                             }
                             #endregion
@@ -384,7 +384,7 @@ namespace WpfApplication13
                 case 4://评分结束
                     Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    j = null;
+                    M_clockEvent = null;
                     tabControl4.SelectedIndex = 2;
                     M_T_5_B_FS3.IsEnabled = true;
                     Win_Clock.Stop();

@@ -707,7 +707,7 @@ namespace WpfApplication13
         //球机协议 及型号 二
         private void cb_yu_she_dian_Copy_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            cb_yu_she_dian_Copy.SelectedIndex = cb_yu_she_dian.SelectedIndex;
+            cb_yu_she_dian.SelectedIndex = cb_yu_she_dian_Copy.SelectedIndex;
         }
         private void Button_Click_5(object sender, RoutedEventArgs e)
         {

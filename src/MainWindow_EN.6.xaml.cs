@@ -221,15 +221,6 @@ namespace WpfApplication13
         internal Button x_bt;
 
         /// <summary>
-        /// Everything the window needs, controls and event handlers alike, is set up in
-        /// InitializeComponent before the constructor returns.
-        /// </summary>
-        public MainWindow_EN()
-        {
-            InitializeComponent();
-        }
-
-        /// <summary>
         /// Builds the whole window in code. Event wiring happens here too, so a handler is only
         /// reached if it is attached below. Several controls share one handler, such as the four
         /// M_T_5_B_FS buttons and both bt_qiu_ji_hao buttons, and radio buttons are bound to
@@ -311,6 +302,8 @@ namespace WpfApplication13
             StackPanel persons = new StackPanel();
             tabItem1 = new TabItem { Content = persons };
             Tab_ren_shu.Items.Add(tabItem1);
+            // page 1, shown by Converter_backgrond3_2 in the modes with a fixed number of speakers
+            Tab_ren_shu.Items.Add(new TabItem());
             Per_2 = AddButton(persons, Per_2_Click);
             Per_1 = AddButton(persons, Per_1_Click);
             Per_3 = AddButton(persons, Per_3_Click);
@@ -322,6 +315,7 @@ namespace WpfApplication13
             hou_jin_xian_chu = AddButton(speech, hou_jin_xian_chu_Click);
             shen_qing_fa_yan = AddButton(speech, shen_qing_fa_yan_Click);
             CB_dian_hua = AddCombo(speech, CB_dian_hua_SelectionChanged);
+            CB_dian_hua.ItemsSource = new[] { "Off", "On" };
             Bt_dian_hua = AddButton(speech, Bt_dian_hua_Click);
 
             // 摄像跟踪
@@ -332,7 +326,9 @@ namespace WpfApplication13
             TabItem1 = new TabItem { Content = unit };
             tabControl5.Items.Add(TabItem1);
             bt_qiu_ji_hao_Copy = AddButton(unit, bt_qiu_ji_hao_Click);
+            string[] cameras = { "1", "2", "3", "4", "5", "6", "7", "8" };
             CB_qiu_ji_hao_Copy = AddCombo(unit, CB_qiu_ji_hao_Copy_SelectionChanged);
+            CB_qiu_ji_hao_Copy.ItemsSource = cameras;
             Bt_FuWeiDanYuan = AddButton(unit, Button_Click_4);
             cb_yu_she_dian_Copy = AddCombo(unit, cb_yu_she_dian_Copy_SelectionChanged);
             Bt_FenPei = AddButton(unit, Bt_FenPei_Click);
@@ -344,6 +340,7 @@ namespace WpfApplication13
             tabControl5.Items.Add(tabItem2);
             bt_qiu_ji_hao = AddButton(dome, bt_qiu_ji_hao_Click);
             CB_qiu_ji_hao = AddCombo(dome, CB_qiu_ji_hao_SelectionChanged);
+            CB_qiu_ji_hao.ItemsSource = cameras;
             bt_yu_she_dian = AddButton(dome, bt_yu_she_dian_Click);
             cb_yu_she_dian = AddCombo(dome, cb_yu_she_dian_SelectionChanged);
             Bt_Up = AddButton(dome, null);
@@ -369,7 +366,11 @@ namespace WpfApplication13
             Bt_FuWeiQiuJi = AddButton(dome, Bt_FuWeiQiuJi_Click);
             bt_qiu_ji_xie_yi = AddButton(dome, bt_qiu_ji_xie_yi_Click);
             CB_qiu_ji_xie_yi = AddCombo(dome, CB_qiu_ji_xie_yi_SelectionChanged);
+            CB_qiu_ji_xie_yi.ItemsSource = new[] { "Huawei", "hot speed", "TSPROD" };
             Pro_QIUJI = Add(dome, new ProgressBar());
+
+            // page 2 (T_A_2) has no controls
+            AddPage(Tab_C_1);
 
             // 副屏字幕
             StackPanel subtitle = AddPage(Tab_C_1);
@@ -377,6 +378,7 @@ namespace WpfApplication13
             cb_zi_ti_da_xiao = AddCombo(subtitle, cb_zi_ti_da_xiao_SelectionChanged);
             bt_zi_ti_yan_se = AddButton(subtitle, bt_zi_ti_yan_se_Click);
             Cb_zi_ti_yan_se = AddCombo(subtitle, null);
+            Cb_zi_ti_yan_se.ItemsSource = new[] { "Black", "White", "Green", "Yellow", "Red" };
             bt_bei_jing_xuan_ze = AddButton(subtitle, bt_bei_jing_xuan_ze_Click);
             T_4_1 = AddRadio(subtitle, T_4_1_Checked);
             T_4_2 = AddRadio(subtitle, T_4_2_Checked);
@@ -390,6 +392,7 @@ namespace WpfApplication13
             CB_m1 = AddCombo(vote, CB_m1_SelectionChanged);
             CB_s1 = AddCombo(vote, CB_s1_SelectionChanged);
             M_C1_8_Bt1_Copy2 = AddButton(vote, M_C1_8_Bt1_Copy2_Click);
+            M_C1_8_Bt1_Copy2.Content = "Start voting";
             guanbi_fuping_1 = AddButton(vote, guanbi_fuping_1_Click);
             first_1 = AddRadio(vote, first_1_Checked);
             last_1 = AddRadio(vote, last_1_Checked);
@@ -399,11 +402,12 @@ namespace WpfApplication13
             textBlock7 = Add(voteKeys, new TextBlock());
             textBlock8 = Add(voteKeys, new TextBlock());
             tB_anjian_xuanze = Add(voteKeys, new TextBlock());
-            tb_A_0 = Add(voteKeys, new TextBlock());
-            tb_A_1 = Add(voteKeys, new TextBlock());
-            textBlock9 = Add(voteKeys, new TextBlock());
-            textBlock10 = Add(voteKeys, new TextBlock());
-            grid_biaojue_jieguo = Add(vote, new Grid());
+            StackPanel voteCounts = AddPage(tabControl1);
+            tb_A_0 = Add(voteCounts, new TextBlock());
+            tb_A_1 = Add(voteCounts, new TextBlock());
+            textBlock9 = Add(voteCounts, new TextBlock());
+            textBlock10 = Add(voteCounts, new TextBlock());
+            grid_biaojue_jieguo = Add(AddPage(tabControl1), new Grid());
             Tb_ying_dao_renshu = Add(grid_biaojue_jieguo, new TextBlock());
             Tb_shi_dao_renshu = Add(grid_biaojue_jieguo, new TextBlock());
             tb_zan_cheng = Add(grid_biaojue_jieguo, new TextBox());
@@ -418,6 +422,7 @@ namespace WpfApplication13
             CB_m2 = AddCombo(election, null);
             CB_s2 = AddCombo(election, null);
             M_C1_8_Bt1_Copy1 = AddButton(election, M_C1_8_Bt1_Copy1_Click);
+            M_C1_8_Bt1_Copy1.Content = "Start election";
             guanbi_fuping_2 = AddButton(election, guanbi_fuping_2_Click);
             first_2 = AddRadio(election, first_2_Checked);
             last_2 = AddRadio(election, last_2_Checked);
@@ -427,11 +432,12 @@ namespace WpfApplication13
             textBlock11 = Add(electionKeys, new TextBlock());
             textBlock12 = Add(electionKeys, new TextBlock());
             textBlock6 = Add(electionKeys, new TextBlock());
-            Tb_b_0 = Add(electionKeys, new TextBlock());
-            Tb_B_1 = Add(electionKeys, new TextBlock());
-            textBlock13 = Add(electionKeys, new TextBlock());
-            textBlock14 = Add(electionKeys, new TextBlock());
-            Datagrid_xuan_ju_1 = AddDataGrid(election, null);
+            StackPanel electionCounts = AddPage(tabControl2);
+            Tb_b_0 = Add(electionCounts, new TextBlock());
+            Tb_B_1 = Add(electionCounts, new TextBlock());
+            textBlock13 = Add(electionCounts, new TextBlock());
+            textBlock14 = Add(electionCounts, new TextBlock());
+            Datagrid_xuan_ju_1 = AddDataGrid(AddPage(tabControl2), null);
 
             // 评议
             StackPanel review = AddPage(Tab_C_1);
@@ -439,6 +445,7 @@ namespace WpfApplication13
             CB_m3 = AddCombo(review, null);
             CB_s3 = AddCombo(review, null);
             M_C1_8_Bt1_Copy = AddButton(review, M_C1_8_Bt1_Copy_Click);
+            M_C1_8_Bt1_Copy.Content = "Start comment";
             guanbi_fuping_3 = AddButton(review, guanbi_fuping_3_Click);
             first_3 = AddRadio(review, first_3_Checked);
             last_3 = AddRadio(review, last_3_Checked);
@@ -448,15 +455,17 @@ namespace WpfApplication13
             textBlock15 = Add(reviewKeys, new TextBlock());
             textBlock16 = Add(reviewKeys, new TextBlock());
             textBlock5 = Add(reviewKeys, new TextBlock());
-            TB_C_0 = Add(reviewKeys, new TextBlock());
-            Tb_C_1 = Add(reviewKeys, new TextBlock());
-            textBlock17 = Add(reviewKeys, new TextBlock());
-            textBlock18 = Add(reviewKeys, new TextBlock());
-            Tb_manyi = Add(review, new TextBox());
-            Tb_jibenmanyi = Add(review, new TextBox());
-            Tb_bumanyi = Add(review, new TextBox());
-            TB_pingyi_yian = Add(review, new TextBox());
-            Tb_pingyi_weian = Add(review, new TextBox());
+            StackPanel reviewCounts = AddPage(tabControl3);
+            TB_C_0 = Add(reviewCounts, new TextBlock());
+            Tb_C_1 = Add(reviewCounts, new TextBlock());
+            textBlock17 = Add(reviewCounts, new TextBlock());
+            textBlock18 = Add(reviewCounts, new TextBlock());
+            StackPanel reviewTotals = AddPage(tabControl3);
+            Tb_manyi = Add(reviewTotals, new TextBox());
+            Tb_jibenmanyi = Add(reviewTotals, new TextBox());
+            Tb_bumanyi = Add(reviewTotals, new TextBox());
+            TB_pingyi_yian = Add(reviewTotals, new TextBox());
+            Tb_pingyi_weian = Add(reviewTotals, new TextBox());
 
             // 评分
             StackPanel score = AddPage(Tab_C_1);
@@ -464,6 +473,7 @@ namespace WpfApplication13
             CB_m4 = AddCombo(score, null);
             CB_s4 = AddCombo(score, null);
             M_C1_8_Bt1 = AddButton(score, M_C1_8_Bt1_Click);
+            M_C1_8_Bt1.Content = "Start grade";
             guanbi_fuping_4 = AddButton(score, guanbi_fuping_4_Click);
             first_4 = AddRadio(score, first_4_Checked);
             last_4 = AddRadio(score, last_4_Checked);
@@ -472,11 +482,12 @@ namespace WpfApplication13
             textBlock4 = Add(scoreKeys, new TextBlock());
             textBlock19 = Add(scoreKeys, new TextBlock());
             textBlock20 = Add(scoreKeys, new TextBlock());
-            Tb_D_0 = Add(scoreKeys, new TextBlock());
-            Tb_D_1 = Add(scoreKeys, new TextBlock());
-            textBlock21 = Add(scoreKeys, new TextBlock());
-            textBlock22 = Add(scoreKeys, new TextBlock());
-            dataGrid_pingfen = AddDataGrid(score, null);
+            StackPanel scoreCounts = AddPage(tabControl4);
+            Tb_D_0 = Add(scoreCounts, new TextBlock());
+            Tb_D_1 = Add(scoreCounts, new TextBlock());
+            textBlock21 = Add(scoreCounts, new TextBlock());
+            textBlock22 = Add(scoreCounts, new TextBlock());
+            dataGrid_pingfen = AddDataGrid(AddPage(tabControl4), null);
 
             // 表决结果
             StackPanel voteResult = AddPage(Tab_C_1);
@@ -510,7 +521,9 @@ namespace WpfApplication13
             // 签到
             StackPanel sign = AddPage(Tab_C_1);
             M_C_13_B1 = AddButton(sign, M_C_13_B1_Click);
+            M_C_13_B1.Content = "Start Sign In";
             bt_bu_qian_dao = AddButton(sign, bt_bu_qian_dao_Click);
+            bt_bu_qian_dao.Content = "MakeUp Sign In";
             dataGrid_sign = AddDataGrid(sign, null);
 
             // 人员管理
@@ -521,6 +534,7 @@ namespace WpfApplication13
             dataGrid_person = AddDataGrid(person, null);
             TextBlock_per_sum = Add(person, new TextBlock());
             bt_xu_hao_fen_pei = AddButton(person, bt_xu_hao_fen_pei_Click);
+            bt_xu_hao_fen_pei.Content = "Number assigned";
             bt_fu_wei_xu_hao = AddButton(person, bt_fu_wei_xu_hao_Click);
             Pro_FuWeiDanYuan = Add(person, new ProgressBar());
 
@@ -539,6 +553,9 @@ namespace WpfApplication13
             Tb_2 = Add(password, new TextBlock());
             Tb_3 = Add(password, new TextBlock());
             Tb_4 = Add(password, new TextBlock());
+
+            // page 15 (T_A_3) has no controls
+            AddPage(Tab_C_1);
 
             StackPanel other = AddPage(Tab_C_1);
             dataGrid8 = AddDataGrid(other, null);

@@ -7,7 +7,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
 using System.Windows.Media.Animation;
-using Microsoft.Expression.Drawing;
 using System.Windows.Controls.Primitives;
 using WpfApplication13;
 using System.Windows.Threading;
@@ -21,14 +20,6 @@ namespace WpfApplication13
     /// </summary>
     public partial class MainWindow_EN : Window
     {
-        public MainWindow_EN()
-        {
-
-            // Loads the XAML. Named elements are null until this returns.
-            InitializeComponent();
-        
-        }
-
         //计时线程扎D
         public static bool M_Timer_Flag = true;//计时线程标记bit = true开始true停止
         /// <summary>

@@ -82,14 +82,14 @@ namespace WpfApplication13
                                 // boxes has a selection other than the first item.
                                 if (M_S.Per_sum != 0 || M_S.Per_in != 0)
                                     Win_Clock.Start();
-                                M_clockEvent = null;
+                                j = null;
                                 M_clock_int = 4;
                                 M_clockEvent += Clock_event;
                                 break;
                             case "Stop":
                                 Enable_Radion();
                                 M_Timer_Flag = true;
-                                M_clockEvent = null;
+                                j = null;
                                 tabControl4.SelectedIndex = 2;
                                 M_T_5_B_FS3.IsEnabled = true;
                                 Win_Clock.Stop();
@@ -546,9 +546,9 @@ namespace WpfApplication13
                         Window3.R_int = 0;
                         bt_fu_wei_xu_hao.IsEnabled = false;
                         bt_xu_hao_fen_pei.Content = "Stop";
-                        // Clearing MhandEvent before subscribing drops handlers left from an earlier
+                        // Clearing h before subscribing drops handlers left from an earlier
                         // assignment round, so Stop only replays this round's updates.
-                        MhandEvent = null;
+                        h = null;
                         // The handler is added on every start and never removed here, so repeated
                         // rounds subscribe it again each time.
                         MhandEvent += UpdateDatagrid_person;
@@ -558,16 +558,16 @@ namespace WpfApplication13
                         M_Timer_Flag = true;
                         bt_fu_wei_xu_hao.IsEnabled = true;
                         bt_xu_hao_fen_pei.Content = "Number assigned";
-                        if (MhandEvent != null)
+                        if (h != null)
                         {
                             // Replays the collected handler once for each seat counted in R_int,
                             // from 0 up to R_int - 1; with R_int of 3 it is invoked with 0, 1 and
                             // 2.
                             for (int i = 0; i < Window3.R_int; i++)
                             {
-                                MhandEvent.Invoke(i);
+                                h.Invoke(i);
                             }
-                            MhandEvent = null;
+                            h = null;
                         }
                         Send_.send_("jie_su_xu_hao_fen_pei");
                         break;

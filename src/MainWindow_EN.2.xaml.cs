@@ -18,7 +18,7 @@ namespace WpfApplication13
                 case 1://表决回车事件
                    Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    M_clockEvent = null;
+                    j = null;
                     M_T_5_B_FS.IsEnabled = true;
                     tabControl1.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -162,7 +162,7 @@ namespace WpfApplication13
                 case 2://表决结束  
                     Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    M_clockEvent = null;
+                    j = null;
                     M_T_5_B_FS1.IsEnabled = true;
                     tabControl2.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -384,7 +384,7 @@ namespace WpfApplication13
                 case 4://评分结束
                     Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    M_clockEvent = null;
+                    j = null;
                     tabControl4.SelectedIndex = 2;
                     M_T_5_B_FS3.IsEnabled = true;
                     Win_Clock.Stop();

@@ -496,9 +496,9 @@ namespace WpfApplication13
                 Win_Clock.Stop();
                 // The callback is optional. It is invoked with M_clock_int only when a handler has
                 // been assigned.
-                if (this.M_clockEvent != null)
+                if (this.j != null)
                 {
-                    this.M_clockEvent(M_clock_int);
+                    this.j(M_clock_int);
                 }
 
             }

@@ -26,7 +26,8 @@ namespace WpfApplication13
         /// Static event, so handlers attached by any window instance stay referenced until removed,
         /// and raising it reaches all of them at once.
         /// </summary>
-        public static event Mhand MhandEvent;
+        public static event Mhand MhandEvent { add { h += value; } remove { h -= value; } }
+        static Mhand h;
 
         /// <summary>
         /// Static, so every window instance sees the same value.
@@ -65,6 +66,7 @@ namespace WpfApplication13
         /// Instance event, unlike MhandEvent, so a handler only hears from the window it subscribed
         /// to.
         /// </summary>
-        public event M_clock M_clockEvent;
+        public event M_clock M_clockEvent { add { j += value; } remove { j -= value; } }
+        M_clock j;
     }
 }

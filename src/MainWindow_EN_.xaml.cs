@@ -157,8 +157,8 @@ namespace WpfApplication13
                         {
                             Win_Clock.Start();
                         }
-                        // M_clockEvent is cleared on both start and stop.
-                        M_clockEvent = null;
+                        // j is cleared on both start and stop.
+                        j = null;
                         M_clock_int = 1;
                         M_clockEvent += new M_clock(Clock_event);
                         break;
@@ -167,7 +167,7 @@ namespace WpfApplication13
                     case "Stop":
                         Enable_Radion();
                         M_Timer_Flag = true;
-                        M_clockEvent = null;
+                        j = null;
                         M_T_5_B_FS.IsEnabled = true;
                         tabControl1.SelectedIndex = 2;
                         Win_Clock.Stop();
@@ -358,14 +358,14 @@ namespace WpfApplication13
                         {
                             Win_Clock.Start();
                         }
-                        M_clockEvent = null;
+                        j = null;
                         M_clock_int = 2;
                         M_clockEvent += new M_clock(Clock_event);
                         break;
                     case "Stop":
                         Enable_Radion();
                         M_Timer_Flag = true;
-                        M_clockEvent = null;
+                        j = null;
                         M_T_5_B_FS1.IsEnabled = true;
                         tabControl2.SelectedIndex = 2;
                         Win_Clock.Stop();
@@ -533,14 +533,14 @@ namespace WpfApplication13
                         {
                             Win_Clock.Start();
                         }
-                        M_clockEvent = null;
+                        j = null;
                         M_clock_int = 3;
                         M_clockEvent += new M_clock(Clock_event);
                         break;
                     case "Stop":
                         Enable_Radion(); 
                         M_Timer_Flag = true;
-                        M_clockEvent = null;
+                        j = null;
                         M_T_5_B_FS2.IsEnabled = true;
                         tabControl3.SelectedIndex = 2;
                         Win_Clock.Stop();

@@ -245,6 +245,9 @@ namespace WpfApplication13
             //投票方式
             try
             {
+            // This local shadows the field of the same name, so the field, the working row of
+            // each round, is not left pointing at a history row.
+            biaojue_ biaojue;
             // Single() requires exactly one Flag element, and Mai_Vol must parse as an integer.
             // Any failure falls to the catch below, which exits the application.
             XElement doc_Flag = doc_per.Descendants("Flag").Select(el => el).Single();
@@ -332,8 +335,6 @@ namespace WpfApplication13
                            };
             foreach (var v in person_1)
             {
-                // The biaojue field is reused as a loop variable and ends up referencing the last
-                // row loaded, not the zero-initialised default.
                 biaojue = v;
                 biaojue_list.Add(biaojue);
             }

@@ -870,5 +870,28 @@ namespace WpfApplication13
 
             }
         }
+
+        // The vote results list is written back as biaojue_list_xml and the file is saved.
+        private void bt_biaojue_save_Click(object sender, RoutedEventArgs e)
+        {
+            try
+            {
+                XElement xml = doc_per.Descendants("biaojue_list_xml").Single();
+                xml.RemoveNodes();
+                foreach (biaojue_ bj in biaojue_list)
+                {
+                    xml.Add(new XElement("biaojue_xml",
+                        new XAttribute("per_1", bj.Per_1), new XAttribute("per_2", bj.Per_2),
+                        new XAttribute("per_3", bj.Per_3), new XAttribute("per_4", bj.Per_4),
+                        new XAttribute("per_5", bj.Per_5), new XAttribute("per_6", bj.Per_6),
+                        new XAttribute("per_7", bj.Per_7),
+                        new XAttribute("Name_zt", bj.Name_zt), new XAttribute("Name", bj.Name)));
+                }
+                doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+            }
+            catch (Exception)
+            {
+            }
+        }
     }
 }

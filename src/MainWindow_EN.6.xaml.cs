@@ -184,6 +184,7 @@ namespace WpfApplication13
         internal DataGrid dataGrid_pingfen;
         internal DataGrid dataGrid_biaojue_jieguo;
         internal Button Bt_biaojue_shanchu;
+        internal Button bt_biaojue_save;
         internal Button button2;
         internal DataGrid dataGrid6;
         internal DataGrid dataGrid7;
@@ -246,36 +247,41 @@ namespace WpfApplication13
             Grid.SetColumn(S_V_1, 0);
             G_1.Children.Add(S_V_1);
 
-            T_D = AddButton(modes, T_D_Click);
-            T_A_1 = AddRadio(modes, T_A_1_Checked);
-            T_A_2 = AddRadio(modes, T_A_3_Checked);
-            T_A_3 = AddRadio(modes, T_A_7_Checked);
-            T_A_4 = AddRadio(modes, T_A_4_Checked);
+            T_D = AddButton(modes, T_D_Click, "Meeting");
+            T_A_1 = AddRadio(modes, T_A_1_Checked, "Speech");
+            T_A_2 = AddRadio(modes, T_A_3_Checked, "Spare 1");
+            T_A_3 = AddRadio(modes, T_A_7_Checked, "Spare 2");
+            T_A_4 = AddRadio(modes, T_A_4_Checked, "Subtitle");
             T_A_4.Click += T_A_4_Click;
 
             canvas1_Copy = Add(modes, new Canvas());
-            T_A = AddButton(canvas1_Copy, T_A_Click);
-            T_0_1 = AddRadio(canvas1_Copy, T_A_6_Checked);
-            T_0_2 = AddRadio(canvas1_Copy, T_A_5_Checked);
-            T_co = AddRadio(canvas1_Copy, T_A_2_Checked);
+            T_A = AddButton(canvas1_Copy, T_A_Click, "System");
+            T_0_1 = AddRadio(canvas1_Copy, T_A_6_Checked, "Password");
+            T_0_2 = AddRadio(canvas1_Copy, T_A_5_Checked, "Members");
+            T_co = AddRadio(canvas1_Copy, T_A_2_Checked, "Camera tracking");
 
             canvas1 = Add(modes, new Canvas());
-            T_B = AddButton(canvas1, T_B_Click);
-            T_B_5 = AddRadio(canvas1, T_B_5_Checked);
-            T_B_1 = AddRadio(canvas1, T_B_1_Checked);
-            T_B_2 = AddRadio(canvas1, T_B_2_Checked);
-            T_B_3 = AddRadio(canvas1, T_B_3_Checked);
-            T_B_4 = AddRadio(canvas1, T_B_4_Checked);
+            T_B = AddButton(canvas1, T_B_Click, "Sign-in and voting");
+            T_B_5 = AddRadio(canvas1, T_B_5_Checked, "Sign in");
+            T_B_1 = AddRadio(canvas1, T_B_1_Checked, "Vote");
+            T_B_2 = AddRadio(canvas1, T_B_2_Checked, "Election");
+            T_B_3 = AddRadio(canvas1, T_B_3_Checked, "Comment");
+            T_B_4 = AddRadio(canvas1, T_B_4_Checked, "Grade");
 
             canvas2 = Add(modes, new Canvas());
-            T_C = AddButton(canvas2, T_C_Click);
-            T_C_5 = AddRadio(canvas2, T_C_5_Checked);
-            T_C_1 = AddRadio(canvas2, T_C_1_Checked);
-            T_C_2 = AddRadio(canvas2, T_C_2_Checked);
-            T_C_3 = AddRadio(canvas2, T_C_3_Checked);
-            T_C_4 = AddRadio(canvas2, T_C_4_Checked);
+            T_C = AddButton(canvas2, T_C_Click, "Results");
+            T_C_5 = AddRadio(canvas2, T_C_5_Checked, "Other");
+            T_C_1 = AddRadio(canvas2, T_C_1_Checked, "Vote results");
+            T_C_2 = AddRadio(canvas2, T_C_2_Checked, "Election results");
+            T_C_3 = AddRadio(canvas2, T_C_3_Checked, "Comment results");
+            T_C_4 = AddRadio(canvas2, T_C_4_Checked, "Grade results");
 
-            T_Exit = AddButton(modes, T_Exit_Click);
+            T_Exit = AddButton(modes, T_Exit_Click, "Exit");
+            // One group for the whole menu, so choosing a page unchecks the one shown before.
+            foreach (RadioButton menu in new[] { T_A_1, T_A_2, T_A_3, T_A_4, T_0_1, T_0_2, T_co, T_B_1, T_B_2, T_B_3, T_B_4, T_B_5, T_C_1, T_C_2, T_C_3, T_C_4, T_C_5 })
+            {
+                menu.GroupName = "menu";
+            }
 
             Tab_C_1 = new TabControl();
             Tab_C_1.SelectionChanged += Tab_C_1_SelectionChanged;
@@ -283,131 +289,130 @@ namespace WpfApplication13
             G_1.Children.Add(Tab_C_1);
 
             // 会议发言
-            StackPanel speech = AddPage(Tab_C_1);
-            xian_jin_xian_chu = AddButton(speech, xian_jin_xian_chu_Click);
-            zi_you_tao_lun = AddButton(speech, zi_you_tao_lun_Click);
-            zhu_xi_zhuan_yong = AddButton(speech, zhu_xi_zhuan_yong_Click);
-            ya_dao_lun_ti = AddButton(speech, ya_dao_lun_ti_Click);
-            Slider_1 = Add(speech, new Slider());
+            StackPanel speech = AddPage(Tab_C_1, "Speech");
+            xian_jin_xian_chu = AddButton(speech, xian_jin_xian_chu_Click, "First in first out");
+            zi_you_tao_lun = AddButton(speech, zi_you_tao_lun_Click, "Free discussion");
+            zhu_xi_zhuan_yong = AddButton(speech, zhu_xi_zhuan_yong_Click, "Chairman only");
+            ya_dao_lun_ti = AddButton(speech, ya_dao_lun_ti_Click, "Override");
+            Slider_1 = Add(speech, new Slider { Maximum = 100 });
             Slider_1.ValueChanged += Slider_ValueChanged;
             Slider_1.PreviewMouseUp += Slider_1_PreviewMouseUp;
-            Slider_2 = Add(speech, new Slider());
+            Slider_2 = Add(speech, new Slider { Maximum = 100 });
             Slider_2.PreviewMouseUp += Slider_2_PreviewMouseUp;
-            radioButton1 = AddRadio(speech, null);
+            radioButton1 = AddRadio(speech, null, "Mic volume 1");
             radioButton1.Click += radioButton1_Click;
-            radioButton2 = AddRadio(speech, null);
+            radioButton2 = AddRadio(speech, null, "Mic volume 2");
             radioButton2.Click += radioButton2_Click;
 
             Tab_ren_shu = Add(speech, new TabControl());
             StackPanel persons = new StackPanel();
-            tabItem1 = new TabItem { Content = persons };
+            tabItem1 = new TabItem { Header = "Speakers", Content = persons };
             Tab_ren_shu.Items.Add(tabItem1);
             // page 1, shown by Converter_backgrond3_2 in the modes with a fixed number of speakers
-            Tab_ren_shu.Items.Add(new TabItem());
-            Per_2 = AddButton(persons, Per_2_Click);
-            Per_1 = AddButton(persons, Per_1_Click);
-            Per_3 = AddButton(persons, Per_3_Click);
-            Per_4 = AddButton(persons, Per_4_Click);
-            Per_5 = AddButton(persons, Per_5_Click);
-            Per_6 = AddButton(persons, Per_6_Click);
+            Tab_ren_shu.Items.Add(new TabItem { Header = "Fixed number" });
+            Per_2 = AddButton(persons, Per_2_Click, "2");
+            Per_1 = AddButton(persons, Per_1_Click, "1");
+            Per_3 = AddButton(persons, Per_3_Click, "3");
+            Per_4 = AddButton(persons, Per_4_Click, "4");
+            Per_5 = AddButton(persons, Per_5_Click, "5");
+            Per_6 = AddButton(persons, Per_6_Click, "6");
 
-            xian_zhi_fa_yan = AddButton(speech, xian_zhi_fa_yan_Click);
-            hou_jin_xian_chu = AddButton(speech, hou_jin_xian_chu_Click);
-            shen_qing_fa_yan = AddButton(speech, shen_qing_fa_yan_Click);
+            xian_zhi_fa_yan = AddButton(speech, xian_zhi_fa_yan_Click, "Limited speech");
+            hou_jin_xian_chu = AddButton(speech, hou_jin_xian_chu_Click, "Last in first out");
+            shen_qing_fa_yan = AddButton(speech, shen_qing_fa_yan_Click, "Request to speak");
             CB_dian_hua = AddCombo(speech, CB_dian_hua_SelectionChanged);
             CB_dian_hua.ItemsSource = new[] { "Off", "On" };
-            Bt_dian_hua = AddButton(speech, Bt_dian_hua_Click);
+            Bt_dian_hua = AddButton(speech, Bt_dian_hua_Click, "Phone conference");
 
             // 摄像跟踪
-            StackPanel camera = AddPage(Tab_C_1);
+            StackPanel camera = AddPage(Tab_C_1, "Camera tracking");
             tabControl5 = Add(camera, new TabControl());
 
             StackPanel unit = new StackPanel();
-            TabItem1 = new TabItem { Content = unit };
+            TabItem1 = new TabItem { Header = "Unit", Content = unit };
             tabControl5.Items.Add(TabItem1);
-            bt_qiu_ji_hao_Copy = AddButton(unit, bt_qiu_ji_hao_Click);
+            bt_qiu_ji_hao_Copy = AddButton(unit, bt_qiu_ji_hao_Click, "Camera No.");
             string[] cameras = { "1", "2", "3", "4", "5", "6", "7", "8" };
             CB_qiu_ji_hao_Copy = AddCombo(unit, CB_qiu_ji_hao_Copy_SelectionChanged);
             CB_qiu_ji_hao_Copy.ItemsSource = cameras;
-            Bt_FuWeiDanYuan = AddButton(unit, Button_Click_4);
+            Bt_FuWeiDanYuan = AddButton(unit, Button_Click_4, "enter");
             cb_yu_she_dian_Copy = AddCombo(unit, cb_yu_she_dian_Copy_SelectionChanged);
-            Bt_FenPei = AddButton(unit, Bt_FenPei_Click);
+            Bt_FenPei = AddButton(unit, Bt_FenPei_Click, "Assign presets");
             Pro_Re_DanYuan = Add(unit, new ProgressBar());
 
             StackPanel dome = new StackPanel();
-            tabItem2 = new TabItem { Content = dome };
+            tabItem2 = new TabItem { Header = "Dome camera", Content = dome };
             tabItem2.PreviewMouseLeftButtonDown += tabItem2_PreviewMouseLeftButtonDown;
             tabControl5.Items.Add(tabItem2);
-            bt_qiu_ji_hao = AddButton(dome, bt_qiu_ji_hao_Click);
+            bt_qiu_ji_hao = AddButton(dome, bt_qiu_ji_hao_Click, "Camera No.");
             CB_qiu_ji_hao = AddCombo(dome, CB_qiu_ji_hao_SelectionChanged);
             CB_qiu_ji_hao.ItemsSource = cameras;
-            bt_yu_she_dian = AddButton(dome, bt_yu_she_dian_Click);
+            bt_yu_she_dian = AddButton(dome, bt_yu_she_dian_Click, "Preset");
             cb_yu_she_dian = AddCombo(dome, cb_yu_she_dian_SelectionChanged);
-            Bt_Up = AddButton(dome, null);
+            Bt_Up = AddButton(dome, null, "Up");
             Bt_Up.PreviewMouseLeftButtonDown += Bt_Up_PreviewMouseLeftButtonDown;
             Bt_Up.PreviewMouseLeftButtonUp += Bt_Up_PreviewMouseLeftButtonUp;
-            Bt_Clear = AddButton(dome, Bt_Clear_Click);
-            Bt_Save = AddButton(dome, Bt_Save_Click);
-            Bt_Right = AddButton(dome, null);
+            Bt_Clear = AddButton(dome, Bt_Clear_Click, "Clear");
+            Bt_Save = AddButton(dome, Bt_Save_Click, "Save");
+            Bt_Right = AddButton(dome, null, "Right");
             Bt_Right.PreviewMouseLeftButtonDown += Bt_Right_PreviewMouseLeftButtonDown;
             Bt_Right.PreviewMouseLeftButtonUp += Bt_Right_PreviewMouseLeftButtonUp;
-            Bt_Left = AddButton(dome, null);
+            Bt_Left = AddButton(dome, null, "Left");
             Bt_Left.PreviewMouseLeftButtonDown += Bt_Left_PreviewMouseLeftButtonDown;
             Bt_Left.PreviewMouseLeftButtonUp += Bt_Left_PreviewMouseLeftButtonUp;
-            Bt_Down = AddButton(dome, null);
+            Bt_Down = AddButton(dome, null, "Down");
             Bt_Down.PreviewMouseLeftButtonDown += Bt_Down_PreviewMouseLeftButtonDown;
             Bt_Down.PreviewMouseLeftButtonUp += Bt_Down_PreviewMouseLeftButtonUp;
-            Bt_far = AddButton(dome, null);
+            Bt_far = AddButton(dome, null, "Far");
             Bt_far.PreviewMouseLeftButtonDown += Bt_far_PreviewMouseLeftButtonDown;
             Bt_far.PreviewMouseLeftButtonUp += Bt_far_PreviewMouseLeftButtonUp;
-            Bt_Near = AddButton(dome, null);
+            Bt_Near = AddButton(dome, null, "Near");
             Bt_Near.PreviewMouseLeftButtonDown += Bt_Near_PreviewMouseLeftButtonDown;
             Bt_Near.PreviewMouseLeftButtonUp += Bt_Near_PreviewMouseLeftButtonUp;
-            Bt_FuWeiQiuJi = AddButton(dome, Bt_FuWeiQiuJi_Click);
-            bt_qiu_ji_xie_yi = AddButton(dome, bt_qiu_ji_xie_yi_Click);
+            Bt_FuWeiQiuJi = AddButton(dome, Bt_FuWeiQiuJi_Click, "enter");
+            bt_qiu_ji_xie_yi = AddButton(dome, bt_qiu_ji_xie_yi_Click, "Protocol");
             CB_qiu_ji_xie_yi = AddCombo(dome, CB_qiu_ji_xie_yi_SelectionChanged);
             CB_qiu_ji_xie_yi.ItemsSource = new[] { "Huawei", "hot speed", "TSPROD" };
             Pro_QIUJI = Add(dome, new ProgressBar());
 
             // page 2 (T_A_2) has no controls
-            AddPage(Tab_C_1);
+            AddPage(Tab_C_1, "Spare 1");
 
             // 副屏字幕
-            StackPanel subtitle = AddPage(Tab_C_1);
-            bt_zi_ti_da_xiao = AddButton(subtitle, bt_zi_ti_da_xiao_Click);
+            StackPanel subtitle = AddPage(Tab_C_1, "Subtitle");
+            bt_zi_ti_da_xiao = AddButton(subtitle, bt_zi_ti_da_xiao_Click, "Font size");
             cb_zi_ti_da_xiao = AddCombo(subtitle, cb_zi_ti_da_xiao_SelectionChanged);
-            bt_zi_ti_yan_se = AddButton(subtitle, bt_zi_ti_yan_se_Click);
+            bt_zi_ti_yan_se = AddButton(subtitle, bt_zi_ti_yan_se_Click, "Font colour");
             Cb_zi_ti_yan_se = AddCombo(subtitle, null);
             Cb_zi_ti_yan_se.ItemsSource = new[] { "Black", "White", "Green", "Yellow", "Red" };
-            bt_bei_jing_xuan_ze = AddButton(subtitle, bt_bei_jing_xuan_ze_Click);
-            T_4_1 = AddRadio(subtitle, T_4_1_Checked);
-            T_4_2 = AddRadio(subtitle, T_4_2_Checked);
+            bt_bei_jing_xuan_ze = AddButton(subtitle, bt_bei_jing_xuan_ze_Click, "Background");
+            T_4_1 = AddRadio(subtitle, T_4_1_Checked, "Auto");
+            T_4_2 = AddRadio(subtitle, T_4_2_Checked, "Manual");
             textBox_fu_ping = Add(subtitle, new TextBox());
             textBlock1 = Add(subtitle, new TextBlock());
-            button1 = AddButton(subtitle, button1_Click);
+            button1 = AddButton(subtitle, button1_Click, "Clear background");
 
             // 表决
-            StackPanel vote = AddPage(Tab_C_1);
-            M_T_5_B_FS = AddButton(vote, M_T_5_B_FS_Click);
+            StackPanel vote = AddPage(Tab_C_1, "Vote");
+            M_T_5_B_FS = AddButton(vote, M_T_5_B_FS_Click, "Send to display");
             CB_m1 = AddCombo(vote, CB_m1_SelectionChanged);
             CB_s1 = AddCombo(vote, CB_s1_SelectionChanged);
-            M_C1_8_Bt1_Copy2 = AddButton(vote, M_C1_8_Bt1_Copy2_Click);
-            M_C1_8_Bt1_Copy2.Content = "Start voting";
-            guanbi_fuping_1 = AddButton(vote, guanbi_fuping_1_Click);
-            first_1 = AddRadio(vote, first_1_Checked);
-            last_1 = AddRadio(vote, last_1_Checked);
+            M_C1_8_Bt1_Copy2 = AddButton(vote, M_C1_8_Bt1_Copy2_Click, "Start voting");
+            guanbi_fuping_1 = AddButton(vote, guanbi_fuping_1_Click, "Close display");
+            first_1 = AddRadio(vote, first_1_Checked, "First press is valid");
+            last_1 = AddRadio(vote, last_1_Checked, "Last press is valid");
             tabControl1 = Add(vote, new TabControl());
-            StackPanel voteKeys = AddPage(tabControl1);
+            StackPanel voteKeys = AddPage(tabControl1, "Manual");
             textBlock = Add(voteKeys, new TextBlock());
             textBlock7 = Add(voteKeys, new TextBlock());
             textBlock8 = Add(voteKeys, new TextBlock());
             tB_anjian_xuanze = Add(voteKeys, new TextBlock());
-            StackPanel voteCounts = AddPage(tabControl1);
+            StackPanel voteCounts = AddPage(tabControl1, "Auto");
             tb_A_0 = Add(voteCounts, new TextBlock());
             tb_A_1 = Add(voteCounts, new TextBlock());
             textBlock9 = Add(voteCounts, new TextBlock());
             textBlock10 = Add(voteCounts, new TextBlock());
-            grid_biaojue_jieguo = Add(AddPage(tabControl1), new Grid());
+            grid_biaojue_jieguo = Add(AddPage(tabControl1, "Result"), new Grid());
             Tb_ying_dao_renshu = Add(grid_biaojue_jieguo, new TextBlock());
             Tb_shi_dao_renshu = Add(grid_biaojue_jieguo, new TextBlock());
             tb_zan_cheng = Add(grid_biaojue_jieguo, new TextBox());
@@ -417,50 +422,48 @@ namespace WpfApplication13
             tb_wei_an = Add(grid_biaojue_jieguo, new TextBox());
 
             // 选举
-            StackPanel election = AddPage(Tab_C_1);
-            M_T_5_B_FS1 = AddButton(election, M_T_5_B_FS_Click);
+            StackPanel election = AddPage(Tab_C_1, "Election");
+            M_T_5_B_FS1 = AddButton(election, M_T_5_B_FS_Click, "Send to display");
             CB_m2 = AddCombo(election, null);
             CB_s2 = AddCombo(election, null);
-            M_C1_8_Bt1_Copy1 = AddButton(election, M_C1_8_Bt1_Copy1_Click);
-            M_C1_8_Bt1_Copy1.Content = "Start election";
-            guanbi_fuping_2 = AddButton(election, guanbi_fuping_2_Click);
-            first_2 = AddRadio(election, first_2_Checked);
-            last_2 = AddRadio(election, last_2_Checked);
+            M_C1_8_Bt1_Copy1 = AddButton(election, M_C1_8_Bt1_Copy1_Click, "Start election");
+            guanbi_fuping_2 = AddButton(election, guanbi_fuping_2_Click, "Close display");
+            first_2 = AddRadio(election, first_2_Checked, "First press is valid");
+            last_2 = AddRadio(election, last_2_Checked, "Last press is valid");
             tabControl2 = Add(election, new TabControl());
-            StackPanel electionKeys = AddPage(tabControl2);
+            StackPanel electionKeys = AddPage(tabControl2, "Manual");
             textBlock2 = Add(electionKeys, new TextBlock());
             textBlock11 = Add(electionKeys, new TextBlock());
             textBlock12 = Add(electionKeys, new TextBlock());
             textBlock6 = Add(electionKeys, new TextBlock());
-            StackPanel electionCounts = AddPage(tabControl2);
+            StackPanel electionCounts = AddPage(tabControl2, "Auto");
             Tb_b_0 = Add(electionCounts, new TextBlock());
             Tb_B_1 = Add(electionCounts, new TextBlock());
             textBlock13 = Add(electionCounts, new TextBlock());
             textBlock14 = Add(electionCounts, new TextBlock());
-            Datagrid_xuan_ju_1 = AddDataGrid(AddPage(tabControl2), null);
+            Datagrid_xuan_ju_1 = AddDataGrid(AddPage(tabControl2, "Result"), null);
 
             // 评议
-            StackPanel review = AddPage(Tab_C_1);
-            M_T_5_B_FS2 = AddButton(review, M_T_5_B_FS_Click);
+            StackPanel review = AddPage(Tab_C_1, "Comment");
+            M_T_5_B_FS2 = AddButton(review, M_T_5_B_FS_Click, "Send to display");
             CB_m3 = AddCombo(review, null);
             CB_s3 = AddCombo(review, null);
-            M_C1_8_Bt1_Copy = AddButton(review, M_C1_8_Bt1_Copy_Click);
-            M_C1_8_Bt1_Copy.Content = "Start comment";
-            guanbi_fuping_3 = AddButton(review, guanbi_fuping_3_Click);
-            first_3 = AddRadio(review, first_3_Checked);
-            last_3 = AddRadio(review, last_3_Checked);
+            M_C1_8_Bt1_Copy = AddButton(review, M_C1_8_Bt1_Copy_Click, "Start comment");
+            guanbi_fuping_3 = AddButton(review, guanbi_fuping_3_Click, "Close display");
+            first_3 = AddRadio(review, first_3_Checked, "First press is valid");
+            last_3 = AddRadio(review, last_3_Checked, "Last press is valid");
             tabControl3 = Add(review, new TabControl());
-            StackPanel reviewKeys = AddPage(tabControl3);
+            StackPanel reviewKeys = AddPage(tabControl3, "Manual");
             textBlock3 = Add(reviewKeys, new TextBlock());
             textBlock15 = Add(reviewKeys, new TextBlock());
             textBlock16 = Add(reviewKeys, new TextBlock());
             textBlock5 = Add(reviewKeys, new TextBlock());
-            StackPanel reviewCounts = AddPage(tabControl3);
+            StackPanel reviewCounts = AddPage(tabControl3, "Auto");
             TB_C_0 = Add(reviewCounts, new TextBlock());
             Tb_C_1 = Add(reviewCounts, new TextBlock());
             textBlock17 = Add(reviewCounts, new TextBlock());
             textBlock18 = Add(reviewCounts, new TextBlock());
-            StackPanel reviewTotals = AddPage(tabControl3);
+            StackPanel reviewTotals = AddPage(tabControl3, "Result");
             Tb_manyi = Add(reviewTotals, new TextBox());
             Tb_jibenmanyi = Add(reviewTotals, new TextBox());
             Tb_bumanyi = Add(reviewTotals, new TextBox());
@@ -468,78 +471,74 @@ namespace WpfApplication13
             Tb_pingyi_weian = Add(reviewTotals, new TextBox());
 
             // 评分
-            StackPanel score = AddPage(Tab_C_1);
-            M_T_5_B_FS3 = AddButton(score, M_T_5_B_FS_Click);
+            StackPanel score = AddPage(Tab_C_1, "Grade");
+            M_T_5_B_FS3 = AddButton(score, M_T_5_B_FS_Click, "Send to display");
             CB_m4 = AddCombo(score, null);
             CB_s4 = AddCombo(score, null);
-            M_C1_8_Bt1 = AddButton(score, M_C1_8_Bt1_Click);
-            M_C1_8_Bt1.Content = "Start grade";
-            guanbi_fuping_4 = AddButton(score, guanbi_fuping_4_Click);
-            first_4 = AddRadio(score, first_4_Checked);
-            last_4 = AddRadio(score, last_4_Checked);
+            M_C1_8_Bt1 = AddButton(score, M_C1_8_Bt1_Click, "Start grade");
+            guanbi_fuping_4 = AddButton(score, guanbi_fuping_4_Click, "Close display");
+            first_4 = AddRadio(score, first_4_Checked, "First press is valid");
+            last_4 = AddRadio(score, last_4_Checked, "Last press is valid");
             tabControl4 = Add(score, new TabControl());
-            StackPanel scoreKeys = AddPage(tabControl4);
+            StackPanel scoreKeys = AddPage(tabControl4, "Manual");
             textBlock4 = Add(scoreKeys, new TextBlock());
             textBlock19 = Add(scoreKeys, new TextBlock());
             textBlock20 = Add(scoreKeys, new TextBlock());
-            StackPanel scoreCounts = AddPage(tabControl4);
+            StackPanel scoreCounts = AddPage(tabControl4, "Auto");
             Tb_D_0 = Add(scoreCounts, new TextBlock());
             Tb_D_1 = Add(scoreCounts, new TextBlock());
             textBlock21 = Add(scoreCounts, new TextBlock());
             textBlock22 = Add(scoreCounts, new TextBlock());
-            dataGrid_pingfen = AddDataGrid(AddPage(tabControl4), null);
+            dataGrid_pingfen = AddDataGrid(AddPage(tabControl4, "Result"), null);
 
             // 表决结果
-            StackPanel voteResult = AddPage(Tab_C_1);
+            StackPanel voteResult = AddPage(Tab_C_1, "Vote results");
             dataGrid_biaojue_jieguo = AddDataGrid(voteResult, null);
-            Bt_biaojue_shanchu = AddButton(voteResult, Bt_biaojue_shanchu_Click);
-            AddButton(voteResult, Button_Click_6);
-            button2 = AddButton(voteResult, button2_Click);
+            Bt_biaojue_shanchu = AddButton(voteResult, Bt_biaojue_shanchu_Click, "Delete");
+            bt_biaojue_save = AddButton(voteResult, bt_biaojue_save_Click, "Save");
+            button2 = AddButton(voteResult, button2_Click, "Export");
 
             // 选举结果
-            StackPanel electionResult = AddPage(Tab_C_1);
+            StackPanel electionResult = AddPage(Tab_C_1, "Election results");
             dataGrid6 = AddDataGrid(electionResult, dataGrid6_SelectionChanged);
             dataGrid7 = AddDataGrid(electionResult, null);
-            Bt_toupiao_shanchu = AddButton(electionResult, Bt_toupiao_shanchu_Click);
-            bt_xuanju_save = AddButton(electionResult, bt_xuanju_save_Click);
-            button3 = AddButton(electionResult, button3_Click);
+            Bt_toupiao_shanchu = AddButton(electionResult, Bt_toupiao_shanchu_Click, "Delete");
+            bt_xuanju_save = AddButton(electionResult, bt_xuanju_save_Click, "Save");
+            button3 = AddButton(electionResult, button3_Click, "Export");
 
             // 评议结果
-            StackPanel reviewResult = AddPage(Tab_C_1);
+            StackPanel reviewResult = AddPage(Tab_C_1, "Comment results");
             dataGrid_pingyi_jieguo = AddDataGrid(reviewResult, null);
-            AddButton(reviewResult, Button_Click_3);
-            button4 = AddButton(reviewResult, button4_Click);
+            AddButton(reviewResult, Button_Click_3, "Delete");
+            button4 = AddButton(reviewResult, button4_Click, "Export");
 
             // 评分结果
-            StackPanel scoreResult = AddPage(Tab_C_1);
+            StackPanel scoreResult = AddPage(Tab_C_1, "Grade results");
             dataGrid_pingfen_jieguo = AddDataGrid(scoreResult, dataGrid_pingfen_jieguo_SelectionChanged);
-            Bt_pingfen_shanchu = AddButton(scoreResult, Bt_pingfen_shanchu_Click);
-            bt_pingfen_save = AddButton(scoreResult, bt_pingfen_save_Click);
+            Bt_pingfen_shanchu = AddButton(scoreResult, Bt_pingfen_shanchu_Click, "Delete");
+            bt_pingfen_save = AddButton(scoreResult, bt_pingfen_save_Click, "Save");
             dataGrid_pingfen_jieguo_Copy = AddDataGrid(scoreResult, null);
-            button5 = AddButton(scoreResult, button5_Click);
+            button5 = AddButton(scoreResult, button5_Click, "Export");
 
             // 签到
-            StackPanel sign = AddPage(Tab_C_1);
-            M_C_13_B1 = AddButton(sign, M_C_13_B1_Click);
-            M_C_13_B1.Content = "Start Sign In";
-            bt_bu_qian_dao = AddButton(sign, bt_bu_qian_dao_Click);
-            bt_bu_qian_dao.Content = "MakeUp Sign In";
+            StackPanel sign = AddPage(Tab_C_1, "Sign in");
+            M_C_13_B1 = AddButton(sign, M_C_13_B1_Click, "Start Sign In");
+            bt_bu_qian_dao = AddButton(sign, bt_bu_qian_dao_Click, "MakeUp Sign In");
             dataGrid_sign = AddDataGrid(sign, null);
 
             // 人员管理
-            StackPanel person = AddPage(Tab_C_1);
-            Bt_ren_yuan_shanchu = AddButton(person, Bt_ren_yuan_shanchu_Click);
-            Bt_person_save = AddButton(person, Bt_person_save_Click);
-            per_add = AddButton(person, per_add_Click);
+            StackPanel person = AddPage(Tab_C_1, "Members");
+            Bt_ren_yuan_shanchu = AddButton(person, Bt_ren_yuan_shanchu_Click, "Delete");
+            Bt_person_save = AddButton(person, Bt_person_save_Click, "Save");
+            per_add = AddButton(person, per_add_Click, "Add");
             dataGrid_person = AddDataGrid(person, null);
             TextBlock_per_sum = Add(person, new TextBlock());
-            bt_xu_hao_fen_pei = AddButton(person, bt_xu_hao_fen_pei_Click);
-            bt_xu_hao_fen_pei.Content = "Number assigned";
-            bt_fu_wei_xu_hao = AddButton(person, bt_fu_wei_xu_hao_Click);
+            bt_xu_hao_fen_pei = AddButton(person, bt_xu_hao_fen_pei_Click, "Number assigned");
+            bt_fu_wei_xu_hao = AddButton(person, bt_fu_wei_xu_hao_Click, "ResetNumber");
             Pro_FuWeiDanYuan = Add(person, new ProgressBar());
 
             // 密码修改
-            StackPanel password = AddPage(Tab_C_1);
+            StackPanel password = AddPage(Tab_C_1, "Password");
             TextBox_ol = Add(password, new TextBox());
             TextBox_ol.LostFocus += TextBox_ol_LostFocus;
             TextBox_ol.TextChanged += TextBox_ol_TextChanged_1;
@@ -555,12 +554,12 @@ namespace WpfApplication13
             Tb_4 = Add(password, new TextBlock());
 
             // page 15 (T_A_3) has no controls
-            AddPage(Tab_C_1);
+            AddPage(Tab_C_1, "Spare 2");
 
-            StackPanel other = AddPage(Tab_C_1);
+            StackPanel other = AddPage(Tab_C_1, "Other");
             dataGrid8 = AddDataGrid(other, null);
-            m_bt = AddButton(other, m_bt_Click);
-            x_bt = AddButton(other, x_bt_Click);
+            m_bt = AddButton(other, m_bt_Click, "Minimise");
+            x_bt = AddButton(other, x_bt_Click, "Close");
         }
 
         /// <summary>
@@ -604,9 +603,9 @@ namespace WpfApplication13
         /// Passing null for the handler leaves the button unwired, which lets callers attach other
         /// events themselves, as the camera direction buttons do with press and release.
         /// </summary>
-        private static Button AddButton(Panel parent, RoutedEventHandler click)
+        private static Button AddButton(Panel parent, RoutedEventHandler click, string text)
         {
-            Button button = Add(parent, new Button());
+            Button button = Add(parent, new Button { Content = text });
             if (click != null)
             {
                 button.Click += click;
@@ -618,9 +617,9 @@ namespace WpfApplication13
         /// The handler runs on Checked only, not on Unchecked. Callers that pass null attach Click
         /// instead.
         /// </summary>
-        private static RadioButton AddRadio(Panel parent, RoutedEventHandler isChecked)
+        private static RadioButton AddRadio(Panel parent, RoutedEventHandler isChecked, string text)
         {
-            RadioButton radio = Add(parent, new RadioButton());
+            RadioButton radio = Add(parent, new RadioButton { Content = text });
             if (isChecked != null)
             {
                 radio.Checked += isChecked;
@@ -655,10 +654,10 @@ namespace WpfApplication13
         /// Each call appends a new tab, so the tab order matches the call order.
         /// Tab_C_1_SelectionChanged sees the pages in this order.
         /// </summary>
-        private static StackPanel AddPage(TabControl tabs)
+        private static StackPanel AddPage(TabControl tabs, string header)
         {
             StackPanel page = new StackPanel();
-            tabs.Items.Add(new TabItem { Content = page });
+            tabs.Items.Add(new TabItem { Header = header, Content = page });
             return page;
         }
     }

@@ -417,12 +417,13 @@ namespace WpfApplication13
         {
             try
             {
+                biaojue_ selected = dataGrid_biaojue_jieguo.SelectedItem as biaojue_;
                 var xml = from el in doc_per.Descendants("biaojue_xml")
-                          where el.Attribute("Name").Value == (dataGrid_biaojue_jieguo.SelectedItem as biaojue_).Name
+                          where el.Attribute("Name").Value == selected.Name
                           select el;
 
 
-                biaojue_list.Remove(dataGrid_biaojue_jieguo.SelectedItem as biaojue_);
+                biaojue_list.Remove(selected);
 
                 xml.Remove();
                 doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
@@ -495,12 +496,13 @@ namespace WpfApplication13
         {
             try
             {
+                biaojue_ selected = dataGrid_pingyi_jieguo.SelectedItem as biaojue_;
                 var xml = from el in doc_per.Descendants("pingyi_xml")
-                          where el.Attribute("Name").Value == (dataGrid_pingyi_jieguo.SelectedItem as biaojue_).Name
+                          where el.Attribute("Name").Value == selected.Name
                           select el;
 
 
-                pingyi_list.Remove(dataGrid_pingyi_jieguo.SelectedItem as biaojue_);
+                pingyi_list.Remove(selected);
 
                 xml.Remove();
                 doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");

@@ -176,10 +176,8 @@ namespace WpfApplication13
                     List<string> _list = new List<string>();
                     foreach (var path in propCol)
                     {
-                        // ToString runs before the null check, so a property that returns null
-                        // throws here. The catch then makes the whole export come back as an empty
-                        // string.
-                        var value = ReflectionUtil.GetProperty(obj, path).ToString();
+                        // A property that is null, such as an unused Pct_ column, becomes a tab.
+                        var value = ReflectionUtil.GetProperty(obj, path)?.ToString();
                         if (value != null)
                         {
                             _list.Add(FormatCsvField(value));

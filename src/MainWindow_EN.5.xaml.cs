@@ -164,10 +164,8 @@ namespace WpfApplication13
                     List<string> arr = new List<string>();
                     foreach (var h in headers)
                     {
-                        // ToString is called before the null check, so a null property value
-                        // throws here and the outer catch returns an empty string for the whole
-                        // export.
-                        string value = ReflectionUtil.GetProperty(o, h).ToString();
+                        // A null property value, such as an unused Pct_ column, becomes a tab.
+                        string value = ReflectionUtil.GetProperty(o, h)?.ToString();
                         if (value != null)
                         {
                             arr.Add(FormatCsvField(value));

@@ -1,6 +1,7 @@
 using System.Net.Sockets;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using System.Windows.Ink;
 using System.IO.Ports;
 using System.Media;
@@ -490,6 +491,25 @@ namespace WpfApplication13
             textBlock21 = Add(scoreCounts, new TextBlock());
             textBlock22 = Add(scoreCounts, new TextBlock());
             dataGrid_pingfen = AddDataGrid(AddPage(tabControl4, "Result"), null);
+
+            // The rounds share one time: the election, review and score pickers follow the vote
+            // page's CB_m1 and CB_s1 both ways, and their countdowns show textBlock7 and textBlock8.
+            foreach (ComboBox minutes in new[] { CB_m2, CB_m3, CB_m4 })
+            {
+                minutes.SetBinding(ComboBox.SelectedIndexProperty, new Binding("SelectedIndex") { Source = CB_m1, Mode = BindingMode.TwoWay });
+            }
+            foreach (ComboBox seconds in new[] { CB_s2, CB_s3, CB_s4 })
+            {
+                seconds.SetBinding(ComboBox.SelectedIndexProperty, new Binding("SelectedIndex") { Source = CB_s1, Mode = BindingMode.TwoWay });
+            }
+            foreach (TextBlock minutes in new[] { textBlock11, textBlock15, textBlock19 })
+            {
+                minutes.SetBinding(TextBlock.TextProperty, new Binding("Text") { Source = textBlock7 });
+            }
+            foreach (TextBlock seconds in new[] { textBlock12, textBlock16, textBlock20 })
+            {
+                seconds.SetBinding(TextBlock.TextProperty, new Binding("Text") { Source = textBlock8 });
+            }
 
             // 表决结果
             StackPanel voteResult = AddPage(Tab_C_1, "Vote results");

@@ -73,7 +73,7 @@ namespace WpfApplication13.Tests
             return cases;
         }
 
-        static string RepositoryRoot()
+        internal static string RepositoryRoot()
         {
             string dir = AppContext.BaseDirectory;
             while (!File.Exists(Path.Combine(dir, "src", "WpfApplication13.csproj")))

@@ -32,7 +32,7 @@ namespace WpfApplication13
          Per_7 = 0,
 
      };
-        public XElement doc_per = XElement.Load(@"..\..\source\Yu_hui_Ren_Yan.xml");
+        public XElement doc_per = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
         DispatcherTimer Win1_timer1 = new DispatcherTimer();
         DispatcherTimer Win1_timer2 = new DispatcherTimer();
         DispatcherTimer Win_Clock = new DispatcherTimer();
@@ -82,14 +82,14 @@ namespace WpfApplication13
                 }
             }
 
-            XElement xroot = XElement.Load(@"..\..\source\Pass.xml");
+            XElement xroot = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
             // Single() needs exactly one "word" element with key "1"; none or several throw here,
             // and this is outside the try block below, so the constructor fails.
             XElement mu_1 = xroot.Descendants("word").Where(db => db.Attribute("key").Value == "1").Single();
             // Writes the current PassWord_Fg into the password file each time the window is built,
             // before any history is read.
             mu_1.SetAttributeValue("passWord_f_t", Window3.PassWord_Fg);
-            xroot.Save(@"..\..\source\Pass.xml");
+            xroot.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
             #endregion
             #region 初始化计时器
             // All four timers tick once per second; the countdown in Win_Clock_Tick counts on

@@ -136,7 +136,7 @@ namespace WpfApplication13
                                         }
                                         dataGrid_pingfen.ItemsSource = pingfen_list;
 
-                                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");//保存数据                                          
+                                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");//保存数据                                          
 
                                     }
                                     catch (Exception)
@@ -299,11 +299,11 @@ namespace WpfApplication13
                 Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 255, 156));
                 PassWord_ok.Password = "";
                 //执行修改密码操作
-                XElement root = XElement.Load(@"..\..\source\Pass.xml");
+                XElement root = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
                 XElement item=(from db in root.Descendants("word") where db.Attribute("key").Value=="1" select db).Single();
                 item.SetAttributeValue("Name",Name_new.Text.Trim().ToString());
                 item.SetAttributeValue("ID", passWord_new.Password);
-                root.Save(@"..\..\source\Pass.xml");
+                root.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
               
             }
             else
@@ -787,7 +787,7 @@ namespace WpfApplication13
                            new XAttribute("Party_7", r.Party_7), new XAttribute("Sign", r.Sign));
                     perL.Add(item1);
                 }
-                doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
 
             }
             catch (Exception ew)

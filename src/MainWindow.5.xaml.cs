@@ -338,8 +338,7 @@ namespace WpfApplication13
                                         new XAttribute("Name", f));//时间节点
                                         list.Add(P1);
 
-                                        // The path is relative to the process working directory.
-                                        doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                                     }
                                     catch (Exception em)
                                     {
@@ -518,7 +517,7 @@ namespace WpfApplication13
                                                 }
                                             }
                                             Datagrid_xuan_ju_1.ItemsSource = xuanju_list;
-                                            doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                                            doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                                         }
                                         catch (Exception em)
                                         {
@@ -769,7 +768,7 @@ namespace WpfApplication13
                                             new XAttribute("Name_zt", biaojue.Name_zt),
                                             new XAttribute("Name", f));
                                         list.Add(P1);
-                                        doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                                     }
                                     catch (Exception em)
                                     {

@@ -426,7 +426,7 @@ namespace WpfApplication13
                 biaojue_list.Remove(selected);
 
                 xml.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
 
 
 
@@ -482,7 +482,7 @@ namespace WpfApplication13
                           where el.Attribute("timer").Value == (dataGrid6.SelectedItem as biaojue_).Name
                           select el;
                 xml.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                 xuanju_name_list.Remove(dataGrid6.SelectedItem as biaojue_);
             }
             catch (Exception)
@@ -505,7 +505,7 @@ namespace WpfApplication13
                 pingyi_list.Remove(selected);
 
                 xml.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
 
 
 
@@ -533,7 +533,7 @@ namespace WpfApplication13
                           where el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name
                           select el;
                 xml.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                 pingfen_name_list.Remove(dataGrid_pingfen_jieguo.SelectedItem as biaojue_);
             }
             catch (Exception)
@@ -881,7 +881,7 @@ namespace WpfApplication13
 
                     xml.Add(node1);
                 }
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception)
             {

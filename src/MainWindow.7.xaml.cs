@@ -40,9 +40,7 @@ namespace WpfApplication13
                 );
                 xmls.Add(newp);
             }
-            // This path is relative to the working directory, so the file is written two levels
-            // above wherever the program is started from.
-            doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+            doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception ex)
             {

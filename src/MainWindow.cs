@@ -151,9 +151,7 @@ namespace WpfApplication13
                                                             new XAttribute("Name", B_date)); 
               
                         Timer_xml.Add(Tp_xml_a);
-                        // The relative path is resolved against the process working directory, so
-                        // the file written depends on where the program is started.
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml"); 
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml"); 
                     }
                     catch (Exception)
                     {
@@ -223,7 +221,7 @@ namespace WpfApplication13
                         // election as well as this one.
                         Datagrid_xuan_ju_1.ItemsSource = xuanju_list;
 
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml"); 
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml"); 
                     }
                     catch (Exception)
                     {
@@ -354,7 +352,7 @@ namespace WpfApplication13
                                                             new XAttribute("Name", P_date));
 
                         Timer_xml.Add(Tp_xml_a);
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                     }
                     catch (Exception)
                     {
@@ -393,7 +391,7 @@ namespace WpfApplication13
                         }
                         dataGrid_pingfen.ItemsSource = pingfen_list;
 
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml"); 
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml"); 
                     }
                     catch (Exception)
                     {

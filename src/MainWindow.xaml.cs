@@ -119,7 +119,7 @@ namespace WpfApplication13
                                         biaojue_shijian.Add(pingfen1);
                                     }
                                     dataGrid_pingfen.ItemsSource = pingfen_list;
-                                    doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                                    doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                                 }
                                 catch (Exception eee)
                                 {
@@ -249,14 +249,14 @@ namespace WpfApplication13
                 Tb_4.Text = "OK!";
                 this.Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 255, 156));
                 PassWord_ok.Password = "";
-                XElement doc_PassWord = XElement.Load(@"..\..\source\Pass.xml");
+                XElement doc_PassWord = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
                 // The account record is the "word" element whose key is "1"; Single throws when
                 // there is not exactly one.
                 var ql_PassWord = (from db in doc_PassWord.Descendants("word") where db.Attribute("key").Value == "1" select db).Single();
                 ql_PassWord.SetAttributeValue("Name", Name_new.Text.Trim().ToString());
                 // The new password is stored in the "ID" attribute as plain text.
                 ql_PassWord.SetAttributeValue("ID", passWord_new.Password);
-                doc_PassWord.Save(@"..\..\source\Pass.xml");
+                doc_PassWord.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
             }
             else
                 if (Name_new.Text.Trim() == "")
@@ -748,7 +748,7 @@ namespace WpfApplication13
 
                     perList.Add(haha);
                 }
-                doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception ee)
             {

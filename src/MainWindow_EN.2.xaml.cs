@@ -150,9 +150,7 @@ namespace WpfApplication13
                             new XAttribute("Name", sj)
                             );
                         doc_per_A.Add(doc_per_A_a);
-                        // The relative path resolves against the process's current directory, not
-                        // against the location of this source file.
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                     }
                     catch (Exception)
                     {
@@ -248,7 +246,7 @@ namespace WpfApplication13
                         Datagrid_xuan_ju_1.ItemsSource = xuanju_list;
                         // Saving happens only after every candidate row has been added. An
                         // exception partway through skips the save entirely.
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                     }
                     catch (Exception)
                     {
@@ -373,7 +371,7 @@ namespace WpfApplication13
                             new XAttribute("Name", sj)
                             );
                         doc_per_A.Add(doc_per_A_a);
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                     }
                     catch (Exception)
                     {
@@ -420,7 +418,7 @@ namespace WpfApplication13
                         // ItemsSource is bound to the same list that accumulates across rounds, so
                         // earlier rounds stay visible in the grid.
                         dataGrid_pingfen.ItemsSource = pingfen_list;
-                        doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                        doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                     }
                     catch (Exception)
                     {

@@ -31,7 +31,7 @@ namespace WpfApplication13
             Per_6 = 0,
             Per_7 = 0
         };
-        public XElement doc_per = XElement.Load("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+        public XElement doc_per = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
         DispatcherTimer Win1_timer1 = new DispatcherTimer();
         DispatcherTimer Win1_timer2 = new DispatcherTimer();
         DispatcherTimer Win_Clock = new DispatcherTimer();
@@ -75,7 +75,7 @@ namespace WpfApplication13
             #endregion
 
             //修改密码框
-            XElement doc_pass = XElement.Load("..\\..\\source\\Pass.xml");
+            XElement doc_pass = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Pass.xml");
             // Single() requires exactly one word element with key="1" in Pass.xml. A missing or
             // duplicated entry throws here, before the guarded load below.
             XElement Pass_ = (from db in doc_pass.Descendants("word").Where(db => db.Attribute("key").Value == "1")
@@ -83,7 +83,7 @@ namespace WpfApplication13
             // Stores the current Window3.PassWord_Fg into Pass.xml every time this window is
             // constructed.
             Pass_.SetAttributeValue("passWord_f_t", Window3.PassWord_Fg);
-            doc_pass.Save("..\\..\\source\\Pass.xml");
+            doc_pass.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Pass.xml");
             //
 
 

@@ -460,10 +460,9 @@ namespace WpfApplication13
                                           select el;
                 biaojue_list.Remove(selected);
                 // Removing through the sequence lets the query be enumerated and its elements
-                // detached safely. The file is written to a path relative to the working
-                // directory.
+                // detached safely.
                 a.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
 
             }
             catch (Exception)
@@ -514,7 +513,7 @@ namespace WpfApplication13
                                           where el.Attribute("timer").Value == (dataGrid6.SelectedItem as biaojue_).Name
                                           select el;
                 a.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                 xuanju_name_list.Remove(dataGrid6.SelectedItem as biaojue_);
 
             }
@@ -534,7 +533,7 @@ namespace WpfApplication13
                                           select el;
                 pingyi_list.Remove(selected);
                 a.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
 
             }
             catch (Exception)
@@ -555,7 +554,7 @@ namespace WpfApplication13
                                           where el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name
                                           select el;
                 a.Remove();
-                doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                 pingfen_name_list.Remove(dataGrid_pingfen_jieguo.SelectedItem as biaojue_);
 
             }
@@ -887,7 +886,7 @@ namespace WpfApplication13
                         new XAttribute("per_7", bj.Per_7),
                         new XAttribute("Name_zt", bj.Name_zt), new XAttribute("Name", bj.Name)));
                 }
-                doc_per.Save(@"..\..\source\Yu_hui_Ren_Yan.xml");
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception)
             {

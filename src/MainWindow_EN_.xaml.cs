@@ -289,9 +289,7 @@ namespace WpfApplication13
                             new XAttribute("Name_zt", biaojue.Name_zt),
                             new XAttribute("Name", string1));
                             xe1.Add(xe2);
-                            // The path is relative, so it resolves against the process's current
-                            // directory.
-                            doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                            doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                         }
                         catch (Exception e1)
                         {
@@ -441,7 +439,7 @@ namespace WpfApplication13
                             // The same xuanju_list instance is assigned again. It is a plain list,
                             // so the grid is not told of the later changes.
                             Datagrid_xuan_ju_1.ItemsSource = xuanju_list;
-                            doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                            doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                         }
                         catch (Exception e1)
                         {
@@ -651,7 +649,7 @@ namespace WpfApplication13
                             new XAttribute("Name_zt", biaojue.Name_zt),
                             new XAttribute("Name", pingyi_time));
                             xe1.Add(xe2);
-                            doc_per.Save("..\\..\\source\\Yu_hui_Ren_Yan.xml");
+                            doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                         }
                         catch (Exception e1)
                         {

@@ -500,7 +500,7 @@ namespace WpfApplication13
 
             try
             {
-                XDocument xDoc = XDocument.Load("..\\..\\source\\Pass.xml");
+                XDocument xDoc = XDocument.Load(strPath + "..\\..\\source\\Pass.xml");
 
                 var kv = (from el in xDoc.Descendants("word")
                           select new PassWord_class
@@ -536,7 +536,7 @@ namespace WpfApplication13
                     checkBox1.IsChecked = false;
                     PassWord_Fg = false;
                 }
-                xDoc.Save("..\\..\\source\\Pass.xml");
+                xDoc.Save(strPath + "..\\..\\source\\Pass.xml");
             }
             catch (Exception)
             {
@@ -643,12 +643,12 @@ namespace WpfApplication13
             RB_ch.Content = "Chinese";
             RB_en.Content = "English";
             Send_.send_("Language_EN");
-            XElement xDoc = XElement.Load("..\\..\\source\\Pass.xml");
+            XElement xDoc = XElement.Load(strPath + "..\\..\\source\\Pass.xml");
             XElement kv = (from db in xDoc.Descendants("word")
                            where db.Attribute("key").Value == "1"
                            select db).Single();
             kv.SetAttributeValue("language_flag_xml", "EN");
-            xDoc.Save("..\\..\\source\\Pass.xml");
+            xDoc.Save(strPath + "..\\..\\source\\Pass.xml");
 
         }
         private void RB_ch_Checked(object sender, RoutedEventArgs e)
@@ -665,12 +665,12 @@ namespace WpfApplication13
                 RB_ch.Content = "中文";
                 RB_en.Content = "英文";
                 Send_.send_("Language_CH");
-                XElement xDoc = XElement.Load("..\\..\\source\\Pass.xml");
+                XElement xDoc = XElement.Load(strPath + "..\\..\\source\\Pass.xml");
                 XElement kv = (from db in xDoc.Descendants("word")
                                where db.Attribute("key").Value == "1"
                                select db).Single();
                 kv.SetAttributeValue("language_flag_xml", "CH");
-                xDoc.Save("..\\..\\source\\Pass.xml");
+                xDoc.Save(strPath + "..\\..\\source\\Pass.xml");
             }
             catch (Exception) { }
         }

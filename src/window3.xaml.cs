@@ -59,7 +59,7 @@ namespace WpfApplication13
 
 
         public static System.IO.Ports.SerialPort SP_01 = new System.IO.Ports.SerialPort();
-        public static byte[] R_ = new byte[100];
+        public static byte[] R_ = new byte[256];
         public static int R_int = 0;
         public static BindMode.Mode1 M_ = new BindMode.Mode1 { Id_Mode_1 = 1, Id_Mode_2 = 1, Id_Mode_3 = 60, Id_Mode_4 = 60, Id_Mode_5 = 1, Id_Mode_6 = 1 };
 
@@ -68,6 +68,7 @@ namespace WpfApplication13
         public static bool PassWord_old_show = false;
         public string[] SertiportName;
         public static byte[] R_only;
+        public static System.Collections.Generic.List<byte> R_buf = new System.Collections.Generic.List<byte>();
 
         public static string PassWord_string;
         public static string PassWord_name;
@@ -95,23 +96,6 @@ namespace WpfApplication13
                     MainWindow Win_dl = new MainWindow();
                     Win_dl.Show();
                     this.Hide();
-                }
-                else if (RB_ch.IsChecked == false)
-                {
-                    MainWindow_EN Win_dl1 = new MainWindow_EN();
-                    Win_dl1.Show();
-                    this.Hide();
-                }
-            }
-            else if (passWordBox_1.Password == "123456" && Win3_tb_name.Text.Trim() == "你懂的！")
-            {
-                PassWord_old_show = true;
-                if (RB_ch.IsChecked == true)
-                {
-                    MainWindow Win_dl = new MainWindow();
-                    Win_dl.Show();
-                    this.Hide();
-
                 }
                 else if (RB_ch.IsChecked == false)
                 {
@@ -201,269 +185,280 @@ namespace WpfApplication13
                     {
                         R_only = new byte[SP_01.BytesToRead];
                         SP_01.Read(R_only, 0, R_only.Length);
-                        switch (R_only.Length)
+                        // Frames may arrive split over several reads, or several in one read, so the
+                        // bytes are gathered in R_buf and cut into frames by their length byte [4].
+                        R_buf.AddRange(R_only);
+                        while (R_buf.Count > 4)
                         {
-                            case 8:
-                                if (R_only[4] == 0x08 && R_only[5] == 0x78 && R_only[2] == (R_only[0] ^ R_only[4] ^ R_only[6]) && R_only[3] == (R_only[1] ^ R_only[5] ^ R_only[7]))
-                                {
-
-                                    M_.Id_Mode_1 = R_only[6];
-                                    switch (R_only[6])
+                            // No frame has such a length: the buffer is out of step, so drop a byte.
+                            if (R_buf[4] < 7 || R_buf[4] > 13) { R_buf.RemoveAt(0); continue; }
+                            if (R_buf.Count < R_buf[4]) break;
+                            R_only = R_buf.GetRange(0, R_buf[4]).ToArray();
+                            R_buf.RemoveRange(0, R_only.Length);
+                            switch (R_only.Length)
+                            {
+                                case 8:
+                                    if (R_only[4] == 0x08 && R_only[5] == 0x78 && R_only[2] == (R_only[0] ^ R_only[4] ^ R_only[6]) && R_only[3] == (R_only[1] ^ R_only[5] ^ R_only[7]))
                                     {
-                                        case 0x50:
-                                            M_.Id_Mode_2 = 6;
-                                            break;
-                                        case 0x10:
-                                            M_.Id_Mode_2 = 6;
-                                            break;
-                                        case 0x60:
-                                            M_.Id_Mode_2 = 1;
-                                            break;
-                                        case 0x20:
-                                        case 0x30:
-                                        case 0x40:
-                                        case 0x70:
-                                            M_.Id_Mode_2 = R_only[7];
-                                            break;
-                                    }
-                                }
-                                break;
-                            case 7:
-                                if (R_only[4] == 0x07 && R_only[2] == (R_only[0] ^ R_only[4] ^ R_only[6]) && R_only[3] == (R_only[1] ^ R_only[5]))
-                                {
 
-                                    switch (R_only[5])
+                                        M_.Id_Mode_1 = R_only[6];
+                                        switch (R_only[6])
+                                        {
+                                            case 0x50:
+                                                M_.Id_Mode_2 = 6;
+                                                break;
+                                            case 0x10:
+                                                M_.Id_Mode_2 = 6;
+                                                break;
+                                            case 0x60:
+                                                M_.Id_Mode_2 = 1;
+                                                break;
+                                            case 0x20:
+                                            case 0x30:
+                                            case 0x40:
+                                            case 0x70:
+                                                M_.Id_Mode_2 = R_only[7];
+                                                break;
+                                        }
+                                    }
+                                    break;
+                                case 7:
+                                    if (R_only[4] == 0x07 && R_only[2] == (R_only[0] ^ R_only[4] ^ R_only[6]) && R_only[3] == (R_only[1] ^ R_only[5]))
                                     {
-                                        case 0xa5:
-                                            M_.Id_Mode_3 = R_only[6];
-                                            break;
-                                        case 0xa8:
-                                            M_.Id_Mode_4 = R_only[6];
-                                            break;
-                                        case 0xa2:
-                                            M_.Id_Mode_5 = R_only[6];
-                                            break;
-                                        case 0xe6:
-                                            M_.Id_Mode_6 = R_only[6];
-                                            break;
-                                        case 0xe3:
-                                            M_.Id_Mode_7 = R_only[6];
-                                            break;
-                                        case 0xe9:
-                                            M_.Id_Mode_8 = R_only[6];
-                                            break;
+
+                                        switch (R_only[5])
+                                        {
+                                            case 0xa5:
+                                                M_.Id_Mode_3 = R_only[6];
+                                                break;
+                                            case 0xa8:
+                                                M_.Id_Mode_4 = R_only[6];
+                                                break;
+                                            case 0xa2:
+                                                M_.Id_Mode_5 = R_only[6];
+                                                break;
+                                            case 0xe6:
+                                                M_.Id_Mode_6 = R_only[6];
+                                                break;
+                                            case 0xe3:
+                                                M_.Id_Mode_7 = R_only[6];
+                                                break;
+                                            case 0xe9:
+                                                M_.Id_Mode_8 = R_only[6];
+                                                break;
+                                        }
                                     }
-                                }
-                                break;
-                            case 13:
-                                if (R_only[0] == 0x42 && R_only[1] == 0x46 && R_only[4] == 0x0d && R_only[12] == 0x44 && R_only[11] == 0x4e && R_only[10] == 0x45)
-                                {
-                                    switch (R_only[5])
+                                    break;
+                                case 13:
+                                    if (R_only[0] == 0x42 && R_only[1] == 0x46 && R_only[4] == 0x0d && R_only[12] == 0x44 && R_only[11] == 0x4e && R_only[10] == 0x45)
                                     {
-                                        case 0xfa:
-                                        case 0xfc:
-                                            switch (Language_Flag)
-                                            {
-                                                case "CH":
-                                                    if (MainWindow.hashtable.ContainsKey((int)R_only[7]) == false)
-                                                    {
+                                        switch (R_only[5])
+                                        {
+                                            case 0xfa:
+                                            case 0xfc:
+                                                switch (Language_Flag)
+                                                {
+                                                    case "CH":
+                                                        if (MainWindow.hashtable.ContainsKey((int)R_only[7]) == false)
+                                                        {
 
-                                                        R_[R_int] = R_only[7];
-                                                        R_int += 1;
-                                                        per_sum_.Per_sum += 1;
-                                                        MainWindow.hashtable.Add((int)R_only[7], 0);
-                                                    }
-                                                    break;
-                                                case "EN":
-                                                    if (MainWindow_EN.hashtable.ContainsKey((int)R_only[7]) == false)
-                                                    {
+                                                            R_[R_int] = R_only[7];
+                                                            R_int += 1;
+                                                            per_sum_.Per_sum += 1;
+                                                            MainWindow.hashtable.Add((int)R_only[7], 0);
+                                                        }
+                                                        break;
+                                                    case "EN":
+                                                        if (MainWindow_EN.hashtable.ContainsKey((int)R_only[7]) == false)
+                                                        {
 
-                                                        R_[R_int] = R_only[7];
-                                                        R_int += 1;
-                                                        per_sum_.Per_sum += 1;
-                                                        MainWindow_EN.hashtable.Add((int)R_only[7], 0);
-                                                    }
-                                                    break;
-                                            }
+                                                            R_[R_int] = R_only[7];
+                                                            R_int += 1;
+                                                            per_sum_.Per_sum += 1;
+                                                            MainWindow_EN.hashtable.Add((int)R_only[7], 0);
+                                                        }
+                                                        break;
+                                                }
 
-                                            break;
-                                        case 0xf8:
-                                        case 0xf9:
-                                            switch (Language_Flag)
-                                            {
-                                                case "CH":
-                                                    if (MainWindow.hashtable.ContainsKey((int)R_only[7]))
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 0)
+                                                break;
+                                            case 0xf8:
+                                            case 0xf9:
+                                                switch (Language_Flag)
+                                                {
+                                                    case "CH":
+                                                        if (MainWindow.hashtable.ContainsKey((int)R_only[7]))
                                                         {
-                                                            MainWindow.hashtable[(int)R_only[7]] = 1;
-                                                            per_sum_.Per_in += 1;
-                                                            per_sum_.Per_sum_in = per_sum_.Per_sum - per_sum_.Per_in;
+                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 0)
+                                                            {
+                                                                MainWindow.hashtable[(int)R_only[7]] = 1;
+                                                                per_sum_.Per_in += 1;
+                                                                per_sum_.Per_sum_in = per_sum_.Per_sum - per_sum_.Per_in;
 
+                                                            }
                                                         }
-                                                    }
-                                                    break;
-                                                case "EN":
-                                                    if (MainWindow_EN.hashtable.ContainsKey((int)R_only[7]))
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 0)
+                                                        break;
+                                                    case "EN":
+                                                        if (MainWindow_EN.hashtable.ContainsKey((int)R_only[7]))
                                                         {
-                                                            MainWindow_EN.hashtable[(int)R_only[7]] = 1;
-                                                            per_sum_.Per_in += 1;
-                                                            per_sum_.Per_sum_in = per_sum_.Per_sum - per_sum_.Per_in;
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 0)
+                                                            {
+                                                                MainWindow_EN.hashtable[(int)R_only[7]] = 1;
+                                                                per_sum_.Per_in += 1;
+                                                                per_sum_.Per_sum_in = per_sum_.Per_sum - per_sum_.Per_in;
 
+                                                            }
                                                         }
-                                                    }
-                                                    break;
-                                            }
-                                            break;
-                                        case 0xf4:
-                                            switch (Language_Flag)
-                                            {
-                                                case "CH":
-                                                    if (MainWindow.hashtable1.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        break;
+                                                }
+                                                break;
+                                            case 0xf4:
+                                                switch (Language_Flag)
+                                                {
+                                                    case "CH":
+                                                        if (MainWindow.hashtable1.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            MainWindow.hashtable1.Add((int)R_only[7], R_only[8]);
-                                                            MainWindow.per_biaojue_sum_.Per_in += 1;
-                                                            MainWindow.per_biaojue_sum_.Per_sum -= 1;
+                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow.hashtable1.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow.per_biaojue_sum_.Per_in += 1;
+                                                                MainWindow.per_biaojue_sum_.Per_sum -= 1;
+                                                            }
                                                         }
-                                                    }
-                                                    else if (MainWindow.hashtable1.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow.hashtable1[(int)R_only[7]] = R_only[8];
-                                                    }
-                                                    break;
-                                                case "EN":
-                                                    if (MainWindow_EN.hashtable1.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow.hashtable1.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow_EN.hashtable1.Add((int)R_only[7], R_only[8]);
-                                                            MainWindow_EN.per_biaojue_sum_.Per_in += 1;
-                                                            MainWindow_EN.per_biaojue_sum_.Per_sum -= 1;
+                                                            MainWindow.hashtable1[(int)R_only[7]] = R_only[8];
                                                         }
-                                                    }
-                                                    else if (MainWindow_EN.hashtable1.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow_EN.hashtable1[(int)R_only[7]] = R_only[8];
-                                                    }
-                                                    break;
-                                            }
-                                            break;
-                                        case 0xf5:
-                                            switch (Language_Flag)
-                                            {
-                                                case "CH":
-                                                    if (MainWindow.hashtable2.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        break;
+                                                    case "EN":
+                                                        if (MainWindow_EN.hashtable1.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            MainWindow.hashtable2.Add((int)R_only[7], R_only[8]);
-                                                            MainWindow.per_pingyi_sum_.Per_in += 1;
-                                                            MainWindow.per_pingyi_sum_.Per_sum -= 1;
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow_EN.hashtable1.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow_EN.per_biaojue_sum_.Per_in += 1;
+                                                                MainWindow_EN.per_biaojue_sum_.Per_sum -= 1;
+                                                            }
+                                                        }
+                                                        else if (MainWindow_EN.hashtable1.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        {
+                                                            MainWindow_EN.hashtable1[(int)R_only[7]] = R_only[8];
+                                                        }
+                                                        break;
+                                                }
+                                                break;
+                                            case 0xf5:
+                                                switch (Language_Flag)
+                                                {
+                                                    case "CH":
+                                                        if (MainWindow.hashtable2.ContainsKey((int)R_only[7]) == false)
+                                                        {
+                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow.hashtable2.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow.per_pingyi_sum_.Per_in += 1;
+                                                                MainWindow.per_pingyi_sum_.Per_sum -= 1;
 
+                                                            }
                                                         }
-                                                    }
-                                                    else if (MainWindow.hashtable2.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow.hashtable2[(int)R_only[7]] = R_only[8];
-                                                    }
-                                                    break;
-                                                case "EN":
-                                                    if (MainWindow_EN.hashtable2.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow.hashtable2.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow_EN.hashtable2.Add((int)R_only[7], R_only[8]);
-                                                            MainWindow_EN.per_pingyi_sum_.Per_in += 1;
-                                                            MainWindow_EN.per_pingyi_sum_.Per_sum -= 1;
+                                                            MainWindow.hashtable2[(int)R_only[7]] = R_only[8];
+                                                        }
+                                                        break;
+                                                    case "EN":
+                                                        if (MainWindow_EN.hashtable2.ContainsKey((int)R_only[7]) == false)
+                                                        {
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow_EN.hashtable2.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow_EN.per_pingyi_sum_.Per_in += 1;
+                                                                MainWindow_EN.per_pingyi_sum_.Per_sum -= 1;
 
+                                                            }
                                                         }
-                                                    }
-                                                    else if (MainWindow_EN.hashtable2.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow_EN.hashtable2[(int)R_only[7]] = R_only[8];
-                                                    }
-                                                    break;
-                                            }
-                                            break;
-                                        case 0xf6:
-                                            switch (Language_Flag)
-                                            {
-                                                case "CH":
-                                                    if (MainWindow.hashtable3.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow_EN.hashtable2.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow.hashtable3.Add((int)R_only[7], R_only[8]);
-                                                            MainWindow.per_xuanju_sum_.Per_in += 1;
-                                                            MainWindow.per_xuanju_sum_.Per_sum -= 1;
+                                                            MainWindow_EN.hashtable2[(int)R_only[7]] = R_only[8];
+                                                        }
+                                                        break;
+                                                }
+                                                break;
+                                            case 0xf6:
+                                                switch (Language_Flag)
+                                                {
+                                                    case "CH":
+                                                        if (MainWindow.hashtable3.ContainsKey((int)R_only[7]) == false)
+                                                        {
+                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow.hashtable3.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow.per_xuanju_sum_.Per_in += 1;
+                                                                MainWindow.per_xuanju_sum_.Per_sum -= 1;
 
+                                                            }
                                                         }
-                                                    }
-                                                    else if (MainWindow.hashtable3.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow.hashtable3[(int)R_only[7]] = R_only[8];
-                                                    }
-                                                    break;
-                                                case "EN":
-                                                    if (MainWindow_EN.hashtable3.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow.hashtable3.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow_EN.hashtable3.Add((int)R_only[7], R_only[8]);
-                                                            MainWindow_EN.per_xuanju_sum_.Per_in += 1;
-                                                            MainWindow_EN.per_xuanju_sum_.Per_sum -= 1;
+                                                            MainWindow.hashtable3[(int)R_only[7]] = R_only[8];
+                                                        }
+                                                        break;
+                                                    case "EN":
+                                                        if (MainWindow_EN.hashtable3.ContainsKey((int)R_only[7]) == false)
+                                                        {
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow_EN.hashtable3.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow_EN.per_xuanju_sum_.Per_in += 1;
+                                                                MainWindow_EN.per_xuanju_sum_.Per_sum -= 1;
 
+                                                            }
                                                         }
-                                                    }
-                                                    else if (MainWindow_EN.hashtable3.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow_EN.hashtable3[(int)R_only[7]] = R_only[8];
-                                                    }
-                                                    break;
-                                            }
-                                            break;
-                                        case 0xf7:
-                                            switch (Language_Flag)
-                                            {
-                                                case "CH":
-                                                    if (MainWindow.hashtable4.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow_EN.hashtable3.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow.hashtable4.Add((int)R_only[7], R_only[8] * 10);
-                                                            MainWindow.per_pingfen_sum_.Per_in += 1;
-                                                            MainWindow.per_pingfen_sum_.Per_sum -= 1;
+                                                            MainWindow_EN.hashtable3[(int)R_only[7]] = R_only[8];
                                                         }
-                                                    }
-                                                    else if (MainWindow.hashtable4.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow.hashtable4[(int)R_only[7]] = R_only[8] * 10;
-                                                    }
-                                                    break;
-                                                case "EN":
-                                                    if (MainWindow_EN.hashtable4.ContainsKey((int)R_only[7]) == false)
-                                                    {
-                                                        if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        break;
+                                                }
+                                                break;
+                                            case 0xf7:
+                                                switch (Language_Flag)
+                                                {
+                                                    case "CH":
+                                                        if (MainWindow.hashtable4.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            MainWindow_EN.hashtable4.Add((int)R_only[7], R_only[8] * 10);
-                                                            MainWindow_EN.per_pingfen_sum_.Per_in += 1;
-                                                            MainWindow_EN.per_pingfen_sum_.Per_sum -= 1;
+                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow.hashtable4.Add((int)R_only[7], R_only[8] * 10);
+                                                                MainWindow.per_pingfen_sum_.Per_in += 1;
+                                                                MainWindow.per_pingfen_sum_.Per_sum -= 1;
+                                                            }
                                                         }
-                                                    }
-                                                    else if (MainWindow_EN.hashtable4.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
-                                                    {
-                                                        MainWindow_EN.hashtable4[(int)R_only[7]] = R_only[8] * 10;
-                                                    }
-                                                    break;
-                                            }
-                                            break;
+                                                        else if (MainWindow.hashtable4.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        {
+                                                            MainWindow.hashtable4[(int)R_only[7]] = R_only[8] * 10;
+                                                        }
+                                                        break;
+                                                    case "EN":
+                                                        if (MainWindow_EN.hashtable4.ContainsKey((int)R_only[7]) == false)
+                                                        {
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            {
+                                                                MainWindow_EN.hashtable4.Add((int)R_only[7], R_only[8] * 10);
+                                                                MainWindow_EN.per_pingfen_sum_.Per_in += 1;
+                                                                MainWindow_EN.per_pingfen_sum_.Per_sum -= 1;
+                                                            }
+                                                        }
+                                                        else if (MainWindow_EN.hashtable4.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        {
+                                                            MainWindow_EN.hashtable4[(int)R_only[7]] = R_only[8] * 10;
+                                                        }
+                                                        break;
+                                                }
+                                                break;
+                                        }
                                     }
-                                }
-                                break;
+                                    break;
+                            }
                         }
 
                     }
@@ -563,34 +558,17 @@ namespace WpfApplication13
                     this.Hide();
                 }
             }
-            else if (e.Key == Key.Enter && passWordBox_1.Password == "123456" && Win3_tb_name.Text.Trim() == "你懂的！")
-            {
-                PassWord_old_show = true;
-                if (RB_ch.IsChecked == true)
-                {
-                    MainWindow Win_dl = new MainWindow();
-                    Win_dl.Show();
-                    this.Hide();
-
-                }
-                else if (RB_ch.IsChecked == false)
-                {
-                    MainWindow_EN Win_dl1 = new MainWindow_EN();
-                    Win_dl1.Show();
-                    this.Hide();
-                }
-            }
             else if (e.Key == Key.Enter && passWordBox_1.Password == PassWord_string && Win3_tb_name.Text.Trim() != PassWord_name)
             {
-                MessageBox.Show("用户名不匹配!");
+                MessageBox.Show(Language_Flag == "EN" ? "account didn't match!" : "用户名不匹配!");
             }
             else if (e.Key == Key.Enter && passWordBox_1.Password != PassWord_string && Win3_tb_name.Text.Trim() == PassWord_name)
             {
-                MessageBox.Show("密码不匹配!");
+                MessageBox.Show(Language_Flag == "EN" ? "password didn't match!" : "密码不匹配!");
             }
             else if (e.Key == Key.Enter && passWordBox_1.Password != PassWord_string && Win3_tb_name.Text.Trim() != PassWord_name)
             {
-                MessageBox.Show("用户名密码不匹配!");
+                MessageBox.Show(Language_Flag == "EN" ? "account and password didn't match!" : "用户名密码不匹配!");
             }
         }
 

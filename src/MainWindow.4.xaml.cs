@@ -114,12 +114,12 @@ namespace WpfApplication13
                                    
                                     pingfen_name_list.Add(new biaojue_()
                                     {
-                                        Name = System.DateTime.Now.ToString(),
+                                        Name = pingfen_shijian,
                                     });
                                     try
                                     {
                                         XElement ew = (from bw in doc_per.Descendants("pingfen_list_xml") select bw).Single();
-                                        XElement item3_ = new XElement("pingfen_shijian", new XAttribute("timer", System.DateTime.Now.ToString()));//提取该报告所属人
+                                        XElement item3_ = new XElement("pingfen_shijian", new XAttribute("timer", pingfen_shijian));//提取该报告所属人
                                         ew.Add(item3_);
                                         foreach (object zk in hashtable4.Keys)
                                         {
@@ -141,7 +141,7 @@ namespace WpfApplication13
                                     }
                                     catch (Exception)
                                     {
-
+                                        MessageBox.Show("读写数据出错！");
                                     }
                                     break;
                                 }

@@ -268,9 +268,8 @@ namespace WpfApplication13
                                         biaojue.Pct_5 = "0%";
                                     }
                                     // The motion passes only when the for count is above the
-                                    // abstain count. The against count takes no part in this test.
-                                    // A tie gives "未通过".
-                                    if (biaojue.Per_1 < biaojue.Per_3)
+                                    // against count. A tie gives "未通过".
+                                    if (biaojue.Per_2 < biaojue.Per_3)
                                     {
                                         biaojue.Name_zt = "通过";
                                     }
@@ -320,9 +319,9 @@ namespace WpfApplication13
                                     });
 
                                     // Single() throws if the document has no "biaojue_list_xml"
-                                    // node or has more than one. Any failure here is caught
-                                    // silently. The history entry added just above stays in the
-                                    // list even if the file is not written.
+                                    // node or has more than one. Any failure here is reported. The
+                                    // history entry added just above stays in the list even if the
+                                    // file is not written.
                                     try
                                     {
                                         XElement list = doc_per.Descendants("biaojue_list_xml").Select(ew => ew).Single();//查找根节点
@@ -342,6 +341,7 @@ namespace WpfApplication13
                                     }
                                     catch (Exception em)
                                     {
+                                        MessageBox.Show("读写数据出错！");
                                     }
                                     break;
                                 default:
@@ -465,17 +465,18 @@ namespace WpfApplication13
                                             // This timestamp is what dataGrid6 shows and what its
                                             // selection is matched against in the "timer"
                                             // attribute.
+                                            string X_date = DateTime.Now.ToString();
                                             xuanju_name_list.Add(new biaojue_
                                             {
-                                                Name = DateTime.Now.ToString(),
+                                                Name = X_date,
                                             });
                                             // Each ended election adds one "xuanju_shijian" node
                                             // stamped with its time, plus one "xuanju_xml" child
                                             // per candidate. Single() throws if "xuanju_list_xml"
-                                            // is missing or repeated, and the catch ignores that.
+                                            // is missing or repeated, and the catch reports that.
                                             XElement list = doc_per.Descendants("xuanju_list_xml").Select(ew => ew).Single();//查找根节点
                                             XElement P1 = new XElement("xuanju_shijian",
-                                                new XAttribute("timer", DateTime.Now.ToString()));
+                                                new XAttribute("timer", X_date));
                                             list.Add(P1);
                                             foreach (var key in hashtable_xuanju.Keys)
                                             {
@@ -521,6 +522,7 @@ namespace WpfApplication13
                                         }
                                         catch (Exception em)
                                         {
+                                            MessageBox.Show("读写数据出错！");
                                         }
                                         break;
                                     }
@@ -724,8 +726,7 @@ namespace WpfApplication13
                                     strList[2, 10] = biaojue.Pct_4;//已表决
                                     strList[2, 11] = biaojue.Pct_5;//未表决
 
-                                    // The pass rule is the same as for a vote: satisfied must
-                                    // outnumber dissatisfied.
+                                    // Satisfied must outnumber dissatisfied.
                                     if (biaojue.Per_1 < biaojue.Per_3)
                                     {
                                         biaojue.Name_zt = "通过";
@@ -754,8 +755,8 @@ namespace WpfApplication13
                                     try
                                     {
                                         // Single() throws if "pingyi_list_xml" is missing or
-                                        // repeated. The error is swallowed after the in-memory
-                                        // entry has been added.
+                                        // repeated. The error is reported after the in-memory entry
+                                        // has been added.
                                         XElement list = doc_per.Descendants("pingyi_list_xml").Select(ew => ew).Single();//查找根节点
                                         XElement P1 = new XElement("pingyi_xml",//人大节点
                                             new XAttribute("per_1", biaojue.Per_1),
@@ -772,7 +773,7 @@ namespace WpfApplication13
                                     }
                                     catch (Exception em)
                                     {
-
+                                        MessageBox.Show("读写数据出错！");
                                     }
                                     break;
                                 default:

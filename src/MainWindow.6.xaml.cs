@@ -620,8 +620,10 @@ namespace WpfApplication13
 
                 Visi_Clock.Start();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Pro_Re_DanYuan.Visibility = Visibility.Hidden;
+                MessageBox.Show(ex.Message);
             }
 
         }
@@ -795,8 +797,10 @@ namespace WpfApplication13
 
                 M_Timer_Flag = true;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                M_Timer_Flag = true;
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -885,6 +889,7 @@ namespace WpfApplication13
             }
             catch (Exception)
             {
+                MessageBox.Show("读写数据出错！");
             }
         }
     }

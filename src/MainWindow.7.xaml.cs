@@ -21,8 +21,8 @@ namespace WpfApplication13
         {
             try
             {
-            // Single throws unless exactly one pingyi_list_xml element exists. The empty catch
-            // then skips the save without any message.
+            // Single throws unless exactly one pingyi_list_xml element exists. The catch then
+            // skips the save and says so.
             XElement xmls = doc_per.Descendants("pingyi_list_xml").Select(ew => ew).Single();
             xmls.RemoveNodes();
             foreach (biaojue_ a in pingyi_list)
@@ -44,7 +44,7 @@ namespace WpfApplication13
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("读写数据出错！");
             }
         }
 
@@ -53,9 +53,8 @@ namespace WpfApplication13
             try
             {
             // This replaces the children of the one xuanju_shijian element whose timer matches
-            // xuanju_time. A missing timer attribute or more than one match throws and is
-            // swallowed. Nothing here saves doc_per, so the change stays in memory until the
-            // evaluation save writes the file.
+            // xuanju_time, then saves the file. A missing timer attribute or more than one match
+            // throws, and the catch says so.
             XElement timer_sss = doc_per.Descendants("xuanju_shijian").Where(el => el.Attribute("timer").Value == xuanju_time).Single();
             timer_sss.RemoveNodes();
             foreach (biaojue_ a in xuanju_list_child)
@@ -67,10 +66,11 @@ namespace WpfApplication13
                 );
                 timer_sss.Add(newp);
             }
+            doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("读写数据出错！");
             }
         }
 
@@ -79,7 +79,7 @@ namespace WpfApplication13
             try
             {
             // This follows the same rule as the election save: exactly one pingfen_shijian must
-            // match pingfen_time, and the document is changed in memory only.
+            // match pingfen_time.
             XElement timer_sss = doc_per.Descendants("pingfen_shijian").Where(el => el.Attribute("timer").Value == pingfen_time).Single();
             timer_sss.RemoveNodes();
             foreach (biaojue_ a in pingfen_list_child)
@@ -90,10 +90,11 @@ namespace WpfApplication13
                 );
                 timer_sss.Add(newp);
             }
+            doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("读写数据出错！");
             }
         }
 
@@ -122,13 +123,13 @@ namespace WpfApplication13
             if (!string.IsNullOrEmpty(data))
             {
                 // Only text containing '-' is tried as a date. A value that parses becomes month,
-                // day and a 12-hour time with no AM/PM marker and no year, for example "2015-03-07
-                // 14:05:09" becomes "03月07日 02:05:09".
+                // day and a 24-hour time with no year, for example "2015-03-07 14:05:09" becomes
+                // "03月07日 14:05:09".
                 if (data.IndexOf('-') != -1)
                 {
                     DateTime parsed;
                     if (DateTime.TryParse(data, out parsed))
-                        data = parsed.ToString("MM月dd日 hh:mm:ss");
+                        data = parsed.ToString("MM月dd日 HH:mm:ss");
                 }
             }
             //双引号替换为两个双引号
@@ -167,14 +168,14 @@ namespace WpfApplication13
                     }
                     else { }
                 }
-                csvBuilder.Append(string.Join(",", strCol.ToArray())).Append("\r\n");
+                csvBuilder.Append(string.Join("\t", strCol.ToArray())).Append("\r\n");
 
                 foreach (var obj in items)
                 {
                     List<string> _list = new List<string>();
                     foreach (var path in propCol)
                     {
-                        // A property that is null, such as an unused Pct_ column, becomes a tab.
+                        // A property that is null, such as an unused Pct_ column, becomes an empty field.
                         var value = ReflectionUtil.GetProperty(obj, path)?.ToString();
                         if (value != null)
                         {
@@ -182,16 +183,16 @@ namespace WpfApplication13
                         }
                         else
                         {
-                            _list.Add("\t");
+                            _list.Add("");
                         }
                     }
-                    csvBuilder.Append(string.Join(",", _list.ToArray())).Append("\r\n");
+                    csvBuilder.Append(string.Join("\t", _list.ToArray())).Append("\r\n");
                 }
                 return csvBuilder.ToString();
             }
             catch (Exception ex)
             {
-                return "";
+                throw;
             }
         }
 
@@ -213,10 +214,7 @@ namespace WpfApplication13
                     Stream stream = dlg.OpenFile();
                     using (var writer = new StreamWriter(stream, Encoding.Unicode))
                     {
-                        // Every comma becomes a tab here, including commas inside quoted field
-                        // values, so the saved file is tab-separated even though the dialog offers
-                        // .csv.
-                        csvString = csvString.Replace(",", "\t");
+                        // The fields are tab-separated, so a comma inside a value stays in its field.
                         writer.Write(csvString);
                         writer.Close();
                     }
@@ -228,7 +226,7 @@ namespace WpfApplication13
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
     }

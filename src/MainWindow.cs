@@ -92,7 +92,7 @@ namespace WpfApplication13
                     }
 
                     //判断是否通过
-                    if (biaojue.Per_1 < biaojue.Per_3)
+                    if (biaojue.Per_2 < biaojue.Per_3)
                     {
                         biaojue.Name_zt = "通过";
                     }
@@ -136,8 +136,8 @@ namespace WpfApplication13
                     try
                     {
                         // Single() throws unless the loaded record has exactly one
-                        // biaojue_list_xml element; the empty catch below then skips the file
-                        // write, while the screen and biaojue_list already hold the result.
+                        // biaojue_list_xml element; the catch below then skips the file write and
+                        // reports it, while the screen and biaojue_list already hold the result.
                         XElement Timer_xml = doc_per.Descendants("biaojue_list_xml").Select(ew => ew).Single();
                         XElement Tp_xml_a = new XElement("biaojue_xml",
                                                             new XAttribute("per_1", biaojue.Per_1),
@@ -155,6 +155,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("读写数据出错！");
                     }
                     break;
            
@@ -190,10 +191,12 @@ namespace WpfApplication13
                     try
                     {
                         // The time entry is added before the XML lookup, so it stays in the list
-                        // even when the lookup throws and no candidates are added.
-                        xuanju_name_list.Add(new biaojue_ { Name = DateTime.Now.ToString() });
+                        // even when the lookup throws and no candidates are added. One timestamp
+                        // names both the entry and the XML record, so the two can be matched.
+                        string X_date = DateTime.Now.ToString();
+                        xuanju_name_list.Add(new biaojue_ { Name = X_date });
                         XElement Timer_xml1 = doc_per.Descendants("xuanju_list_xml").Select(ew => ew).Single();
-                        XElement Date_xuanju=new XElement("xuanju_shijian",new  XAttribute("timer",DateTime.Now.ToString()));
+                        XElement Date_xuanju=new XElement("xuanju_shijian",new  XAttribute("timer",X_date));
                         Timer_xml1.Add(Date_xuanju);
                         foreach (var key in hashtable_xuanju.Keys)
                         {
@@ -225,6 +228,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("读写数据出错！");
                     }
                     break;
                 case 3:
@@ -356,6 +360,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("读写数据出错！");
                     }
                     break;
                 case 4:
@@ -371,13 +376,13 @@ namespace WpfApplication13
 
                     //新添加投票结果
                     string D_date = DateTime.Now.ToString();
-                    pingfen_name_list.Add(new biaojue_ { Name = DateTime.Now.ToString() });
+                    pingfen_name_list.Add(new biaojue_ { Name = D_date });
                     
 
                     try
                     { 
                         XElement Timer_xml2 = doc_per.Descendants("pingfen_list_xml").Select(ew => ew).Single();
-                        XElement Date_pingfen = new XElement("pingfen_shijian", new XAttribute("timer", DateTime.Now.ToString()));
+                        XElement Date_pingfen = new XElement("pingfen_shijian", new XAttribute("timer", D_date));
                         Timer_xml2.Add(Date_pingfen);
                         // Scores are written in the order of hashtable4's keys; a Hashtable does
                         // not keep insertion order.
@@ -395,6 +400,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("读写数据出错！");
                     }
                    break;
             } 

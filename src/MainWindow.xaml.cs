@@ -97,7 +97,7 @@ namespace WpfApplication13
                                 M_C1_8_Bt1.Content = "Start grade";
                                 Send_.send_("D_1");
                                 string time = System.DateTime.Now.ToString();
-                                pingfen_name_list.Add(new biaojue_ { Name = System.DateTime.Now.ToString() });
+                                pingfen_name_list.Add(new biaojue_ { Name = time });
                                 try
                                 {
                                     // Single throws unless the file holds exactly one
@@ -106,7 +106,7 @@ namespace WpfApplication13
                                     var sdff = (from ew in doc_per.Descendants("pingfen_list_xml") select ew).Single();
                                     // Each stop writes one timestamped group holding one entry for
                                     // every scorer in hashtable4.
-                                    XElement biaojue_shijian = new XElement("pingfen_shijian", new XAttribute("timer", System.DateTime.Now.ToString()));
+                                    XElement biaojue_shijian = new XElement("pingfen_shijian", new XAttribute("timer", time));
                                     sdff.Add(biaojue_shijian);
                                     foreach (var item in hashtable4.Keys)
                                     {
@@ -123,6 +123,7 @@ namespace WpfApplication13
                                 }
                                 catch (Exception eee)
                                 {
+                                    MessageBox.Show("Read and write data error!");
                                 }
                                 break;
                         }

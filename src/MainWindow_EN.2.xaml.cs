@@ -82,9 +82,9 @@ namespace WpfApplication13
                         biaojue.Pct_4 = "0%";
                         biaojue.Pct_5 = "0%";
                     }
-                    // The motion passes only when Per_3 is strictly greater than Per_1. A tie
-                    // fails, and Per_2 and Per_5 play no part in the verdict.
-                    if (biaojue.Per_1 < biaojue.Per_3)
+                    // The motion passes only when Per_3 (for) is strictly greater than Per_2
+                    // (against). A tie fails, and Per_1 and Per_5 play no part in the verdict.
+                    if (biaojue.Per_2 < biaojue.Per_3)
                     {
                         biaojue.Name_zt = "through";
                     }
@@ -130,7 +130,7 @@ namespace WpfApplication13
                     });
                     #endregion
                     #region 记录结果
-                    // Any failure while finding the node or saving is swallowed. The in-memory
+                    // Any failure while finding the node or saving is reported. The in-memory
                     // lists and the screen are already updated by then, so only the file record is
                     // lost.
                     try
@@ -154,6 +154,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("Read and write data error!");
                     }
                     #endregion
                     break;
@@ -188,12 +189,13 @@ namespace WpfApplication13
                     try
                     {
                         // This entry is added before any XML lookup, so it stays in the list even
-                        // if the lookup below throws.
-                        xuanju_name_list.Add(new biaojue_ { Name = System.DateTime.Now.ToString()});
+                        // if the lookup below throws. Its time also names the XML record.
+                        sj = System.DateTime.Now.ToString();
+                        xuanju_name_list.Add(new biaojue_ { Name = sj});
                         XElement doc_per_A = doc_per.Descendants("xuanju_list_xml").Select(ew => ew).Single();
                         // One timestamp element per election. The per-candidate rows below are
                         // nested inside it.
-                        XElement doc_per_A_a = new XElement("xuanju_shijian", new XAttribute("timer", System.DateTime.Now.ToString()));
+                        XElement doc_per_A_a = new XElement("xuanju_shijian", new XAttribute("timer", sj));
                         doc_per_A.Add(doc_per_A_a);
                     #endregion
                         // A candidate appears here only if it received at least one vote, and
@@ -250,6 +252,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("Read and write data error!");
                     }
                     break;
                 // Same tally as the vote, but the ballots come from hashtable2 and the results go
@@ -314,8 +317,8 @@ namespace WpfApplication13
                         biaojue.Pct_4 = "0%";
                         biaojue.Pct_5 = "0%";
                     }
-                    // The same strict rule as the vote: Per_3 must exceed Per_1, so a tie gives
-                    // "not through".
+                    // Per_3 (satisfied) must exceed Per_1 (dissatisfied), so a tie gives "not
+                    // through".
                     if (biaojue.Per_1 <biaojue.Per_3)
                     {
                         biaojue.Name_zt = "through";
@@ -375,6 +378,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("Read and write data error!");
                     }
                     #endregion
                             
@@ -390,13 +394,14 @@ namespace WpfApplication13
                     M_C1_8_Bt1.Content = "Start grade";
                     Send_.send_("D_1");
                     // As in the election, this list entry is added before the XML lookup and
-                    // survives a failed lookup.
-                    pingfen_name_list.Add(new biaojue_ { Name = System.DateTime.Now.ToString()});
+                    // survives a failed lookup. Its time also names the XML record.
+                    sj = System.DateTime.Now.ToString();
+                    pingfen_name_list.Add(new biaojue_ { Name = sj});
                     #region 记录结果
                     try
                     {
                         XElement doc_per_A = doc_per.Descendants("pingfen_list_xml").Select(ew => ew).Single();
-                        XElement doc_per_A_a = new XElement("pingfen_shijian", new XAttribute("timer", System.DateTime.Now.ToString()));
+                        XElement doc_per_A_a = new XElement("pingfen_shijian", new XAttribute("timer", sj));
                         doc_per_A.Add(doc_per_A_a);
                         #endregion
                         // Each key's score is stored exactly as it is held in hashtable4. No
@@ -422,6 +427,7 @@ namespace WpfApplication13
                     }
                     catch (Exception)
                     {
+                        MessageBox.Show("Read and write data error!");
                     }         
                     break;                          
             }

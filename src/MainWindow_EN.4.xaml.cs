@@ -302,8 +302,9 @@ namespace WpfApplication13
 
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.ToString());
             }
 
 
@@ -633,8 +634,10 @@ namespace WpfApplication13
                 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Pro_Re_DanYuan.Visibility = Visibility.Hidden;
+                MessageBox.Show(ex.Message);
                 return;
             }
         }
@@ -790,8 +793,10 @@ namespace WpfApplication13
                 M_Timer_Flag = true;
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                M_Timer_Flag = true;
+                MessageBox.Show(ex.Message);
                 return;
             }
 
@@ -861,10 +866,11 @@ namespace WpfApplication13
                     new XAttribute("percentage", b.Pct_1));
                     _em.Add(_g);
                 }
-                
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception)
             {
+                MessageBox.Show("Read and write data error!");
                 return;
 
             }
@@ -890,6 +896,7 @@ namespace WpfApplication13
             }
             catch (Exception)
             {
+                MessageBox.Show("Read and write data error!");
             }
         }
     }

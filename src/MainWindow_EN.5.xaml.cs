@@ -23,7 +23,7 @@ namespace WpfApplication13
         private void bt_pingfen_save_Click(object sender, RoutedEventArgs e)
         {
             // Any failure, such as no matching element or more than one (Single throws), is
-            // swallowed, and nothing is reported to the user.
+            // reported to the user.
             try
             {
                 //Find the details element timer property value equal to the pingfen_time
@@ -33,19 +33,18 @@ namespace WpfApplication13
                 //All interface objects (candidate and their scores) get the child elements added to the element found
                 foreach (biaojue_ un in MainWindow_EN.pingfen_list_child)
                 {
-                    // Each candidate becomes one pingfen_xml child, in list order. The change only
-                    // affects doc_per in memory and is not written to a file here.
+                    // Each candidate becomes one pingfen_xml child, in list order.
                     XElement xml_pifen = new XElement("pingfen_xml",
                         new XAttribute("name", un.Name),
                         new XAttribute("score", un.Per_1)
                         );
                     pingfen_details.Add(xml_pifen);
                 }
+                doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
             catch (Exception)
             {
-                
-                
+                MessageBox.Show("Read and write data error!");
             }
  
         }
@@ -88,12 +87,12 @@ namespace WpfApplication13
             if (!string.IsNullOrEmpty(data))
             {
                 // Only text containing '-' is tried as a date. For example "2010-03-05 14:07:09"
-                // becomes "03月05日 02:07:09", because hh is a 12-hour clock with no AM/PM marker.
+                // becomes "03月05日 14:07:09", on a 24-hour clock.
                 if (data.IndexOf('-') != -1)
                 {
                     DateTime tim;
                     if (DateTime.TryParse(data, out tim))//转成中国的格式
-                        data = tim.ToString("MM月dd日 hh:mm:ss");
+                        data = tim.ToString("MM月dd日 HH:mm:ss");
 
                 }
             }
@@ -104,7 +103,7 @@ namespace WpfApplication13
             return string.Format("\"{0}\"", data.Replace("\"", "\"\"").Replace("\n", "").Replace("\r", ""));
         }
         /// <summary>
-        /// 获取DataGrid(页面中显示的数据)的数据转成csv(,分隔)字符串
+        /// 获取DataGrid(页面中显示的数据)的数据转成csv(Tab分隔)字符串
         /// </summary>
         /// <param name="withHeaders">是否加上标题行</param>
         /// <param name="grid">数据</param>
@@ -157,14 +156,14 @@ namespace WpfApplication13
 
                 }
 
-                sb.Append(string.Join(",", exportHeader.ToArray())).Append("\r\n");
+                sb.Append(string.Join("\t", exportHeader.ToArray())).Append("\r\n");
 
                 foreach (var o in items)
                 {
                     List<string> arr = new List<string>();
                     foreach (var h in headers)
                     {
-                        // A null property value, such as an unused Pct_ column, becomes a tab.
+                        // A null property value, such as an unused Pct_ column, becomes an empty field.
                         string value = ReflectionUtil.GetProperty(o, h)?.ToString();
                         if (value != null)
                         {
@@ -172,18 +171,18 @@ namespace WpfApplication13
                         }
                         else
                         {
-                            arr.Add("\t");
+                            arr.Add("");
                         }
 
                     }
 
-                    sb.Append(string.Join(",", arr.ToArray())).Append("\r\n");
+                    sb.Append(string.Join("\t", arr.ToArray())).Append("\r\n");
                 }
                 return sb.ToString();
             }
             catch (System.Exception ex)
             {
-                return "";
+                throw;
             }
         }
         /// <summary>
@@ -195,8 +194,7 @@ namespace WpfApplication13
         {
             try
             {
-                // On failure ExportDataGrid returns an empty string rather than throwing, so the
-                // dialog still opens and an empty file can be saved.
+                // On failure ExportDataGrid throws, and the catch below reports it.
                 string str = ExportDataGrid(true, grid, true);
                 // Create SaveFileDialog 
                 Microsoft.Win32.SaveFileDialog dlg = new Microsoft.Win32.SaveFileDialog();
@@ -211,10 +209,7 @@ namespace WpfApplication13
                     // Encoding.Unicode writes UTF-16 with a byte order mark.
                     using (StreamWriter sw = new StreamWriter(s, Encoding.Unicode))
                     {
-                        // Every comma becomes a tab here, including commas inside quoted field
-                        // values, so the saved file is tab-separated throughout and a field
-                        // containing a comma is split into two columns.
-                        str = str.Replace(",", "\t");
+                        // The fields are tab-separated, so a comma inside a value stays in its field.
                         sw.Write(str);
                         sw.Close();
                     }
@@ -226,6 +221,7 @@ namespace WpfApplication13
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
     }

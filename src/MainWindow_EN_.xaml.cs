@@ -224,9 +224,9 @@ namespace WpfApplication13
                             biaojue.Pct_4 = "0%";
                             biaojue.Pct_5 = "0%";
                         }
-                        // The motion passes only when Per_3 is strictly greater than Per_1. A tie
-                        // gives "not through". Per_2 does not affect the outcome.
-                        if (biaojue.Per_1 < biaojue.Per_3)
+                        // The motion passes only when Per_3 (for) is strictly greater than Per_2
+                        // (against). A tie gives "not through". Per_1 does not affect the outcome.
+                        if (biaojue.Per_2 < biaojue.Per_3)
                         {
                             biaojue.Name_zt = "through";
                         }
@@ -293,6 +293,7 @@ namespace WpfApplication13
                         }
                         catch (Exception e1)
                         {
+                            MessageBox.Show("Read and write data error!");
                         }
                         break;
                 }
@@ -386,20 +387,20 @@ namespace WpfApplication13
                                 hashtable_xuanju.Add(s, 1);
                             }
                         }
-                        // The list entry time and the XML timer attribute each call DateTime.Now
-                        // on their own.
+                        // One time names both the list entry and the XML timer attribute.
                         try
                         {
+                            string xuanju_shijian = DateTime.Now.ToString();
                             xuanju_name_list.Add(new biaojue_
                             {
-                                Name = DateTime.Now.ToString()
+                                Name = xuanju_shijian
                             });
                             // Single throws unless exactly one xuanju_list_xml element exists. Any
                             // exception then skips the grid update and the save.
                             XElement xe1 = (from ew in doc_per.Descendants("xuanju_list_xml")
                                             select ew).Single();
                             XElement xe2 = new XElement("xuanju_shijian",
-                            new XAttribute("timer", DateTime.Now.ToString()));
+                            new XAttribute("timer", xuanju_shijian));
                             xe1.Add(xe2);
                             //调用keys属性 并且通过ienumerator接口遍历它 
                             foreach (object o in hashtable_xuanju.Keys)
@@ -436,13 +437,14 @@ namespace WpfApplication13
                                       new XAttribute("percentage", xuanju_xh));
                                 xe2.Add(xe3);
                             }
-                            // The same xuanju_list instance is assigned again. It is a plain list,
-                            // so the grid is not told of the later changes.
+                            // The same xuanju_list instance is assigned again; it is an
+                            // ObservableCollection, so the grid follows its changes.
                             Datagrid_xuan_ju_1.ItemsSource = xuanju_list;
                             doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                         }
                         catch (Exception e1)
                         {
+                            MessageBox.Show("Read and write data error!");
                         }
                         #endregion
                         break;
@@ -453,6 +455,8 @@ namespace WpfApplication13
             // The child list is cleared first, so the detail grid shows only the selected
             // election.
             xuanju_list_child.Clear();
+            if ((dataGrid6.SelectedItem as biaojue_) == null)
+                return;
             xuanju_time = (dataGrid6.SelectedItem as biaojue_).Name;
             // Elections are found by timer text. Two elections saved with the same timestamp
             // string would both match, and their candidates would be merged.
@@ -606,7 +610,7 @@ namespace WpfApplication13
                         strList[2, 9] = biaojue.Pct_3;
                         strList[2, 10] = biaojue.Pct_4;
                         strList[2, 11] = biaojue.Pct_5;
-                        // Same pass rule as voting: strictly more Per_3 than Per_1. The result
+                        // Strictly more Per_3 (satisfied) than Per_1 (dissatisfied). The result
                         // text written here differs from the voting round's "through" / "not
                         // through".
                         if (biaojue.Per_1 < biaojue.Per_3)
@@ -653,6 +657,7 @@ namespace WpfApplication13
                         }
                         catch (Exception e1)
                         {
+                            MessageBox.Show("Read and write data error!");
                         }
                         break;
                 }

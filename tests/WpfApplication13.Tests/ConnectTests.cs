@@ -8,13 +8,13 @@ using Xunit;
 namespace WpfApplication13.Tests
 {
     /// <summary>
-    /// The kept code-behind (src/MainWindow.2.cs, src/WpfApplication13.g.cs) is compiled in place of what the
+    /// The kept code-behind (src/MainWindow.Components.cs, src/WpfApplication13.g.cs) is compiled in place of what the
     /// markup compiler generates, so the XAML must make the markup compiler number and wire its elements the same way.
     /// </summary>
     public class ConnectTests
     {
         [Theory]
-        [InlineData("MainWindow", "MainWindow.2.cs")]
+        [InlineData("MainWindow", "MainWindow.Components.cs")]
         [InlineData("Window1", "WpfApplication13.g.cs")]
         [InlineData("Window2_EN", "WpfApplication13.g.cs")]
         public void GeneratedConnectEqualsKeptConnect(string window, string keptFile)

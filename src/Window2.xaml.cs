@@ -22,8 +22,8 @@ namespace WpfApplication13
         {
             InitializeComponent();
 
-            // Totals from MainWindow.M_S go through Converter_M_S, while the other counts are
-            // bound as plain text.
+            // The countdown's minutes and seconds (MainWindow.M_S) go through Converter_M_S, while the
+            // counts are bound as plain text.
             Binding_Class.BD_(new Binding(), MainWindow.M_S, "Per_sum", textBlock17, TextBlock.TextProperty, new Converter_M_S());
             Binding_Class.BD_(new Binding(), MainWindow.M_S, "Per_in", textBlock16, TextBlock.TextProperty, new Converter_M_S());
             Binding_Class.BD_(new Binding(), vsh, "VBrush", fu_ping_text, Shape.FillProperty);

@@ -36,14 +36,14 @@ namespace WpfApplication13
         {
             InitializeComponent();
 
-            // Attendance totals go through Converter_M_S before display; the later per_sum_
-            // bindings show raw values.
+            // The countdown's minutes and seconds (MainWindow_EN.M_S) go through Converter_M_S before
+            // display; the later per_sum_ bindings show raw values.
             Binding_Class.BD_(new Binding(), MainWindow_EN.M_S, "Per_sum", textBlock17, TextBlock.TextProperty, new Converter_M_S());
             Binding_Class.BD_(new Binding(), MainWindow_EN.M_S, "Per_in", textBlock16, TextBlock.TextProperty, new Converter_M_S());
             Binding_Class.BD_(new Binding(), vsh, "VBrush", fu_ping_text, System.Windows.Shapes.Shape.FillProperty);
 
-            // BiaoJue1..7 map in order to expected, present, for, against, abstain, passed and not
-            // passed; renumbering a property moves a figure to the wrong cell.
+            // BiaoJue1..7 map in order to expected, present, for, against, abstain, voted and not
+            // voted; renumbering a property moves a figure to the wrong cell.
             Binding_Class.BD_(new Binding(), BdF, "BiaoJue1", fuping_biaojue_yingdaorenshu, TextBlock.TextProperty);
             Binding_Class.BD_(new Binding(), BdF, "BiaoJue2", fuping_biaojue_shidaorenshu, TextBlock.TextProperty);
             Binding_Class.BD_(new Binding(), BdF, "BiaoJue3", fuping_biaojue_zancheng, TextBlock.TextProperty);

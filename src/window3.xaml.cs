@@ -41,7 +41,7 @@ namespace WpfApplication13
             BT_Dl.Content = " Login";
             RB_ch.Content = "Chinese";
             RB_en.Content = "English";
-            SertiportName = System.IO.Ports.SerialPort.GetPortNames();
+            SerialPortNames = System.IO.Ports.SerialPort.GetPortNames();
             SP_01.BaudRate = 19200;
             SP_01.Parity = System.IO.Ports.Parity.None;
             SP_01.StopBits = System.IO.Ports.StopBits.One;
@@ -66,7 +66,7 @@ namespace WpfApplication13
         public static bool COM_fg = false;
         public static bool PassWord_Fg = false;
         public static bool PassWord_old_show = false;
-        public string[] SertiportName;
+        public string[] SerialPortNames;
         public static byte[] R_only;
         public static System.Collections.Generic.List<byte> R_buf = new System.Collections.Generic.List<byte>();
 
@@ -471,7 +471,7 @@ namespace WpfApplication13
         {
             Language_Flag = "EN";
             string KeyNumber = oPass.Get_StrDrvKeyNumber;
-            foreach (string s in SertiportName)
+            foreach (string s in SerialPortNames)
             {
                 try
                 {

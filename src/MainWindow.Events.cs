@@ -18,10 +18,10 @@ namespace WpfApplication13
         /// happen on the UI thread.
         /// </summary>
         public static ObservableCollection<human> person = new ObservableCollection<human>();
-        public event Mhand MhandEvent { add { ch += value; } remove { ch -= value; } }
-        public event M_clock M_clockEvent { add { ci += value; } remove { ci -= value; } }
-        Mhand ch;
-        M_clock ci;
+        public event Mhand MhandEvent { add { Mhand_handler += value; } remove { Mhand_handler -= value; } }
+        public event M_clock M_clockEvent { add { M_clock_handler += value; } remove { M_clock_handler -= value; } }
+        Mhand Mhand_handler;
+        M_clock M_clock_handler;
         public string xuanju_time;
         public string pingfen_time;
         public static int Flag_M_Vol = 0;

@@ -24,7 +24,7 @@ namespace WpfApplication13
                 case 1:
                     Enable_Radion();                    
                     M_Timer_Flag = true;
-                    ci = null;
+                    M_clock_handler = null;
 					M_T_5_B_FS.IsEnabled = true;
                     tabControl1.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -34,12 +34,12 @@ namespace WpfApplication13
                     M_C1_8_Bt1_Copy2.Content = "开始表决";
                     Send_.send_("A_1");
                     //处理计票问题
-                    foreach (var key in hashtable1.Keys)
+                    foreach (var key in hashtable_biaojue.Keys)
                     {
                       
 
                         int value ;
-                        value = Convert.ToInt32(hashtable1[key]);
+                        value = Convert.ToInt32(hashtable_biaojue[key]);
                         
                         // Only codes 1, 2 and 3 are counted; any other stored value is dropped and
                         // so falls into Per_5 along with the terminals that never voted.
@@ -162,7 +162,7 @@ namespace WpfApplication13
                 case 2:
                     Enable_Radion();
                     M_Timer_Flag = true;
-                    ci = null;
+                    M_clock_handler = null;
 					M_T_5_B_FS1.IsEnabled = true;
                     tabControl2.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -172,7 +172,7 @@ namespace WpfApplication13
                     Send_.send_("C_1");
                     M_C1_8_Bt1_Copy1.Content = "开始选举";
                     //处理计票问题
-                    foreach (var key in hashtable3.Values)
+                    foreach (var key in hashtable_xuanju_piao.Values)
                     {
                         // hashtable_xuanju is not cleared here, so counts carry on from earlier
                         // elections unless reset elsewhere.
@@ -234,7 +234,7 @@ namespace WpfApplication13
                 case 3:
                     Enable_Radion();
                     M_Timer_Flag = true;
-                    ci = null;
+                    M_clock_handler = null;
 					M_T_5_B_FS2.IsEnabled = true;
                     tabControl3.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -244,10 +244,10 @@ namespace WpfApplication13
                     Send_.send_("B_1");
                     tabControl3.SelectedIndex = 2;
                     //处理计票问题
-                    foreach (var key in hashtable2.Keys)
+                    foreach (var key in hashtable_pingyi.Keys)
                     {
                         int value;
-                        value = Convert.ToInt32(hashtable2[key]);
+                        value = Convert.ToInt32(hashtable_pingyi[key]);
                         switch (value)
                         {
 
@@ -366,7 +366,7 @@ namespace WpfApplication13
                 case 4:
                     Enable_Radion();
                     M_Timer_Flag = true;
-                    ci = null;
+                    M_clock_handler = null;
                     tabControl4.SelectedIndex = 2;
 					M_T_5_B_FS3.IsEnabled = true;
                     Win_Clock.Stop();
@@ -384,14 +384,14 @@ namespace WpfApplication13
                         XElement Timer_xml2 = doc_per.Descendants("pingfen_list_xml").Select(ew => ew).Single();
                         XElement Date_pingfen = new XElement("pingfen_shijian", new XAttribute("timer", D_date));
                         Timer_xml2.Add(Date_pingfen);
-                        // Scores are written in the order of hashtable4's keys; a Hashtable does
+                        // Scores are written in the order of hashtable_pingfen's keys; a Hashtable does
                         // not keep insertion order.
-                        foreach (var key in hashtable4.Keys)
+                        foreach (var key in hashtable_pingfen.Keys)
                         {
                             // pingfen_list is not cleared, so earlier score rounds stay in the
                             // grid.
-                            pingfen_list.Add(new biaojue_ { Name = key.ToString(), Per_1 = Convert.ToInt32(hashtable4[key]) });
-                            XElement Tp_xml = new XElement("pingfen_xml", new XAttribute("name", key.ToString()), new XAttribute("score", Convert.ToInt32(hashtable4[key])));
+                            pingfen_list.Add(new biaojue_ { Name = key.ToString(), Per_1 = Convert.ToInt32(hashtable_pingfen[key]) });
+                            XElement Tp_xml = new XElement("pingfen_xml", new XAttribute("name", key.ToString()), new XAttribute("score", Convert.ToInt32(hashtable_pingfen[key])));
                             Date_pingfen.Add(Tp_xml);
                         }
                         dataGrid_pingfen.ItemsSource = pingfen_list;

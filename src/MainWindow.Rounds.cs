@@ -159,7 +159,7 @@ namespace WpfApplication13
 
                                     // The previous vote's answers are cleared, so the tally at the
                                     // end covers only this session.
-                                    hashtable1.Clear();
+                                    hashtable_biaojue.Clear();
 
                                     // The second radio-style option chooses which start command is
                                     // sent, "A_0" or "A_2". Both put the terminals into vote mode.
@@ -188,7 +188,7 @@ namespace WpfApplication13
                                     {
                                         Win_Clock.Start();
                                     }
-                                    ci = null;
+                                    M_clock_handler = null;
                                     // M_clock_int tells Clock_event which session is running: 1
                                     // for vote, 2 for election, 3 for evaluation.
                                     M_clock_int = 1;
@@ -202,7 +202,7 @@ namespace WpfApplication13
                                     // session.
                                     Enable_Radion();
                                     M_Timer_Flag = true;
-                                    ci = null;
+                                    M_clock_handler = null;
                                     M_T_5_B_FS.IsEnabled = true;
                                     tabControl1.SelectedIndex = 2;
                                     Win_Clock.Stop();
@@ -214,15 +214,15 @@ namespace WpfApplication13
                                     // tally is read.
                                     Send_.send_("A_1");// 发送A_1 通知下位机暂不接受表决信息
 
-                                    foreach (var item in hashtable1.Keys)
+                                    foreach (var item in hashtable_biaojue.Keys)
                                     {
-                                        // Each key in hashtable1 appears once, so each terminal
+                                        // Each key in hashtable_biaojue appears once, so each terminal
                                         // counts once, with its last answer. Answer 1 counts as
                                         // abstain (Per_1), 2 as against (Per_2) and 3 as for
                                         // (Per_3). Each of these also adds to Per_4, the number
                                         // who voted. Any other value is ignored, so it counts as
                                         // not voted.
-                                        switch (Convert.ToInt32(hashtable1[item]))
+                                        switch (Convert.ToInt32(hashtable_biaojue[item]))
                                         {
                                             case 1:
                                                 biaojue.Per_1 += 1;
@@ -404,7 +404,7 @@ namespace WpfApplication13
 
                                     // All three election collections are cleared at the start. The
                                     // grid bound to xuanju_list then shows only the new result.
-                                    hashtable3.Clear();
+                                    hashtable_xuanju_piao.Clear();
                                     xuanju_list.Clear();
                                     hashtable_xuanju.Clear();
 
@@ -428,7 +428,7 @@ namespace WpfApplication13
                                     {
                                         Win_Clock.Start();
                                     }
-                                    ci = null;
+                                    M_clock_handler = null;
                                     M_clock_int = 2;
                                     M_clockEvent += new M_clock(Clock_event);
                                     break;
@@ -436,7 +436,7 @@ namespace WpfApplication13
                                     {
                                         Enable_Radion();
                                         M_Timer_Flag = true;
-                                        ci = null;
+                                        M_clock_handler = null;
                                         M_T_5_B_FS1.IsEnabled = true;
                                         tabControl2.SelectedIndex = 2;
                                         Win_Clock.Stop();
@@ -445,10 +445,10 @@ namespace WpfApplication13
                                         tabControl2.SelectedIndex = 2;
                                         Send_.send_("C_1");// 发送C_1 通知下位机暂不接受信息
                                         M_C1_8_Bt1_Copy1.Content = "开始选举";
-                                        // hashtable3 maps each voter to the candidate chosen. The
+                                        // hashtable_xuanju_piao maps each voter to the candidate chosen. The
                                         // values are counted into hashtable_xuanju, keyed by
                                         // candidate name. Candidates nobody chose get no entry.
-                                        foreach (var key in hashtable3.Values)
+                                        foreach (var key in hashtable_xuanju_piao.Values)
                                         {
                                             if (hashtable_xuanju.ContainsKey(key))
                                             {
@@ -622,7 +622,7 @@ namespace WpfApplication13
 
                                     M_S.Per_in = CB_s1.SelectedIndex;
                                     M_S.Per_sum = CB_m1.SelectedIndex;
-                                    hashtable2.Clear();
+                                    hashtable_pingyi.Clear();
                                     biaojue.Per_1 = 0;
                                     biaojue.Per_2 = 0;
                                     biaojue.Per_3 = 0;
@@ -642,7 +642,7 @@ namespace WpfApplication13
                                         Win_Clock.Start();
                                     }
                             
-                                    ci = null;
+                                    M_clock_handler = null;
                                     M_clock_int = 3;
                                     M_clockEvent += new M_clock(Clock_event);
                                     break;
@@ -650,7 +650,7 @@ namespace WpfApplication13
                                 case "结束":
                                     Enable_Radion();
                                     M_Timer_Flag = true;
-                                    ci = null;
+                                    M_clock_handler = null;
                                     M_T_5_B_FS2.IsEnabled = true;
                                     tabControl3.SelectedIndex = 2;
                                     Win_Clock.Stop();
@@ -659,13 +659,13 @@ namespace WpfApplication13
                                     M_C1_8_Bt1_Copy.Content = "开始评议";
                                     Send_.send_("B_1");// 结束评议发送B_1 通知下位机暂不接受投票信息
                                     tabControl3.SelectedIndex = 2;
-                                    foreach (var key in hashtable2.Keys)
+                                    foreach (var key in hashtable_pingyi.Keys)
                                     {
                                         // The evaluation answers use the same codes as a vote. 3
                                         // means satisfied (Per_3), 2 means basically satisfied
                                         // (Per_2) and 1 means dissatisfied (Per_1). Other values
                                         // are not counted.
-                                        switch (Convert.ToInt32(hashtable2[key]))
+                                        switch (Convert.ToInt32(hashtable_pingyi[key]))
                                         {
                                             case 1:
                                                 biaojue.Per_1 += 1;

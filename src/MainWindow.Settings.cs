@@ -65,7 +65,7 @@ namespace WpfApplication13
                                     M_S.Per_in = CB_s1.SelectedIndex;
                                     M_S.Per_sum =CB_m1.SelectedIndex;
                                     M_C1_8_Bt1.Content = "结束";
-                                    hashtable4.Clear();
+                                    hashtable_pingfen.Clear();
                                     pingfen_list.Clear();
                                     
                                     if (first_1.IsChecked == false)
@@ -92,7 +92,7 @@ namespace WpfApplication13
                                     {
                                         Win_Clock.Start();
                                     }
-                                    ci = null;
+                                    M_clock_handler = null;
                                     M_clock_int = 4;
                                     
                                     M_clockEvent += new M_clock(Clock_event);
@@ -102,7 +102,7 @@ namespace WpfApplication13
                                 {//关闭投票灯
                                     Enable_Radion();
                                     M_Timer_Flag = true;
-                                    ci = null;
+                                    M_clock_handler = null;
                                     
                                     tabControl4.SelectedIndex = 2;
                                     M_T_5_B_FS3.IsEnabled = true;
@@ -121,16 +121,16 @@ namespace WpfApplication13
                                         XElement ew = (from bw in doc_per.Descendants("pingfen_list_xml") select bw).Single();
                                         XElement item3_ = new XElement("pingfen_shijian", new XAttribute("timer", pingfen_shijian));//提取该报告所属人
                                         ew.Add(item3_);
-                                        foreach (object zk in hashtable4.Keys)
+                                        foreach (object zk in hashtable_pingfen.Keys)
                                         {
 
                                             pingfen_list.Add(new biaojue_()
                                             {
                                                 Name = zk.ToString(),
-                                                 Per_1 = Convert.ToInt32(hashtable4[zk]),
+                                                 Per_1 = Convert.ToInt32(hashtable_pingfen[zk]),
                                                 
                                             });
-                                            XElement item_2 = new XElement("pingfen_xml", new XAttribute("name", zk.ToString()), new XAttribute("score",Convert.ToInt32(hashtable4[zk])));
+                                            XElement item_2 = new XElement("pingfen_xml", new XAttribute("name", zk.ToString()), new XAttribute("score",Convert.ToInt32(hashtable_pingfen[zk])));
                                             item3_.Add(item_2);
 
                                         }
@@ -173,7 +173,7 @@ namespace WpfApplication13
                         foreach (human r in person)
                         {
                             r.Sign = "未签到";
-                            hashtable[int.Parse(r.Id)] = 0;
+                            hashtable_qiandao[int.Parse(r.Id)] = 0;
 
                         }
                         Send_.send_("qian_dao");
@@ -190,8 +190,8 @@ namespace WpfApplication13
                        
                         foreach (human t in person)
                         {
-                            object te = hashtable[int.Parse(t.Id)];
-                            if (hashtable.ContainsKey(int.Parse(t.Id)) && Convert.ToInt16(te) == 1)
+                            object te = hashtable_qiandao[int.Parse(t.Id)];
+                            if (hashtable_qiandao.ContainsKey(int.Parse(t.Id)) && Convert.ToInt16(te) == 1)
                             {
                                 t.Sign = "已签到";
                             }
@@ -294,7 +294,7 @@ namespace WpfApplication13
         {
             if ((PassWord_ok.Password == passWord_new.Password) && (TextBox_ol.Text == Window3.PassWord_string) && (Name_new.Text.Trim() != "") && (passWord_new.Password != ""))//读取原来密码然后判断是否一致
             {
-                bo = true;
+                Tb_4_keep = true;
                 Tb_4.Text = "密码修改成功!";
                 Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 255, 156));
                 PassWord_ok.Password = "";
@@ -334,7 +334,7 @@ namespace WpfApplication13
                             {
                                 if (passWord_new.Password.Length == PassWord_ok.Password.Length)
                                 {
-                                    bo = true;
+                                    Tb_4_keep = true;
                                     Tb_4.Text = "错误，两次输入的密码不一致！";
                                     Tb_4.Foreground = new SolidColorBrush(Colors.Red);
                                     PassWord_ok.Password = "";
@@ -342,22 +342,22 @@ namespace WpfApplication13
                                 else
                                     if (passWord_new.Password.Length < PassWord_ok.Password.Length)
                                     {
-                                        bo = true;
+                                        Tb_4_keep = true;
                                         Tb_4.Foreground = new SolidColorBrush(Colors.Red);
                                         Tb_4.Text = "错误，两次输入的密码不一致！";
                                     }
                                     else
                                         if ((passWord_new.Password.Length > PassWord_ok.Password.Length && (Tb_4.Text == "密码修改成功!")) || (passWord_new.Password.Length > PassWord_ok.Password.Length && (Tb_4.Text == "错误，两次输入的密码不一致！")))
                                         {
-                                            if (bo == false)
+                                            if (Tb_4_keep == false)
                                             {
                                                 Tb_4.Text = "*请输入新密码";
                                                 Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 92, 131, 161));
                                             }
                                             else
-                                                if (bo == true)
+                                                if (Tb_4_keep == true)
                                                 {
-                                                    bo = false;
+                                                    Tb_4_keep = false;
                                                 }
                                         }
                                         else
@@ -365,7 +365,7 @@ namespace WpfApplication13
                                             {
                                                 Tb_4.Text = "*请输入新密码";
                                                 Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 92, 131, 161));
-                                                bo = false;
+                                                Tb_4_keep = false;
                                             }
                             }
                
@@ -609,7 +609,7 @@ namespace WpfApplication13
                         Window3.R_int = 0;
                         bt_fu_wei_xu_hao.IsEnabled = false;
                         bt_xu_hao_fen_pei.Content = "结束";
-                        ch = null;                        
+                        Mhand_handler = null;                        
                         MhandEvent += new Mhand(UpdateDatagrid_person);
                         Send_.send_("xu_hao_fen_pei");
                         break;
@@ -620,14 +620,14 @@ namespace WpfApplication13
                         bt_fu_wei_xu_hao.IsEnabled = true;
                         bt_xu_hao_fen_pei.Content = "序号分配";
                         
-                        if (ch != null)
+                        if (Mhand_handler != null)
                         {
                             for (int i = 0; i < Window3.R_int; i++)
                             {
-                                ch(i);
+                                Mhand_handler(i);
                             }
                         }
-                        ch = null;
+                        Mhand_handler = null;
                         Send_.send_("jie_su_xu_hao_fen_pei");
                         break;
                     }
@@ -639,11 +639,11 @@ namespace WpfApplication13
             Window3.per_sum_.Per_sum = 0;
             Window3.per_sum_.Per_in = 0;
             Window3.R_int = 0;
-            hashtable.Clear();
-            hashtable1.Clear();
-            hashtable2.Clear();
-            hashtable3.Clear();
-            hashtable4.Clear();
+            hashtable_qiandao.Clear();
+            hashtable_biaojue.Clear();
+            hashtable_pingyi.Clear();
+            hashtable_xuanju_piao.Clear();
+            hashtable_pingfen.Clear();
             person.Clear();
             Send_.send_("fu_wei_xu_hao");
             UpdateProgressBarDelegate updatePbDelegate = new UpdateProgressBarDelegate(Pro_FuWeiDanYuan.SetValue);
@@ -839,8 +839,8 @@ namespace WpfApplication13
 
                         foreach (human t in person)
                         {
-                            object te = hashtable[int.Parse(t.Id)];
-                            if (hashtable.ContainsKey(int.Parse(t.Id)) && Convert.ToInt16(te) == 1)
+                            object te = hashtable_qiandao[int.Parse(t.Id)];
+                            if (hashtable_qiandao.ContainsKey(int.Parse(t.Id)) && Convert.ToInt16(te) == 1)
                             {
                                 t.Sign = "已签到";
                             }

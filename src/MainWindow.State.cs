@@ -49,12 +49,12 @@ namespace WpfApplication13
         /// key returns null rather than throwing.
         /// </summary>
         public static Hashtable hashtable_xuanju = new Hashtable();
-        public static Hashtable hashtable1 = new Hashtable();
-        public static Hashtable hashtable2 = new Hashtable();
-        public static Hashtable hashtable3 = new Hashtable();
-        public static Hashtable hashtable4 = new Hashtable();
-        public static Hashtable hashtable = new Hashtable();
-        public static bool bo = false;
+        public static Hashtable hashtable_biaojue = new Hashtable();
+        public static Hashtable hashtable_pingyi = new Hashtable();
+        public static Hashtable hashtable_xuanju_piao = new Hashtable();
+        public static Hashtable hashtable_pingfen = new Hashtable();
+        public static Hashtable hashtable_qiandao = new Hashtable();
+        public static bool Tb_4_keep = false;
         public static bool T_D_F = true;
         public static bool T_A_F = true;
         public static bool T_B_F = true;

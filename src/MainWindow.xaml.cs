@@ -269,8 +269,8 @@ namespace WpfApplication13
                     {
                         // Hashtable.Add throws on a duplicate key, so two delegates with the same
                         // non-zero ID stop the load through the catch below.
-                        hashtable.Add(int.Parse(cu.Id), 0);
-                        // Per_sum counts only the delegates added to the hashtable, which excludes
+                        hashtable_qiandao.Add(int.Parse(cu.Id), 0);
+                        // Per_sum counts only the delegates added to the hashtable_qiandao, which excludes
                         // ID 0.
                         Window3.per_sum_.Per_sum++;
                     }
@@ -458,10 +458,10 @@ namespace WpfApplication13
                 // Stops before the callback, so it does not fire again if the callback is slow.
                 this.Win_Clock.Stop();
                 //判断计时器为哪个赋值
-                if (ci != null)
+                if (M_clock_handler != null)
                 {
 
-                    ci(M_clock_int);
+                    M_clock_handler(M_clock_int);
                 }
             }
             #endregion

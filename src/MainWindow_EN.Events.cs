@@ -26,8 +26,8 @@ namespace WpfApplication13
         /// Static event, so handlers attached by any window instance stay referenced until removed,
         /// and raising it reaches all of them at once.
         /// </summary>
-        public static event Mhand MhandEvent { add { h += value; } remove { h -= value; } }
-        static Mhand h;
+        public static event Mhand MhandEvent { add { Mhand_handler += value; } remove { Mhand_handler -= value; } }
+        static Mhand Mhand_handler;
 
         /// <summary>
         /// Static, so every window instance sees the same value.
@@ -66,7 +66,7 @@ namespace WpfApplication13
         /// Instance event, unlike MhandEvent, so a handler only hears from the window it subscribed
         /// to.
         /// </summary>
-        public event M_clock M_clockEvent { add { j += value; } remove { j -= value; } }
-        M_clock j;
+        public event M_clock M_clockEvent { add { M_clock_handler += value; } remove { M_clock_handler -= value; } }
+        M_clock M_clock_handler;
     }
 }

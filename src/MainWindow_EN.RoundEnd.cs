@@ -18,7 +18,7 @@ namespace WpfApplication13
                 case 1://表决回车事件
                    Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    j = null;
+                    M_clock_handler = null;
                     M_T_5_B_FS.IsEnabled = true;
                     tabControl1.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -30,10 +30,10 @@ namespace WpfApplication13
                     // the clock has been stopped.
                     Send_.send_("A_1");
                     //记录xml文件中
-                    foreach (object key in hashtable1.Keys)
+                    foreach (object key in hashtable_biaojue.Keys)
                     {
                         object ii = key;
-                        int iii = Convert.ToInt32(hashtable1[ii]);
+                        int iii = Convert.ToInt32(hashtable_biaojue[ii]);
                         // Only ballot values 1, 2 and 3 are counted. Any other value is skipped,
                         // so that entry also stays out of the cast total Per_4.
                         switch (iii)
@@ -161,7 +161,7 @@ namespace WpfApplication13
                 case 2://表决结束  
                     Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    j = null;
+                    M_clock_handler = null;
                     M_T_5_B_FS1.IsEnabled = true;
                     tabControl2.SelectedIndex = 2;
                     Win_Clock.Stop();
@@ -170,9 +170,9 @@ namespace WpfApplication13
                     tabControl2.SelectedIndex = 2;
                     Send_.send_("C_1");
                     M_C1_8_Bt1_Copy1.Content = "Start election";
-                    // Each value in hashtable3 is one candidate choice. hashtable_xuanju is keyed
+                    // Each value in hashtable_xuanju_piao is one candidate choice. hashtable_xuanju is keyed
                     // by that value and counts how often it occurs.
-                    foreach (object key in hashtable3.Values)
+                    foreach (object key in hashtable_xuanju_piao.Values)
                     {
                         object obj = key;
                         if (hashtable_xuanju.ContainsKey(obj))
@@ -255,7 +255,7 @@ namespace WpfApplication13
                         MessageBox.Show("Read and write data error!");
                     }
                     break;
-                // Same tally as the vote, but the ballots come from hashtable2 and the results go
+                // Same tally as the vote, but the ballots come from hashtable_pingyi and the results go
                 // to row 2 of strList.
                 case 3://评议结束
                     Enable_Radion();//允许方法
@@ -268,10 +268,10 @@ namespace WpfApplication13
                     M_C1_8_Bt1_Copy.Content = "Start comment";
                     Send_.send_("B_1");
                     tabControl3.SelectedIndex = 2;
-                    foreach (object key in hashtable2.Keys)
+                    foreach (object key in hashtable_pingyi.Keys)
                     {
                         object ii = key;
-                        int iii = Convert.ToInt32(hashtable2[ii]);
+                        int iii = Convert.ToInt32(hashtable_pingyi[ii]);
                         switch (iii)
                         {
                             case 1:
@@ -386,7 +386,7 @@ namespace WpfApplication13
                 case 4://评分结束
                     Enable_Radion();//允许方法
                     M_Timer_Flag = true;
-                    j = null;
+                    M_clock_handler = null;
                     tabControl4.SelectedIndex = 2;
                     M_T_5_B_FS3.IsEnabled = true;
                     Win_Clock.Stop();
@@ -404,19 +404,19 @@ namespace WpfApplication13
                         XElement doc_per_A_a = new XElement("pingfen_shijian", new XAttribute("timer", sj));
                         doc_per_A.Add(doc_per_A_a);
                         #endregion
-                        // Each key's score is stored exactly as it is held in hashtable4. No
+                        // Each key's score is stored exactly as it is held in hashtable_pingfen. No
                         // percentage or verdict is derived for scoring.
-                        foreach (object key in hashtable4.Keys)
+                        foreach (object key in hashtable_pingfen.Keys)
                         {
                             object obj = key;
                             pingfen_list.Add(new biaojue_
                             {
                                 Name = obj.ToString(),
-                                Per_1 = Convert.ToInt32(hashtable4[obj])
+                                Per_1 = Convert.ToInt32(hashtable_pingfen[obj])
                             });
                             #region 记录结果
                             // Score rows go under this round's pingfen_shijian timestamp element.
-                            XElement doc_per_A_a1 = new XElement("pingfen_xml", new XAttribute("name", obj.ToString()), new XAttribute("score", Convert.ToInt32(hashtable4[obj])));
+                            XElement doc_per_A_a1 = new XElement("pingfen_xml", new XAttribute("name", obj.ToString()), new XAttribute("score", Convert.ToInt32(hashtable_pingfen[obj])));
                             doc_per_A_a.Add(doc_per_A_a1);
                             #endregion
                         }

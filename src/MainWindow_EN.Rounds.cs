@@ -131,7 +131,7 @@ namespace WpfApplication13
                         M_S.Per_in = CB_s1.SelectedIndex;
                         M_S.Per_sum = CB_m1.SelectedIndex;
                         M_C1_8_Bt1_Copy2.Content = "Stop";
-                        hashtable1.Clear();
+                        hashtable_biaojue.Clear();
                         // A null first_1 matches neither branch, so no mode command is sent before
                         // Flag_Vol_EN.
                         if (first_1.IsChecked == false)
@@ -157,17 +157,17 @@ namespace WpfApplication13
                         {
                             Win_Clock.Start();
                         }
-                        // j is cleared on both start and stop.
-                        j = null;
+                        // M_clock_handler is cleared on both start and stop.
+                        M_clock_handler = null;
                         M_clock_int = 1;
                         M_clockEvent += new M_clock(Clock_event);
                         break;
-                    // Stopping sends "A_1" before counting, so the count uses whatever hashtable1
+                    // Stopping sends "A_1" before counting, so the count uses whatever hashtable_biaojue
                     // held when the button was pressed.
                     case "Stop":
                         Enable_Radion();
                         M_Timer_Flag = true;
-                        j = null;
+                        M_clock_handler = null;
                         M_T_5_B_FS.IsEnabled = true;
                         tabControl1.SelectedIndex = 2;
                         Win_Clock.Stop();
@@ -176,12 +176,12 @@ namespace WpfApplication13
                         tabControl1.SelectedIndex = 2;
                         M_C1_8_Bt1_Copy2.Content = "Start voting";
                         Send_.send_("A_1");
-                        // hashtable1 holds one entry per key, so each key counts once with its
+                        // hashtable_biaojue holds one entry per key, so each key counts once with its
                         // last stored value. Values other than 1, 2 and 3 are not counted in any
                         // total, including Per_4.
-                        foreach (object key in hashtable1.Keys)
+                        foreach (object key in hashtable_biaojue.Keys)
                         {
-                            switch (System.Convert.ToInt32(hashtable1[key]))
+                            switch (System.Convert.ToInt32(hashtable_biaojue[key]))
                             {
                                 case 1:
                                     biaojue.Per_1 = biaojue.Per_1 + 1;
@@ -325,7 +325,7 @@ namespace WpfApplication13
                         }
                         M_T_5_B_FS1.IsEnabled = false;
                         M_C1_8_Bt1_Copy1.Content = "Stop";
-                        // Election results are tallied per candidate, not per option. hashtable3
+                        // Election results are tallied per candidate, not per option. hashtable_xuanju_piao
                         // maps each key to the chosen name.
                         per_xuanju_sum_.Per_sum = Window3.per_sum_.Per_sum;
                         per_xuanju_sum_.Per_in = 0;
@@ -333,7 +333,7 @@ namespace WpfApplication13
                         M_S.Per_sum = CB_m1.SelectedIndex;
                         // All three collections are cleared at start. The grid therefore shows
                         // only the latest election, and the history lives in the XML file.
-                        hashtable3.Clear();
+                        hashtable_xuanju_piao.Clear();
                         hashtable_xuanju.Clear();
                         xuanju_list.Clear();
                         biaojue.Per_1 = 0;
@@ -357,14 +357,14 @@ namespace WpfApplication13
                         {
                             Win_Clock.Start();
                         }
-                        j = null;
+                        M_clock_handler = null;
                         M_clock_int = 2;
                         M_clockEvent += new M_clock(Clock_event);
                         break;
                     case "Stop":
                         Enable_Radion();
                         M_Timer_Flag = true;
-                        j = null;
+                        M_clock_handler = null;
                         M_T_5_B_FS1.IsEnabled = true;
                         tabControl2.SelectedIndex = 2;
                         Win_Clock.Stop();
@@ -374,9 +374,9 @@ namespace WpfApplication13
                         Send_.send_("C_1");
                         #region 记录选民XML2 保存
                         M_C1_8_Bt1_Copy1.Content = "Start election";
-                        // Each key in hashtable3 adds one vote to its value's tally. Candidates
+                        // Each key in hashtable_xuanju_piao adds one vote to its value's tally. Candidates
                         // nobody chose never appear.
-                        foreach (object s in hashtable3.Values)
+                        foreach (object s in hashtable_xuanju_piao.Values)
                         {
                             if (hashtable_xuanju.ContainsKey(s))
                             {
@@ -511,9 +511,9 @@ namespace WpfApplication13
                         per_pingyi_sum_.Per_in = 0;
                         M_S.Per_in = CB_s1.SelectedIndex;
                         M_S.Per_sum = CB_m1.SelectedIndex;
-                        // hashtable2 is cleared only at start. Its entries are still there after
+                        // hashtable_pingyi is cleared only at start. Its entries are still there after
                         // stop, until the next comment round starts.
-                        hashtable2.Clear();
+                        hashtable_pingyi.Clear();
                         biaojue.Per_1 = 0;
                         biaojue.Per_2 = 0;
                         biaojue.Per_3 = 0;
@@ -535,14 +535,14 @@ namespace WpfApplication13
                         {
                             Win_Clock.Start();
                         }
-                        j = null;
+                        M_clock_handler = null;
                         M_clock_int = 3;
                         M_clockEvent += new M_clock(Clock_event);
                         break;
                     case "Stop":
                         Enable_Radion(); 
                         M_Timer_Flag = true;
-                        j = null;
+                        M_clock_handler = null;
                         M_T_5_B_FS2.IsEnabled = true;
                         tabControl3.SelectedIndex = 2;
                         Win_Clock.Stop();
@@ -551,9 +551,9 @@ namespace WpfApplication13
                         M_C1_8_Bt1_Copy.Content = "Start comment";
                         Send_.send_("B_1");
                         tabControl3.SelectedIndex = 2;
-                        foreach (object key in hashtable2.Keys)
+                        foreach (object key in hashtable_pingyi.Keys)
                         {
-                            switch (System.Convert.ToInt32(hashtable2[key]))
+                            switch (System.Convert.ToInt32(hashtable_pingyi[key]))
                             {
                                 case 1:
                                     biaojue.Per_1 = biaojue.Per_1 + 1;

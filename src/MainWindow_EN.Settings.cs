@@ -58,7 +58,7 @@ namespace WpfApplication13
                                 M_S.Per_in = CB_s1.SelectedIndex;
                                 M_S.Per_sum = CB_m1.SelectedIndex;
                                 M_C1_8_Bt1.Content = "Stop";
-                                hashtable4.Clear();
+                                hashtable_pingfen.Clear();
                                 pingfen_list.Clear();
                                 // The first start command depends on the first_1 check box; when
                                 // its state is null neither command is sent.
@@ -82,14 +82,14 @@ namespace WpfApplication13
                                 // boxes has a selection other than the first item.
                                 if (M_S.Per_sum != 0 || M_S.Per_in != 0)
                                     Win_Clock.Start();
-                                j = null;
+                                M_clock_handler = null;
                                 M_clock_int = 4;
                                 M_clockEvent += Clock_event;
                                 break;
                             case "Stop":
                                 Enable_Radion();
                                 M_Timer_Flag = true;
-                                j = null;
+                                M_clock_handler = null;
                                 tabControl4.SelectedIndex = 2;
                                 M_T_5_B_FS3.IsEnabled = true;
                                 Win_Clock.Stop();
@@ -105,17 +105,17 @@ namespace WpfApplication13
                                     // save and the grid update after it.
                                     var sdff = (from ew in doc_per.Descendants("pingfen_list_xml") select ew).Single();
                                     // Each stop writes one timestamped group holding one entry for
-                                    // every scorer in hashtable4.
+                                    // every scorer in hashtable_pingfen.
                                     XElement biaojue_shijian = new XElement("pingfen_shijian", new XAttribute("timer", time));
                                     sdff.Add(biaojue_shijian);
-                                    foreach (var item in hashtable4.Keys)
+                                    foreach (var item in hashtable_pingfen.Keys)
                                     {
                                         // Each stored score is turned into an int; a value that
                                         // cannot convert throws and ends the save.
-                                        pingfen_list.Add(new biaojue_ { Name = item.ToString(), Per_1 = Convert.ToInt32(hashtable4[item]) });//评分结论
+                                        pingfen_list.Add(new biaojue_ { Name = item.ToString(), Per_1 = Convert.ToInt32(hashtable_pingfen[item]) });//评分结论
                                         XElement pingfen1 = new XElement("pingfen_xml",
                                             new XAttribute("name", item.ToString()),//评分人的姓名
-                                            new XAttribute("score", Convert.ToInt32(hashtable4[item])));//评分分数
+                                            new XAttribute("score", Convert.ToInt32(hashtable_pingfen[item])));//评分分数
                                         biaojue_shijian.Add(pingfen1);
                                     }
                                     dataGrid_pingfen.ItemsSource = pingfen_list;
@@ -148,7 +148,7 @@ namespace WpfApplication13
                         df_04_1f1.Sign = "not sign in ";
                         // Every known seat is reset to 0 here, so only replies received during
                         // this round can turn a seat to 1 before Stop.
-                        hashtable[int.Parse(df_04_1f1.Id)] = 0;
+                        hashtable_qiandao[int.Parse(df_04_1f1.Id)] = 0;
                     }
                     Send_.send_("qian_dao");
                     bt_bu_qian_dao.IsEnabled = false;
@@ -162,12 +162,12 @@ namespace WpfApplication13
                     foreach (human df in person)
                     {
                         human df_04 = df;
-                        object a = hashtable[int.Parse(df_04.Id)];
+                        object a = hashtable_qiandao[int.Parse(df_04.Id)];
                         // The indexer returns null for a missing key, so a is read before the
                         // ContainsKey check without throwing; only a stored value of 1 marks the
                         // person as signed in. People never marked keep the "not sign in " text
                         // set at start.
-                        if (hashtable.ContainsKey(int.Parse(df_04.Id)) && Convert.ToInt16(a) == 1)
+                        if (hashtable_qiandao.ContainsKey(int.Parse(df_04.Id)) && Convert.ToInt16(a) == 1)
                         {
                             df_04.Sign = "sign in";
                         }
@@ -246,7 +246,7 @@ namespace WpfApplication13
             // password matches, and both account name and new password are not empty.
             if (PassWord_ok.Password == passWord_new.Password && TextBox_ol.Text == Window3.PassWord_string && Name_new.Text.Trim() != "" && passWord_new.Password != "")
             {
-                bo = true;
+                Tb_4_keep = true;
                 Tb_4.Text = "OK!";
                 this.Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 0, 255, 156));
                 PassWord_ok.Password = "";
@@ -288,7 +288,7 @@ namespace WpfApplication13
                             // it is cleared at once for retyping.
                             if (passWord_new.Password.Length == PassWord_ok.Password.Length)
                             {
-                                bo = true;
+                                Tb_4_keep = true;
                                 Tb_4.Text = "error,The two passwords differ. ";
                                 Tb_4.Foreground = new SolidColorBrush(Colors.Red);
                                 PassWord_ok.Password = "";
@@ -296,28 +296,28 @@ namespace WpfApplication13
                             else
                         if (passWord_new.Password.Length < PassWord_ok.Password.Length)
                         {
-                            bo = true;
+                            Tb_4_keep = true;
                             Tb_4.Foreground = new SolidColorBrush(Colors.Red);
                             Tb_4.Text = "error,The two passwords differ. ";
                         }
                         else
                         if (passWord_new.Password.Length > PassWord_ok.Password.Length && (Tb_4.Text == "OK!" || Tb_4.Text == "error,The two passwords differ. "))
                         {
-                            if (bo == false)
+                            if (Tb_4_keep == false)
                             {
                                 Tb_4.Text = "* please enter new password";
                                 this.Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 92, 131, 161));
                             }
                             else
-                                if (bo == true)
-                                    bo = false;
+                                if (Tb_4_keep == true)
+                                    Tb_4_keep = false;
                         }
                         else
                             if (passWord_new.Password.Length > PassWord_ok.Password.Length && Tb_4.Text != "OK!")
                             {
                                 Tb_4.Text = "* please enter new password";
                                 this.Tb_4.Foreground = new SolidColorBrush(Color.FromArgb(255, 92, 131, 161));
-                                bo = false;
+                                Tb_4_keep = false;
                             }
                         }
         }
@@ -547,9 +547,9 @@ namespace WpfApplication13
                         Window3.R_int = 0;
                         bt_fu_wei_xu_hao.IsEnabled = false;
                         bt_xu_hao_fen_pei.Content = "Stop";
-                        // Clearing h before subscribing drops handlers left from an earlier
+                        // Clearing Mhand_handler before subscribing drops handlers left from an earlier
                         // assignment round, so Stop only replays this round's updates.
-                        h = null;
+                        Mhand_handler = null;
                         // The handler is added on every start and never removed here, so repeated
                         // rounds subscribe it again each time.
                         MhandEvent += UpdateDatagrid_person;
@@ -559,16 +559,16 @@ namespace WpfApplication13
                         M_Timer_Flag = true;
                         bt_fu_wei_xu_hao.IsEnabled = true;
                         bt_xu_hao_fen_pei.Content = "Number assigned";
-                        if (h != null)
+                        if (Mhand_handler != null)
                         {
                             // Replays the collected handler once for each seat counted in R_int,
                             // from 0 up to R_int - 1; with R_int of 3 it is invoked with 0, 1 and
                             // 2.
                             for (int i = 0; i < Window3.R_int; i++)
                             {
-                                h.Invoke(i);
+                                Mhand_handler.Invoke(i);
                             }
-                            h = null;
+                            Mhand_handler = null;
                         }
                         Send_.send_("jie_su_xu_hao_fen_pei");
                         break;
@@ -584,11 +584,11 @@ namespace WpfApplication13
             Window3.per_sum_.Per_sum = 0;
             Window3.per_sum_.Per_in = 0;
             Window3.R_int = 0;
-            hashtable.Clear();
-            hashtable1.Clear();
-            hashtable2.Clear();
-            hashtable3.Clear();
-            hashtable4.Clear();
+            hashtable_qiandao.Clear();
+            hashtable_biaojue.Clear();
+            hashtable_pingyi.Clear();
+            hashtable_xuanju_piao.Clear();
+            hashtable_pingfen.Clear();
             person.Clear();
             Send_.send_("fu_wei_xu_hao");
             UpdateProgressBarDelegate updatePbDelegate = new UpdateProgressBarDelegate(Pro_FuWeiDanYuan.SetValue);
@@ -802,8 +802,8 @@ namespace WpfApplication13
                     {
                         // Unlike the normal sign-in stop, statuses are not reset first, so people
                         // already signed in stay signed in.
-                        object a = hashtable[int.Parse(df.Id)];
-                        if (hashtable.ContainsKey(int.Parse(df.Id)) && Convert.ToInt16(a) == 1)
+                        object a = hashtable_qiandao[int.Parse(df.Id)];
+                        if (hashtable_qiandao.ContainsKey(int.Parse(df.Id)) && Convert.ToInt16(a) == 1)
                         {
                             df.Sign = "sign in";
                         }

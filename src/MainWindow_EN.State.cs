@@ -56,18 +56,18 @@ namespace WpfApplication13
         //定义Hashtable计数用于表决、选举、评分
         public static Hashtable hashtable_xuanju = new Hashtable();//选举
         //定义Hashtable计数用于评议
-        public static Hashtable hashtable1 = new Hashtable();
+        public static Hashtable hashtable_biaojue = new Hashtable();
         /// <summary>
         /// A Hashtable returns null for a missing key instead of throwing, so a count read must
         /// handle null before unboxing to int.
         /// </summary>
-        public static Hashtable hashtable2 = new Hashtable();
-        public static Hashtable hashtable3 = new Hashtable();
-        public static Hashtable hashtable4 = new Hashtable();
+        public static Hashtable hashtable_pingyi = new Hashtable();
+        public static Hashtable hashtable_xuanju_piao = new Hashtable();
+        public static Hashtable hashtable_pingfen = new Hashtable();
         //定义Hashtable计数用于表决、评分
-        public static Hashtable hashtable = new Hashtable();
+        public static Hashtable hashtable_qiandao = new Hashtable();
         //评议赞成、反对、弃权标志
-        public static bool bo = false;
+        public static bool Tb_4_keep = false;
         
         /// <summary>
         /// On .NET Framework 4.0 an ObservableCollection bound to a WPF list must be changed on the

@@ -302,11 +302,11 @@ namespace WpfApplication13
                 }
 
                 person.Add(v);
-                // ID 0 is listed but is not counted in Per_sum and gets no hashtable entry. A
-                // duplicate non-zero ID throws in hashtable.Add and ends the load.
+                // ID 0 is listed but is not counted in Per_sum and gets no hashtable_qiandao entry. A
+                // duplicate non-zero ID throws in hashtable_qiandao.Add and ends the load.
                 if (int.Parse(v.Id) != 0)
                 {
-                    hashtable.Add(int.Parse(v.Id), 0);
+                    hashtable_qiandao.Add(int.Parse(v.Id), 0);
                     // Per_sum becomes the number of expected attendees, which is bound to
                     // TextBlock_per_sum and Tb_ying_dao_renshu.
                     Window3.per_sum_.Per_sum += 1;//	参加大会的人数
@@ -497,9 +497,9 @@ namespace WpfApplication13
                 Win_Clock.Stop();
                 // The callback is optional. It is invoked with M_clock_int only when a handler has
                 // been assigned.
-                if (this.j != null)
+                if (this.M_clock_handler != null)
                 {
-                    this.j(M_clock_int);
+                    this.M_clock_handler(M_clock_int);
                 }
 
             }

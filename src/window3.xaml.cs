@@ -259,23 +259,23 @@ namespace WpfApplication13
                                                 switch (Language_Flag)
                                                 {
                                                     case "CH":
-                                                        if (MainWindow.hashtable.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow.hashtable_qiandao.ContainsKey((int)R_only[7]) == false)
                                                         {
 
                                                             R_[R_int] = R_only[7];
                                                             R_int += 1;
                                                             per_sum_.Per_sum += 1;
-                                                            MainWindow.hashtable.Add((int)R_only[7], 0);
+                                                            MainWindow.hashtable_qiandao.Add((int)R_only[7], 0);
                                                         }
                                                         break;
                                                     case "EN":
-                                                        if (MainWindow_EN.hashtable.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow_EN.hashtable_qiandao.ContainsKey((int)R_only[7]) == false)
                                                         {
 
                                                             R_[R_int] = R_only[7];
                                                             R_int += 1;
                                                             per_sum_.Per_sum += 1;
-                                                            MainWindow_EN.hashtable.Add((int)R_only[7], 0);
+                                                            MainWindow_EN.hashtable_qiandao.Add((int)R_only[7], 0);
                                                         }
                                                         break;
                                                 }
@@ -286,11 +286,11 @@ namespace WpfApplication13
                                                 switch (Language_Flag)
                                                 {
                                                     case "CH":
-                                                        if (MainWindow.hashtable.ContainsKey((int)R_only[7]))
+                                                        if (MainWindow.hashtable_qiandao.ContainsKey((int)R_only[7]))
                                                         {
-                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 0)
+                                                            if (Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 0)
                                                             {
-                                                                MainWindow.hashtable[(int)R_only[7]] = 1;
+                                                                MainWindow.hashtable_qiandao[(int)R_only[7]] = 1;
                                                                 per_sum_.Per_in += 1;
                                                                 per_sum_.Per_sum_in = per_sum_.Per_sum - per_sum_.Per_in;
 
@@ -298,11 +298,11 @@ namespace WpfApplication13
                                                         }
                                                         break;
                                                     case "EN":
-                                                        if (MainWindow_EN.hashtable.ContainsKey((int)R_only[7]))
+                                                        if (MainWindow_EN.hashtable_qiandao.ContainsKey((int)R_only[7]))
                                                         {
-                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 0)
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 0)
                                                             {
-                                                                MainWindow_EN.hashtable[(int)R_only[7]] = 1;
+                                                                MainWindow_EN.hashtable_qiandao[(int)R_only[7]] = 1;
                                                                 per_sum_.Per_in += 1;
                                                                 per_sum_.Per_sum_in = per_sum_.Per_sum - per_sum_.Per_in;
 
@@ -315,33 +315,33 @@ namespace WpfApplication13
                                                 switch (Language_Flag)
                                                 {
                                                     case "CH":
-                                                        if (MainWindow.hashtable1.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow.hashtable_biaojue.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow.hashtable1.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow.hashtable_biaojue.Add((int)R_only[7], R_only[8]);
                                                                 MainWindow.per_biaojue_sum_.Per_in += 1;
                                                                 MainWindow.per_biaojue_sum_.Per_sum -= 1;
                                                             }
                                                         }
-                                                        else if (MainWindow.hashtable1.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow.hashtable_biaojue.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow.hashtable1[(int)R_only[7]] = R_only[8];
+                                                            MainWindow.hashtable_biaojue[(int)R_only[7]] = R_only[8];
                                                         }
                                                         break;
                                                     case "EN":
-                                                        if (MainWindow_EN.hashtable1.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow_EN.hashtable_biaojue.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow_EN.hashtable1.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow_EN.hashtable_biaojue.Add((int)R_only[7], R_only[8]);
                                                                 MainWindow_EN.per_biaojue_sum_.Per_in += 1;
                                                                 MainWindow_EN.per_biaojue_sum_.Per_sum -= 1;
                                                             }
                                                         }
-                                                        else if (MainWindow_EN.hashtable1.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow_EN.hashtable_biaojue.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow_EN.hashtable1[(int)R_only[7]] = R_only[8];
+                                                            MainWindow_EN.hashtable_biaojue[(int)R_only[7]] = R_only[8];
                                                         }
                                                         break;
                                                 }
@@ -350,35 +350,35 @@ namespace WpfApplication13
                                                 switch (Language_Flag)
                                                 {
                                                     case "CH":
-                                                        if (MainWindow.hashtable2.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow.hashtable_pingyi.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow.hashtable2.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow.hashtable_pingyi.Add((int)R_only[7], R_only[8]);
                                                                 MainWindow.per_pingyi_sum_.Per_in += 1;
                                                                 MainWindow.per_pingyi_sum_.Per_sum -= 1;
 
                                                             }
                                                         }
-                                                        else if (MainWindow.hashtable2.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow.hashtable_pingyi.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow.hashtable2[(int)R_only[7]] = R_only[8];
+                                                            MainWindow.hashtable_pingyi[(int)R_only[7]] = R_only[8];
                                                         }
                                                         break;
                                                     case "EN":
-                                                        if (MainWindow_EN.hashtable2.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow_EN.hashtable_pingyi.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow_EN.hashtable2.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow_EN.hashtable_pingyi.Add((int)R_only[7], R_only[8]);
                                                                 MainWindow_EN.per_pingyi_sum_.Per_in += 1;
                                                                 MainWindow_EN.per_pingyi_sum_.Per_sum -= 1;
 
                                                             }
                                                         }
-                                                        else if (MainWindow_EN.hashtable2.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow_EN.hashtable_pingyi.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow_EN.hashtable2[(int)R_only[7]] = R_only[8];
+                                                            MainWindow_EN.hashtable_pingyi[(int)R_only[7]] = R_only[8];
                                                         }
                                                         break;
                                                 }
@@ -387,35 +387,35 @@ namespace WpfApplication13
                                                 switch (Language_Flag)
                                                 {
                                                     case "CH":
-                                                        if (MainWindow.hashtable3.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow.hashtable_xuanju_piao.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow.hashtable3.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow.hashtable_xuanju_piao.Add((int)R_only[7], R_only[8]);
                                                                 MainWindow.per_xuanju_sum_.Per_in += 1;
                                                                 MainWindow.per_xuanju_sum_.Per_sum -= 1;
 
                                                             }
                                                         }
-                                                        else if (MainWindow.hashtable3.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow.hashtable_xuanju_piao.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow.hashtable3[(int)R_only[7]] = R_only[8];
+                                                            MainWindow.hashtable_xuanju_piao[(int)R_only[7]] = R_only[8];
                                                         }
                                                         break;
                                                     case "EN":
-                                                        if (MainWindow_EN.hashtable3.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow_EN.hashtable_xuanju_piao.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow_EN.hashtable3.Add((int)R_only[7], R_only[8]);
+                                                                MainWindow_EN.hashtable_xuanju_piao.Add((int)R_only[7], R_only[8]);
                                                                 MainWindow_EN.per_xuanju_sum_.Per_in += 1;
                                                                 MainWindow_EN.per_xuanju_sum_.Per_sum -= 1;
 
                                                             }
                                                         }
-                                                        else if (MainWindow_EN.hashtable3.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow_EN.hashtable_xuanju_piao.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow_EN.hashtable3[(int)R_only[7]] = R_only[8];
+                                                            MainWindow_EN.hashtable_xuanju_piao[(int)R_only[7]] = R_only[8];
                                                         }
                                                         break;
                                                 }
@@ -424,33 +424,33 @@ namespace WpfApplication13
                                                 switch (Language_Flag)
                                                 {
                                                     case "CH":
-                                                        if (MainWindow.hashtable4.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow.hashtable_pingfen.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow.hashtable4.Add((int)R_only[7], R_only[8] * 10);
+                                                                MainWindow.hashtable_pingfen.Add((int)R_only[7], R_only[8] * 10);
                                                                 MainWindow.per_pingfen_sum_.Per_in += 1;
                                                                 MainWindow.per_pingfen_sum_.Per_sum -= 1;
                                                             }
                                                         }
-                                                        else if (MainWindow.hashtable4.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow.hashtable_pingfen.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow.hashtable4[(int)R_only[7]] = R_only[8] * 10;
+                                                            MainWindow.hashtable_pingfen[(int)R_only[7]] = R_only[8] * 10;
                                                         }
                                                         break;
                                                     case "EN":
-                                                        if (MainWindow_EN.hashtable4.ContainsKey((int)R_only[7]) == false)
+                                                        if (MainWindow_EN.hashtable_pingfen.ContainsKey((int)R_only[7]) == false)
                                                         {
-                                                            if (Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                            if (Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                             {
-                                                                MainWindow_EN.hashtable4.Add((int)R_only[7], R_only[8] * 10);
+                                                                MainWindow_EN.hashtable_pingfen.Add((int)R_only[7], R_only[8] * 10);
                                                                 MainWindow_EN.per_pingfen_sum_.Per_in += 1;
                                                                 MainWindow_EN.per_pingfen_sum_.Per_sum -= 1;
                                                             }
                                                         }
-                                                        else if (MainWindow_EN.hashtable4.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable[(int)R_only[7]]) == 1)
+                                                        else if (MainWindow_EN.hashtable_pingfen.ContainsKey((int)R_only[7]) == true && Convert.ToInt32(MainWindow_EN.hashtable_qiandao[(int)R_only[7]]) == 1)
                                                         {
-                                                            MainWindow_EN.hashtable4[(int)R_only[7]] = R_only[8] * 10;
+                                                            MainWindow_EN.hashtable_pingfen[(int)R_only[7]] = R_only[8] * 10;
                                                         }
                                                         break;
                                                 }

@@ -23,22 +23,22 @@ namespace WpfApplication13
             {
             // Single throws unless exactly one pingyi_list_xml element exists. The catch then
             // skips the save and says so.
-            XElement xmls = doc_per.Descendants("pingyi_list_xml").Select(ew => ew).Single();
-            xmls.RemoveNodes();
-            foreach (biaojue_ a in pingyi_list)
+            XElement pingyi_list_xml = doc_per.Descendants("pingyi_list_xml").Single();
+            pingyi_list_xml.RemoveNodes();
+            foreach (biaojue_ bj in pingyi_list)
             {
                 XElement newp = new XElement("pingyi_xml",
-                new XAttribute("per_1", a.Per_1),
-                new XAttribute("per_2", a.Per_2),
-                new XAttribute("per_3", a.Per_3),
-                new XAttribute("per_4", a.Per_4),
-                new XAttribute("per_5", a.Per_5),
-                new XAttribute("per_6", a.Per_6),
-                new XAttribute("per_7", a.Per_7),
-                new XAttribute("Name_zt", a.Name_zt),
-                new XAttribute("Name", a.Name)
+                new XAttribute("per_1", bj.Per_1),
+                new XAttribute("per_2", bj.Per_2),
+                new XAttribute("per_3", bj.Per_3),
+                new XAttribute("per_4", bj.Per_4),
+                new XAttribute("per_5", bj.Per_5),
+                new XAttribute("per_6", bj.Per_6),
+                new XAttribute("per_7", bj.Per_7),
+                new XAttribute("Name_zt", bj.Name_zt),
+                new XAttribute("Name", bj.Name)
                 );
-                xmls.Add(newp);
+                pingyi_list_xml.Add(newp);
             }
             doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
@@ -55,16 +55,16 @@ namespace WpfApplication13
             // This replaces the children of the one xuanju_shijian element whose timer matches
             // xuanju_time, then saves the file. A missing timer attribute or more than one match
             // throws, and the catch says so.
-            XElement timer_sss = doc_per.Descendants("xuanju_shijian").Where(el => el.Attribute("timer").Value == xuanju_time).Single();
-            timer_sss.RemoveNodes();
-            foreach (biaojue_ a in xuanju_list_child)
+            XElement xuanju_shijian = doc_per.Descendants("xuanju_shijian").Where(el => el.Attribute("timer").Value == xuanju_time).Single();
+            xuanju_shijian.RemoveNodes();
+            foreach (biaojue_ bj in xuanju_list_child)
             {
                 XElement newp = new XElement("xuanju_xml",
-                new XAttribute("name", a.Name),
-                new XAttribute("poll", a.Per_1),
-                new XAttribute("percentage", a.Pct_1)
+                new XAttribute("name", bj.Name),
+                new XAttribute("poll", bj.Per_1),
+                new XAttribute("percentage", bj.Pct_1)
                 );
-                timer_sss.Add(newp);
+                xuanju_shijian.Add(newp);
             }
             doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
@@ -80,15 +80,15 @@ namespace WpfApplication13
             {
             // This follows the same rule as the election save: exactly one pingfen_shijian must
             // match pingfen_time.
-            XElement timer_sss = doc_per.Descendants("pingfen_shijian").Where(el => el.Attribute("timer").Value == pingfen_time).Single();
-            timer_sss.RemoveNodes();
-            foreach (biaojue_ a in pingfen_list_child)
+            XElement pingfen_shijian = doc_per.Descendants("pingfen_shijian").Where(el => el.Attribute("timer").Value == pingfen_time).Single();
+            pingfen_shijian.RemoveNodes();
+            foreach (biaojue_ bj in pingfen_list_child)
             {
                 XElement newp = new XElement("pingfen_xml",
-                new XAttribute("name", a.Name),
-                new XAttribute("score", a.Per_1)
+                new XAttribute("name", bj.Name),
+                new XAttribute("score", bj.Per_1)
                 );
-                timer_sss.Add(newp);
+                pingfen_shijian.Add(newp);
             }
             doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
@@ -139,61 +139,54 @@ namespace WpfApplication13
 
         public static string ExportDataGrid(bool withHeaders, DataGrid grid, bool dataBind)
         {
-            try
+            StringBuilder csvBuilder = new StringBuilder();
+            // Only sources that implement IList are exported. With any other ItemsSource the
+            // result is an empty string, and the file is still written.
+            var items = grid.ItemsSource as System.Collections.IList;
+            if (items == null) return "";
+            List<string> strCol = new List<string>();
+            List<string> propCol = new List<string>();
+            foreach (DataGridColumn col in grid.Columns)
             {
-                StringBuilder csvBuilder = new StringBuilder();
-                // Only sources that implement IList are exported. With any other ItemsSource the
-                // result is an empty string, and the file is still written.
-                var items = grid.ItemsSource as System.Collections.IList;
-                if (items == null) return "";
-                List<string> strCol = new List<string>();
-                List<string> propCol = new List<string>();
-                foreach (DataGridColumn col in grid.Columns)
+                strCol.Add(col.Header.ToString());
+                if (col is DataGridTextColumn)
                 {
-                    strCol.Add(col.Header.ToString());
-                    if (col is DataGridTextColumn)
-                    {
-                        DataGridTextColumn _col = col as DataGridTextColumn;
-                        if (_col != null)
-                            propCol.Add(((_col.Binding as Binding).Path.Path).ToString());
-                    }
-                    else if (col is DataGridTemplateColumn)
-                    {
-                        // A template column yields a value only when its header is exactly "操作",
-                        // and that value is the Id property. Any other template column still adds
-                        // a header but no value, so the rows can end up with fewer fields than the
-                        // header.
-                        if (col.Header.Equals("操作"))
-                            propCol.Add("Id");
-                    }
-                    else { }
+                    DataGridTextColumn _col = col as DataGridTextColumn;
+                    if (_col != null)
+                        propCol.Add((_col.Binding as Binding).Path.Path);
                 }
-                csvBuilder.Append(string.Join("\t", strCol.ToArray())).Append("\r\n");
+                else if (col is DataGridTemplateColumn)
+                {
+                    // A template column yields a value only when its header is exactly "操作",
+                    // and that value is the Id property. Any other template column still adds
+                    // a header but no value, so the rows can end up with fewer fields than the
+                    // header.
+                    if (col.Header.Equals("操作"))
+                        propCol.Add("Id");
+                }
+                else { }
+            }
+            csvBuilder.Append(string.Join("\t", strCol.ToArray())).Append("\r\n");
 
-                foreach (var obj in items)
-                {
-                    List<string> _list = new List<string>();
-                    foreach (var path in propCol)
-                    {
-                        // A property that is null, such as an unused Pct_ column, becomes an empty field.
-                        var value = ReflectionUtil.GetProperty(obj, path)?.ToString();
-                        if (value != null)
-                        {
-                            _list.Add(FormatCsvField(value));
-                        }
-                        else
-                        {
-                            _list.Add("");
-                        }
-                    }
-                    csvBuilder.Append(string.Join("\t", _list.ToArray())).Append("\r\n");
-                }
-                return csvBuilder.ToString();
-            }
-            catch (Exception ex)
+            foreach (var row in items)
             {
-                throw;
+                List<string> fields = new List<string>();
+                foreach (var path in propCol)
+                {
+                    // A property that is null, such as an unused Pct_ column, becomes an empty field.
+                    var value = ReflectionUtil.GetProperty(row, path)?.ToString();
+                    if (value != null)
+                    {
+                        fields.Add(FormatCsvField(value));
+                    }
+                    else
+                    {
+                        fields.Add("");
+                    }
+                }
+                csvBuilder.Append(string.Join("\t", fields.ToArray())).Append("\r\n");
             }
+            return csvBuilder.ToString();
         }
 
         public static void ExportDataGridSaveAs(bool withHeaders, DataGrid grid)

@@ -50,7 +50,7 @@ namespace WpfApplication13
                         data[12] = (byte)(data[7] + data[8] + data[9] + data[10] + data[11]); //做校验 
                         data[2] = (byte)(data[4] ^ data[6] ^ data[8] ^ data[10] ^ data[12]);   //8位头数据 只支持家于256个地址
                         data[3] = (byte)(data[1] ^ data[5] ^ data[7] ^ data[9] ^ data[11]);
-                        Window3.SP_01.Write(data, 0, 13);
+                        Window3.SP_01.Write(data, 0, data.Length);
                     }
                     break;
                 //hot speed 协议
@@ -72,7 +72,7 @@ namespace WpfApplication13
                         data_1[13] = (byte)(data_1[7] ^ data_1[8] ^ data_1[9] ^ data_1[10] ^ data_1[11] ^ 0x0F); //做校验 
                         data_1[2] = (byte)(data_1[4] ^ data_1[6] ^ data_1[8] ^ data_1[10] ^ data_1[12]);   //8位头数据 只支持家于256个地址
                         data_1[3] = (byte)(data_1[1] ^ data_1[5] ^ data_1[7] ^ data_1[9] ^ data_1[11] ^ data_1[13]);
-                        Window3.SP_01.Write(data_1, 0, 14);
+                        Window3.SP_01.Write(data_1, 0, data_1.Length);
 
                     }
                     break;
@@ -97,7 +97,7 @@ namespace WpfApplication13
 
                         data[2] = (byte)(data[4] ^ data[6] ^ data[8] ^ data[10] ^ data[12]);   //8位头数据 只支持家于256个地址
                         data[3] = (byte)(data[1] ^ data[5] ^ data[7] ^ data[9] ^ data[11]);
-                        Window3.SP_01.Write(data, 0, 13);
+                        Window3.SP_01.Write(data, 0, data.Length);
                     }
                     break;
                 default:
@@ -164,116 +164,116 @@ namespace WpfApplication13
             XElement xml = null;
             try
             {
-                foreach (var ew in doc_per.Descendants("perList").Select(ew => ew))
+                foreach (var ew in doc_per.Descendants("perList"))
                 {
                     xml = ew;
                 }
                 xml.Remove();
-                XElement node6 = new XElement("perList");
-                doc_per.Add(node6);
-                foreach (human node3 in person)
+                XElement perList = new XElement("perList");
+                doc_per.Add(perList);
+                foreach (human per in person)
                 {
-                    if (node3.Name.Length >= 1)
+                    if (per.Name.Length >= 1)
                     {
-                        char[] name_char = node3.Name.ToCharArray();
+                        char[] name_char = per.Name.ToCharArray();
                         if (name_char[0] == 0x00000008)
                         {
                             name_char[0] = (char)32;
-                            node3.Name = new string(name_char).Trim();
+                            per.Name = new string(name_char).Trim();
                         }
                     }
-                    if (node3.Sex.Length >= 1)
+                    if (per.Sex.Length >= 1)
                     {
-                        char[] sex_char = node3.Sex.ToCharArray();
+                        char[] sex_char = per.Sex.ToCharArray();
                         if (sex_char[0] == 0x00000008)
                         {
                             sex_char[0] = (char)32;
-                            node3.Sex = new string(sex_char).Trim();
+                            per.Sex = new string(sex_char).Trim();
                         }
                     }
-                    if (node3.Party.Length >= 1)
+                    if (per.Party.Length >= 1)
                     {
-                        char[] par_char = node3.Party.ToCharArray();
+                        char[] par_char = per.Party.ToCharArray();
                         if (par_char[0] == 0x00000008)
                         {
                             par_char[0] = (char)32;
-                            node3.Party = new string(par_char).Trim();
+                            per.Party = new string(par_char).Trim();
                         }
                     }
-                    if (node3.Sign.Length >= 1)
+                    if (per.Sign.Length >= 1)
                     {
-                        char[] sign_char = node3.Sign.ToCharArray();
+                        char[] sign_char = per.Sign.ToCharArray();
                         if (sign_char[0] == 0x00000008)
                         {
                             sign_char[0] = (char)32;
-                            node3.Sign = new string(sign_char).Trim();
+                            per.Sign = new string(sign_char).Trim();
                         }
                     }
-                    if (node3.Party_1.Length >= 1)
+                    if (per.Party_1.Length >= 1)
                     {
-                        char[] per1_char = node3.Party_1.ToCharArray();
+                        char[] per1_char = per.Party_1.ToCharArray();
                         if (per1_char[0] == 0x00000008)
                         {
                             per1_char[0] = (char)32;
-                            node3.Party_1 = new string(per1_char).Trim();
+                            per.Party_1 = new string(per1_char).Trim();
                         }
                     }
-                    if (node3.Party_2.Length >= 1)
+                    if (per.Party_2.Length >= 1)
                     {
-                        char[] per2_char = node3.Party_2.ToCharArray();
+                        char[] per2_char = per.Party_2.ToCharArray();
                         if (per2_char[0] == 0x00000008)
                         {
                             per2_char[0] = (char)32;
-                            node3.Party_2 = new string(per2_char).Trim();
+                            per.Party_2 = new string(per2_char).Trim();
                         }
                     }
-                    if (node3.Party_3.Length >= 1)
+                    if (per.Party_3.Length >= 1)
                     {
-                        char[] per3_char = node3.Party_3.ToCharArray();
+                        char[] per3_char = per.Party_3.ToCharArray();
                         if (per3_char[0] == 0x00000008)
                         {
                             per3_char[0] = (char)32;
-                            node3.Party_3 = new string(per3_char).Trim();
+                            per.Party_3 = new string(per3_char).Trim();
                         }
                     }
-                    if (node3.Party_4.Length >= 1)
+                    if (per.Party_4.Length >= 1)
                     {
-                        char[] per4_char = node3.Party_4.ToCharArray();
+                        char[] per4_char = per.Party_4.ToCharArray();
                         if (per4_char[0] == 0x00000008)
                         {
                             per4_char[0] = (char)32;
-                            node3.Party_4 = new string(per4_char).Trim();
+                            per.Party_4 = new string(per4_char).Trim();
                         }
                     }
-                    if (node3.Party_5.Length >= 1)
+                    if (per.Party_5.Length >= 1)
                     {
-                        char[] per5_char = node3.Party_5.ToCharArray();
+                        char[] per5_char = per.Party_5.ToCharArray();
                         if (per5_char[0] == 0x00000008)
                         {
                             per5_char[0] = (char)32;
-                            node3.Party_5 = new string(per5_char).Trim();
+                            per.Party_5 = new string(per5_char).Trim();
                         }
                     }
-                    if (node3.Party_6.Length >= 1)
+                    if (per.Party_6.Length >= 1)
                     {
-                        char[] per6_char = node3.Party_6.ToCharArray();
+                        char[] per6_char = per.Party_6.ToCharArray();
                         if (per6_char[0] == 0x00000008)
                         {
                             per6_char[0] = (char)32;
-                            node3.Party_6 = new string(per6_char).Trim();
+                            per.Party_6 = new string(per6_char).Trim();
                         }
                     }
-                    if (node3.Party_7.Length >= 1)
+                    if (per.Party_7.Length >= 1)
                     {
-                        char[] per7_char = node3.Party_7.ToCharArray();
+                        char[] per7_char = per.Party_7.ToCharArray();
                         if (per7_char[0] == 0x00000008)
                         {
                             per7_char[0] = (char)32;
-                            node3.Party_7 = new string(per7_char).Trim();
+                            per.Party_7 = new string(per7_char).Trim();
                         }
                     }
-                    XElement node = new XElement("per_ID", new XAttribute("ID", node3.Id), new XAttribute("Name", node3.Name), new XAttribute("Sex", node3.Sex), new XAttribute("Party", node3.Party), new XAttribute("Party_1", node3.Party_1), new XAttribute("Party_2", node3.Party_2), new XAttribute("Party_3", node3.Party_3), new XAttribute("Party_4", node3.Party_4), new XAttribute("Party_5", node3.Party_5), new XAttribute("Party_6", node3.Party_6), new XAttribute("Party_7", node3.Party_7), new XAttribute("Sign", node3.Sign));
-                    node6.Add(node);
+                    XElement node = new XElement("per_ID", new XAttribute("ID", per.Id), new XAttribute("Name", per.Name), new XAttribute("Sex", per.Sex), new XAttribute("Party", per.Party), new XAttribute("Party_1", per.Party_1), new XAttribute("Party_2", per.Party_2), new XAttribute("Party_3", per.Party_3), new XAttribute("Party_4", per.Party_4), new XAttribute("Party_5", per.Party_5), new XAttribute("Party_6", per.Party_6), new XAttribute("Party_7", per.Party_7), new XAttribute("Sign", per.Sign));
+                    perList.Add(node);
                 }
             }
             catch (Exception ex)
@@ -454,13 +454,13 @@ namespace WpfApplication13
                 pingfen_time = (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name;
 
                 pingfen_list_child.Clear();
-                XElement plp = doc_per.Descendants("pingfen_shijian").Where(el => el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name).Single();
+                XElement pingfen_shijian = doc_per.Descendants("pingfen_shijian").Where(el => el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name).Single();
 
-                IEnumerable<biaojue_> plp_1 = plp.Elements().Select(ell => new biaojue_ { Name = ell.Attribute("name").Value, Per_1 = Convert.ToInt32( ell.Attribute("score").Value) });
+                IEnumerable<biaojue_> pingfen_rows = pingfen_shijian.Elements().Select(ell => new biaojue_ { Name = ell.Attribute("name").Value, Per_1 = Convert.ToInt32( ell.Attribute("score").Value) });
 
-                foreach (biaojue_ biao1 in plp_1)
+                foreach (biaojue_ row in pingfen_rows)
                 {
-                    pingfen_list_child.Add(biao1);
+                    pingfen_list_child.Add(row);
                 }
                 dataGrid_pingfen_jieguo_Copy.ItemsSource = pingfen_list_child;
                 
@@ -557,7 +557,7 @@ namespace WpfApplication13
                 And_zhi_ling[6] = 0X0A; //双击长显打开
                 And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                 And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5]);
-                Window3.SP_01.Write(And_zhi_ling, 0, 7);
+                Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
                 Thread.Sleep(66);
 
 
@@ -568,7 +568,7 @@ namespace WpfApplication13
                 And_zhi_ling[6] = 0X36; //双击长显打开
                 And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                 And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5]);
-                Window3.SP_01.Write(And_zhi_ling, 0, 7);
+                Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
                 Thread.Sleep(66);
 
 
@@ -579,10 +579,10 @@ namespace WpfApplication13
                 And_zhi_ling[6] = 0X01; // 广播
                 And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                 And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5]);
-                Window3.SP_01.Write(And_zhi_ling, 0, 7);
+                Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
                 Thread.Sleep(566);
 
-                MainWindow.UpdateProgressBarDelegate updatePbDelegaT = new MainWindow.UpdateProgressBarDelegate(Pro_Re_DanYuan.SetValue);
+                MainWindow.UpdateProgressBarDelegate updatePbDelegate = new MainWindow.UpdateProgressBarDelegate(Pro_Re_DanYuan.SetValue);
                 Dispatcher.BeginInvoke((System.Action)(() =>
                 {
                     Pro_Re_DanYuan.Visibility = Visibility.Visible;
@@ -600,9 +600,9 @@ namespace WpfApplication13
                         And_zhi_ling[7] = 0X0A; // 
                         And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                         And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5]^And_zhi_ling[7]);
-                        Window3.SP_01.Write(And_zhi_ling, 0, 8);
+                        Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
                     }
-                    this.Dispatcher.Invoke(updatePbDelegaT,
+                    this.Dispatcher.Invoke(updatePbDelegate,
 
                     System.Windows.Threading.DispatcherPriority.Background,
 
@@ -726,7 +726,7 @@ namespace WpfApplication13
                 And_zhi_ling[6] = 0X0A; //双击长显打开
                 And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                 And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5]);
-                Window3.SP_01.Write(And_zhi_ling, 0, 7);
+                Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
                 Thread.Sleep(66);
 
 
@@ -737,7 +737,7 @@ namespace WpfApplication13
                 And_zhi_ling[6] = 0X34; //双击长显打开
                 And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                 And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5]);
-                Window3.SP_01.Write(And_zhi_ling, 0, 7);
+                Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
                 Thread.Sleep(66);
 
 
@@ -748,7 +748,7 @@ namespace WpfApplication13
                 And_zhi_ling[6] = 0X01; // 广播
                 And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                 And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5]);
-                Window3.SP_01.Write(And_zhi_ling, 0, 7);
+                Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
                 Thread.Sleep(566);
 
                 And_zhi_ling = new byte[8];
@@ -760,16 +760,16 @@ namespace WpfApplication13
                 And_zhi_ling[7] = 0X0A; // 
                 And_zhi_ling[2] = (byte)(And_zhi_ling[4] ^ And_zhi_ling[6]);
                 And_zhi_ling[3] = (byte)(And_zhi_ling[1] ^ And_zhi_ling[5] ^ And_zhi_ling[7]);
-                Window3.SP_01.Write(And_zhi_ling, 0, 8);
+                Window3.SP_01.Write(And_zhi_ling, 0, And_zhi_ling.Length);
 
-                MainWindow.UpdateProgressBarDelegate updatePbDelegaT = new MainWindow.UpdateProgressBarDelegate(Pro_QIUJI.SetValue);
+                MainWindow.UpdateProgressBarDelegate updatePbDelegate = new MainWindow.UpdateProgressBarDelegate(Pro_QIUJI.SetValue);
                 Dispatcher.BeginInvoke((System.Action)(() =>
                 {
                     Pro_QIUJI.Visibility = Visibility.Visible;
                 }));
                 for (int i = 0; i <= 100; i++)
                 {
-                    this.Dispatcher.Invoke(updatePbDelegaT,
+                    this.Dispatcher.Invoke(updatePbDelegate,
 
                     System.Windows.Threading.DispatcherPriority.Background,
 
@@ -809,8 +809,8 @@ namespace WpfApplication13
 
             Flag_M_Vol = 0;
             Send_.send_("Flag_Vol");
-            XElement node4 = doc_per.Descendants("Flag").Select(el => el).Single();
-            node4.Attribute("Mai_Vol").Value = "0";
+            XElement doc_Flag = doc_per.Descendants("Flag").Single();
+            doc_Flag.Attribute("Mai_Vol").Value = "0";
         }
 
         private void radioButton2_Click(object sender, RoutedEventArgs e)
@@ -818,8 +818,8 @@ namespace WpfApplication13
 
             Flag_M_Vol = 1;
             Send_.send_("Flag_Vol");
-            XElement node4 = doc_per.Descendants("Flag").Select(el => el).Single();
-            node4.Attribute("Mai_Vol").Value = "1";
+            XElement doc_Flag = doc_per.Descendants("Flag").Single();
+            doc_Flag.Attribute("Mai_Vol").Value = "1";
         }
 
         private void radioButton2_Checked(object sender, RoutedEventArgs e)
@@ -867,7 +867,7 @@ namespace WpfApplication13
         {
             try
             {
-                XElement xml = doc_per.Descendants("biaojue_list_xml").Select(ew => ew).Single();
+                XElement xml = doc_per.Descendants("biaojue_list_xml").Single();
                 xml.RemoveNodes();
 
                 foreach (var bj in biaojue_list)

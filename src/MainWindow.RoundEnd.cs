@@ -73,14 +73,15 @@ namespace WpfApplication13
                     // "0%" instead.
                     if (Window3.per_sum_.Per_sum != 0)
                     {
-                        // Rounding to two places happens before scaling, so percentages are whole
-                        // numbers. Example: 7 of 20 gives 0.35, shown as "35%". Because each share
-                        // is rounded on its own, the parts need not add up to 100%.
-                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        // Rounding to two places happens before scaling. Example: 7 of 20 gives
+                        // 0.35, shown as "35%"; the scaled double is shown as it is, so 1 of 7 gives
+                        // "14.000000000000002%". Because each share is rounded on its own, the parts
+                        // need not add up to 100%.
+                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
                     }
                     else
                     {
@@ -138,7 +139,7 @@ namespace WpfApplication13
                         // Single() throws unless the loaded record has exactly one
                         // biaojue_list_xml element; the catch below then skips the file write and
                         // reports it, while the screen and biaojue_list already hold the result.
-                        XElement Timer_xml = doc_per.Descendants("biaojue_list_xml").Select(ew => ew).Single();
+                        XElement biaojue_list_xml = doc_per.Descendants("biaojue_list_xml").Single();
                         XElement Tp_xml_a = new XElement("biaojue_xml",
                                                             new XAttribute("per_1", biaojue.Per_1),
                                                             new XAttribute("per_2", biaojue.Per_2),
@@ -150,7 +151,7 @@ namespace WpfApplication13
                                                             new XAttribute("Name_zt", biaojue.Name_zt),
                                                             new XAttribute("Name", B_date)); 
               
-                        Timer_xml.Add(Tp_xml_a);
+                        biaojue_list_xml.Add(Tp_xml_a);
                         doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml"); 
                     }
                     catch (Exception)
@@ -174,8 +175,8 @@ namespace WpfApplication13
                     //处理计票问题
                     foreach (var key in hashtable_xuanju_piao.Values)
                     {
-                        // hashtable_xuanju is not cleared here, so counts carry on from earlier
-                        // elections unless reset elsewhere.
+                        // hashtable_xuanju is cleared when the election starts, so it counts this
+                        // election only.
                         if (hashtable_xuanju.ContainsKey(key))
                         {
 
@@ -195,9 +196,9 @@ namespace WpfApplication13
                         // names both the entry and the XML record, so the two can be matched.
                         string X_date = DateTime.Now.ToString();
                         xuanju_name_list.Add(new biaojue_ { Name = X_date });
-                        XElement Timer_xml1 = doc_per.Descendants("xuanju_list_xml").Select(ew => ew).Single();
+                        XElement xuanju_list_xml = doc_per.Descendants("xuanju_list_xml").Single();
                         XElement Date_xuanju=new XElement("xuanju_shijian",new  XAttribute("timer",X_date));
-                        Timer_xml1.Add(Date_xuanju);
+                        xuanju_list_xml.Add(Date_xuanju);
                         foreach (var key in hashtable_xuanju.Keys)
                         {
                             String bt_pct;
@@ -220,8 +221,8 @@ namespace WpfApplication13
                             XElement Tp_xml2 = new XElement("xuanju_xml", new XAttribute("name", key.ToString()), new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[key])), new XAttribute("percentage", bt_pct ));
                             Date_xuanju.Add(Tp_xml2);
                         }
-                        // The list instance itself is bound, so the grid shows every earlier
-                        // election as well as this one.
+                        // The list instance itself is bound; it is cleared when the election
+                        // starts, so the grid shows this election.
                         Datagrid_xuan_ju_1.ItemsSource = xuanju_list;
 
                         doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml"); 
@@ -275,7 +276,7 @@ namespace WpfApplication13
                     biaojue.Per_6 = Window3.per_sum_.Per_sum;
                     biaojue.Per_7 = Window3.per_sum_.Per_in;
                     // In the review, the text boxes are filled before the percentages are worked
-                    // out; they show counts only, so moving this line does not change them.
+                    // out; they show counts only.
                     Tb_manyi.Text = biaojue.Per_3.ToString();
                     Tb_jibenmanyi.Text = biaojue.Per_2.ToString();
                     Tb_bumanyi.Text = biaojue.Per_1.ToString();
@@ -283,11 +284,11 @@ namespace WpfApplication13
                     Tb_pingyi_weian.Text = biaojue.Per_5.ToString();
                     if (Window3.per_sum_.Per_sum != 0)
                     {
-                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
-                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
                     }
                     else
                     {
@@ -343,7 +344,7 @@ namespace WpfApplication13
                     //评议记录添加到XML文件里去
                     try
                     {
-                        XElement Timer_xml = doc_per.Descendants("pingyi_list_xml").Select(ew => ew).Single();
+                        XElement pingyi_list_xml = doc_per.Descendants("pingyi_list_xml").Single();
                         XElement Tp_xml_a = new XElement("pingyi_xml",
                                                             new XAttribute("per_1", biaojue.Per_1),
                                                             new XAttribute("per_2", biaojue.Per_2),
@@ -355,7 +356,7 @@ namespace WpfApplication13
                                                             new XAttribute("Name_zt", biaojue.Name_zt),
                                                             new XAttribute("Name", P_date));
 
-                        Timer_xml.Add(Tp_xml_a);
+                        pingyi_list_xml.Add(Tp_xml_a);
                         doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                     }
                     catch (Exception)
@@ -381,15 +382,15 @@ namespace WpfApplication13
 
                     try
                     { 
-                        XElement Timer_xml2 = doc_per.Descendants("pingfen_list_xml").Select(ew => ew).Single();
+                        XElement pingfen_list_xml = doc_per.Descendants("pingfen_list_xml").Single();
                         XElement Date_pingfen = new XElement("pingfen_shijian", new XAttribute("timer", D_date));
-                        Timer_xml2.Add(Date_pingfen);
+                        pingfen_list_xml.Add(Date_pingfen);
                         // Scores are written in the order of hashtable_pingfen's keys; a Hashtable does
                         // not keep insertion order.
                         foreach (var key in hashtable_pingfen.Keys)
                         {
-                            // pingfen_list is not cleared, so earlier score rounds stay in the
-                            // grid.
+                            // pingfen_list is cleared when the score round starts, so the grid
+                            // shows this round.
                             pingfen_list.Add(new biaojue_ { Name = key.ToString(), Per_1 = Convert.ToInt32(hashtable_pingfen[key]) });
                             XElement Tp_xml = new XElement("pingfen_xml", new XAttribute("name", key.ToString()), new XAttribute("score", Convert.ToInt32(hashtable_pingfen[key])));
                             Date_pingfen.Add(Tp_xml);

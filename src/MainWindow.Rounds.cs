@@ -161,8 +161,8 @@ namespace WpfApplication13
                                     // end covers only this session.
                                     hashtable_biaojue.Clear();
 
-                                    // The second radio-style option chooses which start command is
-                                    // sent, "A_0" or "A_2". Both put the terminals into vote mode.
+                                    // The first-press option (first_1) chooses which start command
+                                    // is sent, "A_0" or "A_2". Both put the terminals into vote mode.
                                     if (first_1.IsChecked == false)
                                         Send_.send_("A_0");// 发送A_0 通知下位机进入表决模式
                                     else if (first_1.IsChecked == true)
@@ -190,16 +190,16 @@ namespace WpfApplication13
                                     }
                                     M_clock_handler = null;
                                     // M_clock_int tells Clock_event which session is running: 1
-                                    // for vote, 2 for election, 3 for evaluation.
+                                    // for vote, 2 for election, 3 for evaluation, 4 for score.
                                     M_clock_int = 1;
 
                                     M_clockEvent += new M_clock(Clock_event);
                                     break;
 
                                 case "结束":
-                                    // Ending unlocks the options and marks the timer as stopped
-                                    // before the tally, so the clock cannot act on a finished
-                                    // session.
+                                    // Ending unlocks the options, lets the status query run again
+                                    // and stops the countdown before the tally, so the clock cannot
+                                    // act on a finished session.
                                     Enable_Radion();
                                     M_Timer_Flag = true;
                                     M_clock_handler = null;
@@ -253,11 +253,11 @@ namespace WpfApplication13
                                         // not the votes cast. The ratio is rounded to two decimals
                                         // before it is scaled. For example, 6 for out of 12 seats
                                         // gives 0.5, which shows as "50%".
-                                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //赞成的百分比
-                                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //反对的百分比
-                                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //弃权的百分比
-                                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //已表决
-                                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //未表决
+                                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //赞成的百分比
+                                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //反对的百分比
+                                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //弃权的百分比
+                                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //已表决
+                                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //未表决
                                     }
                                     else
                                     {
@@ -303,10 +303,10 @@ namespace WpfApplication13
                                     tb_wei_an.Text = biaojue.Per_5.ToString();
                                     // The same timestamp text names both the in-memory history
                                     // entry and the XML record, so the two can be matched later.
-                                    string f = DateTime.Now.ToString();
+                                    string B_date = DateTime.Now.ToString();
                                     biaojue_list.Add(new biaojue_
                                     {
-                                        Name = f,
+                                        Name = B_date,
                                         Name_zt = biaojue.Name_zt,
                                         Per_1 = biaojue.Per_1,
                                         Per_2 = biaojue.Per_2,
@@ -324,8 +324,8 @@ namespace WpfApplication13
                                     // file is not written.
                                     try
                                     {
-                                        XElement list = doc_per.Descendants("biaojue_list_xml").Select(ew => ew).Single();//查找根节点
-                                        XElement P1 = new XElement("biaojue_xml",//人大节点
+                                        XElement list = doc_per.Descendants("biaojue_list_xml").Single();//查找根节点
+                                        XElement Tp_xml_a = new XElement("biaojue_xml",//人大节点
                                         new XAttribute("per_1", biaojue.Per_1),
                                         new XAttribute("per_2", biaojue.Per_2),
                                         new XAttribute("per_3", biaojue.Per_3),
@@ -334,8 +334,8 @@ namespace WpfApplication13
                                         new XAttribute("per_6", biaojue.Per_6),
                                         new XAttribute("per_7", biaojue.Per_7),
                                         new XAttribute("Name_zt", biaojue.Name_zt),
-                                        new XAttribute("Name", f));//时间节点
-                                        list.Add(P1);
+                                        new XAttribute("Name", B_date));//时间节点
+                                        list.Add(Tp_xml_a);
 
                                         doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                                     }
@@ -446,17 +446,17 @@ namespace WpfApplication13
                                         Send_.send_("C_1");// 发送C_1 通知下位机暂不接受信息
                                         M_C1_8_Bt1_Copy1.Content = "开始选举";
                                         // hashtable_xuanju_piao maps each voter to the candidate chosen. The
-                                        // values are counted into hashtable_xuanju, keyed by
-                                        // candidate name. Candidates nobody chose get no entry.
-                                        foreach (var key in hashtable_xuanju_piao.Values)
+                                        // values are counted into hashtable_xuanju, keyed by the
+                                        // candidate chosen. Candidates nobody chose get no entry.
+                                        foreach (var choice in hashtable_xuanju_piao.Values)
                                         {
-                                            if (hashtable_xuanju.ContainsKey(key))
+                                            if (hashtable_xuanju.ContainsKey(choice))
                                             {
-                                                hashtable_xuanju[key] = Convert.ToInt32(hashtable_xuanju[key]) + 1;
+                                                hashtable_xuanju[choice] = Convert.ToInt32(hashtable_xuanju[choice]) + 1;
                                             }
                                             else
                                             {
-                                                hashtable_xuanju.Add(key, 1);
+                                                hashtable_xuanju.Add(choice, 1);
                                             }
                                         }
 
@@ -474,10 +474,10 @@ namespace WpfApplication13
                                             // stamped with its time, plus one "xuanju_xml" child
                                             // per candidate. Single() throws if "xuanju_list_xml"
                                             // is missing or repeated, and the catch reports that.
-                                            XElement list = doc_per.Descendants("xuanju_list_xml").Select(ew => ew).Single();//查找根节点
-                                            XElement P1 = new XElement("xuanju_shijian",
+                                            XElement list = doc_per.Descendants("xuanju_list_xml").Single();//查找根节点
+                                            XElement Date_xuanju = new XElement("xuanju_shijian",
                                                 new XAttribute("timer", X_date));
-                                            list.Add(P1);
+                                            list.Add(Date_xuanju);
                                             foreach (var key in hashtable_xuanju.Keys)
                                             {
                                                 // With zero seats every candidate gets "0%", which
@@ -491,12 +491,12 @@ namespace WpfApplication13
                                                         Per_1 = Convert.ToInt32(hashtable_xuanju[key]),
                                                         Pct_1 = Math.Round(Convert.ToDouble(0), 2) * 100 + "%",
                                                     });
-                                                    String dd = Math.Round(Convert.ToDouble(0), 2) * 100 + "%";
-                                                    XElement sc = new XElement("xuanju_xml",
+                                                    String bt_pct = Math.Round(Convert.ToDouble(0), 2) * 100 + "%";
+                                                    XElement Tp_xml2 = new XElement("xuanju_xml",
                                                         new XAttribute("name", key.ToString()),
                                                         new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[key])),
-                                                        new XAttribute("percentage", dd));
-                                                    P1.Add(sc);
+                                                        new XAttribute("percentage", bt_pct));
+                                                    Date_xuanju.Add(Tp_xml2);
                                                 }
                                                 else
                                                 {
@@ -509,12 +509,12 @@ namespace WpfApplication13
                                                     // Each candidate's share is taken over all seats.
                                                     // For example, 3 votes out of 12 seats gives 0.25,
                                                     // which shows as "25%".
-                                                    String dd = Math.Round(Convert.ToDouble(hashtable_xuanju[key]) / Window3.per_sum_.Per_sum, 2) * 100 + "%";
-                                                    XElement sc = new XElement("xuanju_xml",
+                                                    String bt_pct = Math.Round(Convert.ToDouble(hashtable_xuanju[key]) / Window3.per_sum_.Per_sum, 2) * 100 + "%";
+                                                    XElement Tp_xml2 = new XElement("xuanju_xml",
                                                         new XAttribute("name", key.ToString()),
                                                         new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[key])),
-                                                        new XAttribute("percentage", dd));
-                                                    P1.Add(sc);
+                                                        new XAttribute("percentage", bt_pct));
+                                                    Date_xuanju.Add(Tp_xml2);
                                                 }
                                             }
                                             Datagrid_xuan_ju_1.ItemsSource = xuanju_list;
@@ -545,27 +545,27 @@ namespace WpfApplication13
             xuanju_time = (dataGrid6.SelectedItem as biaojue_).Name;
             // The record is found by an exact text match of the stored time string. Records that
             // do not match produce no rows.
-            IEnumerable<XElement> s = from el in doc_per.Descendants("xuanju_shijian")
-                                      where (string)el.Attribute("timer").Value == (dataGrid6.SelectedItem as biaojue_).Name
-                                      select el;
-            IEnumerable<biaojue_> select = from el in s.Elements()
-                                           select new biaojue_()
-                                           {
-                                               // Every child must carry "name", "poll" and
-                                               // "percentage". If one is missing, Value throws on a
-                                               // null attribute, and "poll" must parse as an
-                                               // integer.
-                                               Name = el.Attribute("name").Value,
-                                               Per_1 = Convert.ToInt32(el.Attribute("poll").Value),
-                                               Pct_1 = el.Attribute("percentage").Value,
-                                           };
-            foreach (var key in select)
+            IEnumerable<XElement> xuanju_shijian = from el in doc_per.Descendants("xuanju_shijian")
+                                                   where el.Attribute("timer").Value == (dataGrid6.SelectedItem as biaojue_).Name
+                                                   select el;
+            IEnumerable<biaojue_> xuanju_rows = from el in xuanju_shijian.Elements()
+                                                select new biaojue_()
+                                                {
+                                                    // Every child must carry "name", "poll" and
+                                                    // "percentage". If one is missing, Value throws on a
+                                                    // null attribute, and "poll" must parse as an
+                                                    // integer.
+                                                    Name = el.Attribute("name").Value,
+                                                    Per_1 = Convert.ToInt32(el.Attribute("poll").Value),
+                                                    Pct_1 = el.Attribute("percentage").Value,
+                                                };
+            foreach (var row in xuanju_rows)
             {
                 xuanju_list_child.Add(new biaojue_
                 {
-                    Name = key.Name,
-                    Per_1 = key.Per_1,
-                    Pct_1 = key.Pct_1,
+                    Name = row.Name,
+                    Per_1 = row.Per_1,
+                    Pct_1 = row.Pct_1,
                 });
             }
             dataGrid7.ItemsSource = xuanju_list_child; //自动刷新
@@ -695,11 +695,11 @@ namespace WpfApplication13
                                     Tb_pingyi_weian.Text = biaojue.Per_5.ToString();
                                     if (Window3.per_sum_.Per_sum != 0)
                                     {
-                                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //满意的百分比
-                                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //基本满意的百分比
-                                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //不满意的百分比
-                                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //已表决
-                                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / (double)Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //未表决
+                                        biaojue.Pct_1 = (Math.Round((double)biaojue.Per_3 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //满意的百分比
+                                        biaojue.Pct_2 = (Math.Round((double)biaojue.Per_2 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //基本满意的百分比
+                                        biaojue.Pct_3 = (Math.Round((double)biaojue.Per_1 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //不满意的百分比
+                                        biaojue.Pct_4 = (Math.Round((double)biaojue.Per_4 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //已表决
+                                        biaojue.Pct_5 = (Math.Round((double)biaojue.Per_5 / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"; //未表决
                                     }
                                     else
                                     {
@@ -737,10 +737,10 @@ namespace WpfApplication13
                                     }
 
                                     //保存数据
-                                    string f = DateTime.Now.ToString();
+                                    string P_date = DateTime.Now.ToString();
                                     pingyi_list.Add(new biaojue_
                                     {
-                                        Name = f,
+                                        Name = P_date,
                                         Name_zt = biaojue.Name_zt,
                                         Per_1 = biaojue.Per_1,
                                         Per_2 = biaojue.Per_2,
@@ -757,8 +757,8 @@ namespace WpfApplication13
                                         // Single() throws if "pingyi_list_xml" is missing or
                                         // repeated. The error is reported after the in-memory entry
                                         // has been added.
-                                        XElement list = doc_per.Descendants("pingyi_list_xml").Select(ew => ew).Single();//查找根节点
-                                        XElement P1 = new XElement("pingyi_xml",//人大节点
+                                        XElement list = doc_per.Descendants("pingyi_list_xml").Single();//查找根节点
+                                        XElement Tp_xml_a = new XElement("pingyi_xml",//人大节点
                                             new XAttribute("per_1", biaojue.Per_1),
                                             new XAttribute("per_2", biaojue.Per_2),
                                             new XAttribute("per_3", biaojue.Per_3),
@@ -767,8 +767,8 @@ namespace WpfApplication13
                                             new XAttribute("per_6", biaojue.Per_6),
                                             new XAttribute("per_7", biaojue.Per_7),
                                             new XAttribute("Name_zt", biaojue.Name_zt),
-                                            new XAttribute("Name", f));
-                                        list.Add(P1);
+                                            new XAttribute("Name", P_date));
+                                        list.Add(Tp_xml_a);
                                         doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                                     }
                                     catch (Exception em)

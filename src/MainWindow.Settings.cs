@@ -118,20 +118,20 @@ namespace WpfApplication13
                                     });
                                     try
                                     {
-                                        XElement ew = (from bw in doc_per.Descendants("pingfen_list_xml") select bw).Single();
-                                        XElement item3_ = new XElement("pingfen_shijian", new XAttribute("timer", pingfen_shijian));//提取该报告所属人
-                                        ew.Add(item3_);
-                                        foreach (object zk in hashtable_pingfen.Keys)
+                                        XElement pingfen_list_xml = (from bw in doc_per.Descendants("pingfen_list_xml") select bw).Single();
+                                        XElement Date_pingfen = new XElement("pingfen_shijian", new XAttribute("timer", pingfen_shijian));//提取该报告所属人
+                                        pingfen_list_xml.Add(Date_pingfen);
+                                        foreach (object key in hashtable_pingfen.Keys)
                                         {
 
                                             pingfen_list.Add(new biaojue_()
                                             {
-                                                Name = zk.ToString(),
-                                                 Per_1 = Convert.ToInt32(hashtable_pingfen[zk]),
+                                                Name = key.ToString(),
+                                                 Per_1 = Convert.ToInt32(hashtable_pingfen[key]),
                                                 
                                             });
-                                            XElement item_2 = new XElement("pingfen_xml", new XAttribute("name", zk.ToString()), new XAttribute("score",Convert.ToInt32(hashtable_pingfen[zk])));
-                                            item3_.Add(item_2);
+                                            XElement Tp_xml = new XElement("pingfen_xml", new XAttribute("name", key.ToString()), new XAttribute("score",Convert.ToInt32(hashtable_pingfen[key])));
+                                            Date_pingfen.Add(Tp_xml);
 
                                         }
                                         dataGrid_pingfen.ItemsSource = pingfen_list;
@@ -170,10 +170,10 @@ namespace WpfApplication13
                         Window3.per_sum_.Per_in = 0;
                         Window3.per_sum_.Per_sum_in = Window3.per_sum_.Per_sum;
 
-                        foreach (human r in person)
+                        foreach (human per in person)
                         {
-                            r.Sign = "未签到";
-                            hashtable_qiandao[int.Parse(r.Id)] = 0;
+                            per.Sign = "未签到";
+                            hashtable_qiandao[int.Parse(per.Id)] = 0;
 
                         }
                         Send_.send_("qian_dao");
@@ -188,12 +188,12 @@ namespace WpfApplication13
                         bt_bu_qian_dao.IsEnabled = true;
                         M_C_13_B1.Content = "开始签到";
                        
-                        foreach (human t in person)
+                        foreach (human per in person)
                         {
-                            object te = hashtable_qiandao[int.Parse(t.Id)];
-                            if (hashtable_qiandao.ContainsKey(int.Parse(t.Id)) && Convert.ToInt16(te) == 1)
+                            object sign_state = hashtable_qiandao[int.Parse(per.Id)];
+                            if (hashtable_qiandao.ContainsKey(int.Parse(per.Id)) && Convert.ToInt16(sign_state) == 1)
                             {
-                                t.Sign = "已签到";
+                                per.Sign = "已签到";
                             }
                         }
                         break;
@@ -301,7 +301,7 @@ namespace WpfApplication13
                 //执行修改密码操作
                 XElement root = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
                 XElement item=(from db in root.Descendants("word") where db.Attribute("key").Value=="1" select db).Single();
-                item.SetAttributeValue("Name",Name_new.Text.Trim().ToString());
+                item.SetAttributeValue("Name",Name_new.Text.Trim());
                 item.SetAttributeValue("ID", passWord_new.Password);
                 root.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
               
@@ -679,112 +679,112 @@ namespace WpfApplication13
                 XElement perL = new XElement("perList");
                 doc_per.Add(perL);
                 char[] cs;
-                foreach (human r in person)
+                foreach (human per in person)
                 {
-                    if (r.Name.Length >= 1)
+                    if (per.Name.Length >= 1)
                     {
-                        cs = r.Name.ToCharArray();
+                        cs = per.Name.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Name = new string(cs).Trim();
+                            per.Name = new string(cs).Trim();
                         }
                     }
-                    if (r.Sex.Length >= 1)
+                    if (per.Sex.Length >= 1)
                     {
-                        cs = r.Sex.ToCharArray();
+                        cs = per.Sex.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Sex = new string(cs).Trim();
+                            per.Sex = new string(cs).Trim();
                         }
                     }
-                    if (r.Party.Length >= 1)
+                    if (per.Party.Length >= 1)
                     {
-                        cs = r.Party.ToCharArray();
+                        cs = per.Party.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party = new string(cs).Trim();
+                            per.Party = new string(cs).Trim();
                         }
                     }
-                    if (r.Sign.Length >= 1)
+                    if (per.Sign.Length >= 1)
                     {
-                        cs = r.Sign.ToCharArray();
+                        cs = per.Sign.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Sign = new string(cs).Trim();
+                            per.Sign = new string(cs).Trim();
                         }
                     }
-                    if (r.Party_1.Length >= 1)
+                    if (per.Party_1.Length >= 1)
                     {
-                        cs = r.Party_1.ToCharArray();
+                        cs = per.Party_1.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party_1 = new string(cs).Trim();
+                            per.Party_1 = new string(cs).Trim();
                         }
                     }
-                    if (r.Party_2.Length >= 1)
+                    if (per.Party_2.Length >= 1)
                     {
-                        cs = r.Party_2.ToCharArray();
+                        cs = per.Party_2.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party_2 = new string(cs).Trim();
+                            per.Party_2 = new string(cs).Trim();
                         }
                     }
-                    if (r.Party_3.Length >= 1)
+                    if (per.Party_3.Length >= 1)
                     {
-                        cs = r.Party_3.ToCharArray();
+                        cs = per.Party_3.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party_3 = new string(cs).Trim();
+                            per.Party_3 = new string(cs).Trim();
                         }
                     }
-                    if (r.Party_4.Length >= 1)
+                    if (per.Party_4.Length >= 1)
                     {
-                        cs = r.Party_4.ToCharArray();
+                        cs = per.Party_4.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party_4 = new string(cs).Trim();
+                            per.Party_4 = new string(cs).Trim();
                         }
                     }
-                    if (r.Party_5.Length >= 1)
+                    if (per.Party_5.Length >= 1)
                     {
-                        cs = r.Party_5.ToCharArray();
+                        cs = per.Party_5.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party_5 = new string(cs).Trim();
+                            per.Party_5 = new string(cs).Trim();
                         }
                     }
-                    if (r.Party_6.Length >= 1)
+                    if (per.Party_6.Length >= 1)
                     {
-                        cs = r.Party_6.ToCharArray();
+                        cs = per.Party_6.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party_6 = new string(cs).Trim();
+                            per.Party_6 = new string(cs).Trim();
                         }
                     }
-                    if (r.Party_7.Length >= 1)
+                    if (per.Party_7.Length >= 1)
                     {
-                        cs = r.Party_7.ToCharArray();
+                        cs = per.Party_7.ToCharArray();
                         if (cs[0] == 0x08)
                         {
                             cs[0] = ' ';//Z字符替换成空
-                            r.Party_7 = new string(cs).Trim();
+                            per.Party_7 = new string(cs).Trim();
                         }
                     }
-                    XElement item1 = new XElement("per_ID", new XAttribute("ID", r.Id),
-                           new XAttribute("Name", r.Name), new XAttribute("Sex", r.Sex), new XAttribute("Party", r.Party),
-                           new XAttribute("Party_1", r.Party_1), new XAttribute("Party_2", r.Party_2), new XAttribute("Party_3", r.Party_3),
-                           new XAttribute("Party_4", r.Party_4), new XAttribute("Party_5", r.Party_5), new XAttribute("Party_6", r.Party_6), 
-                           new XAttribute("Party_7", r.Party_7), new XAttribute("Sign", r.Sign));
+                    XElement item1 = new XElement("per_ID", new XAttribute("ID", per.Id),
+                           new XAttribute("Name", per.Name), new XAttribute("Sex", per.Sex), new XAttribute("Party", per.Party),
+                           new XAttribute("Party_1", per.Party_1), new XAttribute("Party_2", per.Party_2), new XAttribute("Party_3", per.Party_3),
+                           new XAttribute("Party_4", per.Party_4), new XAttribute("Party_5", per.Party_5), new XAttribute("Party_6", per.Party_6), 
+                           new XAttribute("Party_7", per.Party_7), new XAttribute("Sign", per.Sign));
                     perL.Add(item1);
                 }
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
@@ -837,12 +837,12 @@ namespace WpfApplication13
                         bt_bu_qian_dao.Content = "补签到";
                         M_C_13_B1.IsEnabled = true;
 
-                        foreach (human t in person)
+                        foreach (human per in person)
                         {
-                            object te = hashtable_qiandao[int.Parse(t.Id)];
-                            if (hashtable_qiandao.ContainsKey(int.Parse(t.Id)) && Convert.ToInt16(te) == 1)
+                            object sign_state = hashtable_qiandao[int.Parse(per.Id)];
+                            if (hashtable_qiandao.ContainsKey(int.Parse(per.Id)) && Convert.ToInt16(sign_state) == 1)
                             {
-                                t.Sign = "已签到";
+                                per.Sign = "已签到";
                             }
                         }
                         break;

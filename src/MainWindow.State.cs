@@ -10,8 +10,8 @@ namespace WpfApplication13
     public partial class MainWindow : Window
     {
         /// <summary>
-        /// Static so every window shares one instance; Window2 binds to these objects directly, so
-        /// replacing an instance after Window2 is built leaves its bindings on the old object.
+        /// While set, Win1_timer1 sends the status query; a round, sign-in or numbering clears it
+        /// while it runs.
         /// </summary>
         public static bool M_Timer_Flag = true;
         /// <summary>
@@ -25,7 +25,7 @@ namespace WpfApplication13
         /// </summary>
         public static string[,] strList = new string[4, 12];
         /// <summary>
-        /// Window2 shows Per_in and Per_sum of these four totals in its bottom strip, as the A, B,
+        /// Window2 shows Per_in and Per_sum of these four totals on its pages 9 to 12, as the A, B,
         /// C and D pairs in this order.
         /// </summary>
         public static human_sum per_biaojue_sum_ = new human_sum() { Per_sum = 0, Per_in = 0 };
@@ -74,18 +74,18 @@ namespace WpfApplication13
         /// </summary>
         public class Text_01toPathConverter : IValueConverter
         {
-            public object Convert(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             {
-                double a = (double)value;
+                double pct = (double)value;
                 // Math.Round defaults to banker's rounding: 2.5 gives "2%" and 3.5 gives "4%".
-                a = Math.Round(a, 0);
-                return a + "%";
+                pct = Math.Round(pct, 0);
+                return pct + "%";
             }
 
             /// <summary>
             /// One-way only; edits in the target never write back to the source.
             /// </summary>
-            public object ConvertBack(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
             {
                 return Binding.DoNothing;
             }
@@ -96,14 +96,14 @@ namespace WpfApplication13
         /// </summary>
         public class Text_02toPathConverter : IValueConverter
         {
-            public object Convert(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             {
-                double a = (double)value;
-                a = Math.Round(a, 0);
-                return a + "%";
+                double pct = (double)value;
+                pct = Math.Round(pct, 0);
+                return pct + "%";
             }
 
-            public object ConvertBack(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
             {
                 return Binding.DoNothing;
             }

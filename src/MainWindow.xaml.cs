@@ -85,10 +85,10 @@ namespace WpfApplication13
             XElement xroot = XElement.Load(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
             // Single() needs exactly one "word" element with key "1"; none or several throw here,
             // and this is outside the try block below, so the constructor fails.
-            XElement mu_1 = xroot.Descendants("word").Where(db => db.Attribute("key").Value == "1").Single();
+            XElement Pass_ = xroot.Descendants("word").Where(db => db.Attribute("key").Value == "1").Single();
             // Writes the current PassWord_Fg into the password file each time the window is built,
             // before any history is read.
-            mu_1.SetAttributeValue("passWord_f_t", Window3.PassWord_Fg);
+            Pass_.SetAttributeValue("passWord_f_t", Window3.PassWord_Fg);
             xroot.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
             #endregion
             #region 初始化计时器
@@ -159,10 +159,10 @@ namespace WpfApplication13
             //绑定D_3
             Binding_Class.BD_(new Binding(), Window3.M_, "Id_Mode_3",
                         this.Slider_1, System.Windows.Controls.Primitives.RangeBase.ValueProperty);
-            // These bindings target SelectedIndex, so the mode values must stay within each combo
-            // box's item range.
             Binding_Class.BD_(new Binding(), Window3.M_, "Id_Mode_4",
                          this.Slider_2, System.Windows.Controls.Primitives.RangeBase.ValueProperty);
+            // These bindings target SelectedIndex, so the mode values must stay within each combo
+            // box's item range.
             Binding_Class.BD_(new Binding(), Window3.M_, "Id_Mode_5",
                         this.CB_dian_hua, Selector.SelectedIndexProperty);
             Binding_Class.BD_(new Binding(), Window3.M_, "Id_Mode_6",
@@ -203,14 +203,10 @@ namespace WpfApplication13
             // the catch below, which closes the program.
             try
             {
-                // This local shadows the field of the same name, so the field keeps its zeroed
-                // values while history is loaded.
-                biaojue_ biaojue;
-
                 #region 加载初始化数据
                 // Single() throws unless there is exactly one Flag element.
-                XElement doc_per_max = doc_per.Descendants("Flag").Select(el => el).Single();
-                Flag_M_Vol = int.Parse(doc_per_max.Attribute("Mai_Vol").Value);
+                XElement doc_Flag = doc_per.Descendants("Flag").Single();
+                Flag_M_Vol = int.Parse(doc_Flag.Attribute("Mai_Vol").Value);
                 // Only 0 and 1 select a volume radio button; any other stored value leaves both
                 // unchecked and sends nothing.
                 switch (Flag_M_Vol)
@@ -247,29 +243,29 @@ namespace WpfApplication13
                     Party_6 = el.Attribute("Party_6").Value,
                     Party_7 = el.Attribute("Party_7").Value,
                 });
-                foreach (var cu in per_human_max)
+                foreach (var per in per_human_max)
                 {
                     // The stored Sign is always overwritten, so every delegate starts the session
                     // as not signed in, whatever the file holds.
                     switch (Window3.Language_Flag)
                     {
                         case "CH":
-                            cu.Sign = "未签到";
+                            per.Sign = "未签到";
                             break;
                         case "EN":
-                            cu.Sign = "not sign in";
+                            per.Sign = "not sign in";
                             break;
                         default:
                             break;
                     }
-                    person.Add(cu);
+                    person.Add(per);
                     #region 给hashtable添加应到人员
                     //不添加主席
-                    if (int.Parse(cu.Id) != 0)
+                    if (int.Parse(per.Id) != 0)
                     {
                         // Hashtable.Add throws on a duplicate key, so two delegates with the same
                         // non-zero ID stop the load through the catch below.
-                        hashtable_qiandao.Add(int.Parse(cu.Id), 0);
+                        hashtable_qiandao.Add(int.Parse(per.Id), 0);
                         // Per_sum counts only the delegates added to the hashtable_qiandao, which excludes
                         // ID 0.
                         Window3.per_sum_.Per_sum++;
@@ -300,10 +296,9 @@ namespace WpfApplication13
                     Name_zt = el.Attribute("Name_zt").Value
                    
                 });
-                foreach (var cu in per_biaojue_max)
+                foreach (var bj in per_biaojue_max)
                 {
-                    biaojue = cu;
-                    biaojue_list.Add(biaojue);
+                    biaojue_list.Add(bj);
                 }
                 dataGrid_biaojue_jieguo.ItemsSource = biaojue_list;
                 #endregion
@@ -314,10 +309,9 @@ namespace WpfApplication13
                 {
                     Name = el.Attribute("timer").Value,
                 });
-                foreach (var cu in per_xuanju_nam)
+                foreach (var bj in per_xuanju_nam)
                 {
-                    biaojue = cu;
-                    xuanju_name_list.Add(biaojue);
+                    xuanju_name_list.Add(bj);
                 }
                 dataGrid6.ItemsSource = xuanju_name_list;
                 #endregion
@@ -326,10 +320,9 @@ namespace WpfApplication13
                 {
                     Name = el.Attribute("timer").Value,
                 });
-                foreach (var cu in per_pingfen_nam)
+                foreach (var bj in per_pingfen_nam)
                 {
-                    biaojue = cu;
-                    pingfen_name_list.Add(biaojue);
+                    pingfen_name_list.Add(bj);
                 }
                 dataGrid_pingfen_jieguo.ItemsSource = pingfen_name_list;
                 #endregion
@@ -347,10 +340,9 @@ namespace WpfApplication13
                     Name_zt = el.Attribute("Name_zt").Value
 
                 });
-                foreach (var cu in per_pingyi_max)
+                foreach (var bj in per_pingyi_max)
                 {
-                    biaojue = cu;
-                    pingyi_list.Add(biaojue);
+                    pingyi_list.Add(bj);
                 }
                 dataGrid_pingyi_jieguo.ItemsSource = pingyi_list;
                 #endregion
@@ -643,10 +635,6 @@ namespace WpfApplication13
             DragMove();
         }
 
-        /// <summary>
-        /// The pages that send "zhu_jie_mian" also switch the second display back to its main page;
-        /// the pages that do not send it leave that display as it is.
-        /// </summary>
         private void T_A_1_Checked(object sender, RoutedEventArgs e)
         {
             this.Tab_C_1.SelectedIndex = 0;
@@ -754,8 +742,7 @@ namespace WpfApplication13
         private void Bt_BJ_Click(object sender, RoutedEventArgs e)
         {
 
-            // Id1 selects the second display's page: 1 starts voting, 3 shows the result and 0
-            // shows the start page.
+            // Id1 selects the second display's page.
             SI_win2.Id1 = 1;
 
         }

@@ -547,15 +547,15 @@ namespace WpfApplication13
             dataGrid_sign = AddDataGrid(sign, null);
 
             // 人员管理
-            StackPanel person = AddPage(Tab_C_1, "Members");
-            Bt_ren_yuan_shanchu = AddButton(person, Bt_ren_yuan_shanchu_Click, "Delete");
-            Bt_person_save = AddButton(person, Bt_person_save_Click, "Save");
-            per_add = AddButton(person, per_add_Click, "Add");
-            dataGrid_person = AddDataGrid(person, null);
-            TextBlock_per_sum = Add(person, new TextBlock());
-            bt_xu_hao_fen_pei = AddButton(person, bt_xu_hao_fen_pei_Click, "Number assigned");
-            bt_fu_wei_xu_hao = AddButton(person, bt_fu_wei_xu_hao_Click, "ResetNumber");
-            Pro_FuWeiDanYuan = Add(person, new ProgressBar());
+            StackPanel members = AddPage(Tab_C_1, "Members");
+            Bt_ren_yuan_shanchu = AddButton(members, Bt_ren_yuan_shanchu_Click, "Delete");
+            Bt_person_save = AddButton(members, Bt_person_save_Click, "Save");
+            per_add = AddButton(members, per_add_Click, "Add");
+            dataGrid_person = AddDataGrid(members, null);
+            TextBlock_per_sum = Add(members, new TextBlock());
+            bt_xu_hao_fen_pei = AddButton(members, bt_xu_hao_fen_pei_Click, "Number assigned");
+            bt_fu_wei_xu_hao = AddButton(members, bt_fu_wei_xu_hao_Click, "ResetNumber");
+            Pro_FuWeiDanYuan = Add(members, new ProgressBar());
 
             // 密码修改
             StackPanel password = AddPage(Tab_C_1, "Password");

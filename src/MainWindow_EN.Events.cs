@@ -10,11 +10,12 @@ namespace WpfApplication13
     public partial class MainWindow_EN : Window
     {
         /// <summary>
-        /// Kept as a string, so any timing arithmetic has to parse it first.
+        /// The time text of the election chosen in dataGrid6; the election save finds its record
+        /// by it.
         /// </summary>
         public string xuanju_time;
         /// <summary>
-        /// Kept as a string like xuanju_time, so the same parsing step applies before use.
+        /// The time text of the score round chosen in dataGrid_pingfen_jieguo, used the same way.
         /// </summary>
         public string pingfen_time;
         /// <summary>
@@ -36,8 +37,6 @@ namespace WpfApplication13
         
         /// <summary>
         /// Static, so it writes to the shared person collection rather than to one window's state.
-        /// person must be assigned before this runs, or the Add call throws a
-        /// NullReferenceException.
         /// </summary>
         public static void UpdateDatagrid_person(int i)
         {

@@ -31,14 +31,14 @@ namespace WpfApplication13
                 //emptying the child elements
                 pingfen_details.RemoveNodes();
                 //All interface objects (candidate and their scores) get the child elements added to the element found
-                foreach (biaojue_ un in MainWindow_EN.pingfen_list_child)
+                foreach (biaojue_ bj in MainWindow_EN.pingfen_list_child)
                 {
                     // Each candidate becomes one pingfen_xml child, in list order.
-                    XElement xml_pifen = new XElement("pingfen_xml",
-                        new XAttribute("name", un.Name),
-                        new XAttribute("score", un.Per_1)
+                    XElement xml_pingfen = new XElement("pingfen_xml",
+                        new XAttribute("name", bj.Name),
+                        new XAttribute("score", bj.Per_1)
                         );
-                    pingfen_details.Add(xml_pifen);
+                    pingfen_details.Add(xml_pingfen);
                 }
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }
@@ -111,79 +111,71 @@ namespace WpfApplication13
         public static string ExportDataGrid(bool withHeaders, DataGrid grid,bool dataBind)
         {
 
-            try
+            StringBuilder sb = new StringBuilder();
+
+
+            IList items = null;
+            if (grid.ItemsSource is IList)
+            {
+                items = grid.ItemsSource as IList;
+            }
+            else {
+                // Only an ItemsSource that implements IList can be exported; anything else
+                // gives an empty string.
+                return "";
+            }
+            List<string> exportHeader = new List<string>();
+            List<string> headers = new List<string>();
+            foreach (DataGridColumn col in grid.Columns)
             {
 
-                StringBuilder sb = new StringBuilder();
+                exportHeader.Add(col.Header.ToString());
 
-
-                IList items = null;
-                if (grid.ItemsSource is IList)
+                if (col is DataGridTextColumn)
                 {
-                    items = grid.ItemsSource as IList;
+                    var dt = col as DataGridTextColumn;
+                    if (dt != null)
+                        headers.Add((dt.Binding as Binding).Path.Path);
                 }
-                else {
-                    // Only an ItemsSource that implements IList can be exported; anything else
-                    // gives an empty string.
-                    return "";
+                else if (col is DataGridTemplateColumn)
+                {
+                    // A template column contributes a value only when its header is "操作", and
+                    // then it exports the "Id" property. Every other non-text column adds a
+                    // header but no value, so later header and value columns no longer line
+                    // up.
+                    if (col.Header.Equals("操作"))
+                        headers.Add("Id");
                 }
-                List<string> exportHeader = new List<string>();
-                List<string> headers = new List<string>();
-                foreach (DataGridColumn col in grid.Columns)
+                else
                 {
 
-                    exportHeader.Add(col.Header.ToString());
+                }
 
-                    if (col is DataGridTextColumn)
+            }
+
+            sb.Append(string.Join("\t", exportHeader.ToArray())).Append("\r\n");
+
+            foreach (var row in items)
+            {
+                List<string> fields = new List<string>();
+                foreach (var path in headers)
+                {
+                    // A null property value, such as an unused Pct_ column, becomes an empty field.
+                    string value = ReflectionUtil.GetProperty(row, path)?.ToString();
+                    if (value != null)
                     {
-                        var dt = col as DataGridTextColumn;
-                        if (dt != null)
-                            headers.Add((dt.Binding as Binding).Path.Path.ToString());
-                    }
-                    else if (col is DataGridTemplateColumn)
-                    {
-                        // A template column contributes a value only when its header is "操作", and
-                        // then it exports the "Id" property. Every other non-text column adds a
-                        // header but no value, so later header and value columns no longer line
-                        // up.
-                        if (col.Header.Equals("操作"))
-                            headers.Add("Id");
+                        fields.Add(FormatCsvField(value));
                     }
                     else
                     {
-
+                        fields.Add("");
                     }
 
                 }
 
-                sb.Append(string.Join("\t", exportHeader.ToArray())).Append("\r\n");
-
-                foreach (var o in items)
-                {
-                    List<string> arr = new List<string>();
-                    foreach (var h in headers)
-                    {
-                        // A null property value, such as an unused Pct_ column, becomes an empty field.
-                        string value = ReflectionUtil.GetProperty(o, h)?.ToString();
-                        if (value != null)
-                        {
-                            arr.Add(FormatCsvField(value));
-                        }
-                        else
-                        {
-                            arr.Add("");
-                        }
-
-                    }
-
-                    sb.Append(string.Join("\t", arr.ToArray())).Append("\r\n");
-                }
-                return sb.ToString();
+                sb.Append(string.Join("\t", fields.ToArray())).Append("\r\n");
             }
-            catch (System.Exception ex)
-            {
-                throw;
-            }
+            return sb.ToString();
         }
         /// <summary>
         /// datagrid转成csv另存为文件
@@ -205,15 +197,15 @@ namespace WpfApplication13
                 if (dlg.ShowDialog() == true)
                 {
 
-                    Stream s = dlg.OpenFile();
+                    Stream stream = dlg.OpenFile();
                     // Encoding.Unicode writes UTF-16 with a byte order mark.
-                    using (StreamWriter sw = new StreamWriter(s, Encoding.Unicode))
+                    using (StreamWriter sw = new StreamWriter(stream, Encoding.Unicode))
                     {
                         // The fields are tab-separated, so a comma inside a value stays in its field.
                         sw.Write(str);
                         sw.Close();
                     }
-                    s.Close();
+                    stream.Close();
                    
      
                     MessageBox.Show("Export success！");

@@ -49,7 +49,7 @@ namespace WpfApplication13
                     // is 0^0xBB^1^5^3 = 0xBC.
                     sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6] ^ sendBytes[8] ^ sendBytes[10] ^ sendBytes[12]);
                     sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5] ^ sendBytes[7] ^ sendBytes[9] ^ sendBytes[11]);
-                    Window3.SP_01.Write(sendBytes, 0, 13);
+                    Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                     break;
                 case 1:   //短频模式A 命令 ICS     
                     byte[] sendBytes1 = new byte[14];//定义于十进制数组   
@@ -68,7 +68,7 @@ namespace WpfApplication13
                     sendBytes1[13] = (byte)(sendBytes1[7] ^ sendBytes1[8] ^ sendBytes1[9] ^ sendBytes1[10] ^ sendBytes1[11] ^ 0x0F);
                     sendBytes1[2] = (byte)(sendBytes1[4] ^ sendBytes1[6] ^ sendBytes1[8] ^ sendBytes1[10] ^ sendBytes1[12]);
                     sendBytes1[3] = (byte)(sendBytes1[1] ^ sendBytes1[5] ^ sendBytes1[7] ^ sendBytes1[9] ^ sendBytes1[11] ^ sendBytes1[13]);
-                    Window3.SP_01.Write(sendBytes1, 0, 14);
+                    Window3.SP_01.Write(sendBytes1, 0, sendBytes1.Length);
                     break;
                 case 2:
                     byte[] sendBytes2 = new byte[13];//定义于十进制数组   
@@ -86,7 +86,7 @@ namespace WpfApplication13
                     // sum byte.
                     sendBytes2[2] = (byte)(sendBytes2[4] ^ sendBytes2[6] ^ sendBytes2[8] ^ sendBytes2[10] ^ sendBytes2[12]);
                     sendBytes2[3] = (byte)(sendBytes2[1] ^ sendBytes2[5] ^ sendBytes2[7] ^ sendBytes2[9] ^ sendBytes2[11]);
-                    Window3.SP_01.Write(sendBytes2, 0, 13);
+                    Window3.SP_01.Write(sendBytes2, 0, sendBytes2.Length);
                     break;
             }
             
@@ -121,13 +121,13 @@ namespace WpfApplication13
         {
             try
             {
-                // A null selection makes dg8.Id throw. The handler then moves the selection to the
+                // A null selection makes human_1.Id throw. The handler then moves the selection to the
                 // last row instead.
-                human dg8 = dataGrid_person.SelectedItem as human;
+                human human_1 = dataGrid_person.SelectedItem as human;
                 // Only rows whose Id is "0" are removed; other rows are left in the list.
-                if (dg8.Id == "0")
+                if (human_1.Id == "0")
                 {
-                    person.Remove(dg8);
+                    person.Remove(human_1);
                 }
             }
             catch (Exception)
@@ -140,165 +140,165 @@ namespace WpfApplication13
         //保存人员
         private void Bt_person_save_Click(object sender, RoutedEventArgs e)
         {
-            XElement _em = null;
+            XElement old_perList = null;
             try
             {
-                IEnumerable<XElement> xe2 = from ew in doc_per.Descendants("perList") select ew;//从所有节点中提取节点
-                // The loop keeps the last "perList" element found. If there is none, _em stays
+                IEnumerable<XElement> perLists = from ew in doc_per.Descendants("perList") select ew;//从所有节点中提取节点
+                // The loop keeps the last "perList" element found. If there is none, old_perList stays
                 // null, the Remove call throws, and the catch leaves the document without a
                 // rebuilt list.
-                foreach (XElement ew in xe2)
+                foreach (XElement ew in perLists)
                 {
-                    _em = ew;
+                    old_perList = ew;
                 }
-                _em.Remove();//移除节点
+                old_perList.Remove();//移除节点
 
                 //重新创建
-                XElement new_pre = new XElement("perList");
+                XElement perList = new XElement("perList");
                 // The rebuilt list is appended to the document root after the other elements, not
                 // put back where the old one was.
-                doc_per.Add(new_pre);
-                foreach (human h in person)
+                doc_per.Add(perList);
+                foreach (human person_1 in person)
                 {
                     //将空格的人名校正过来
-                    if (h.Name.Length > 0)
+                    if (person_1.Name.Length > 0)
                     {
-                        char[] a = h.Name.ToCharArray();
+                        char[] chars = person_1.Name.ToCharArray();
                         // Character 8 is a backspace. When a field starts with one, it is turned
                         // into a space and then trimmed away, so the saved attribute has no
                         // leading control character. A value that is only a backspace becomes an
                         // empty string.
-                        if (a[0] == 8)
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Name = new string(a);
-                            h.Name = h.Name.Trim();
+                            chars[0] = ' ';
+                            person_1.Name = new string(chars);
+                            person_1.Name = person_1.Name.Trim();
                         }
                     }
                     //将空格的性别校正过来
-                    if (h.Sex.Length > 0)
+                    if (person_1.Sex.Length > 0)
                     {
-                        char[] a = h.Sex.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Sex.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Sex = new string(a);
-                            h.Sex = h.Sex.Trim();
+                            chars[0] = ' ';
+                            person_1.Sex = new string(chars);
+                            person_1.Sex = person_1.Sex.Trim();
                         }
                     }
                     //将空格的党派校正过来
-                    if (h.Party.Length > 0)
+                    if (person_1.Party.Length > 0)
                     {
-                        char[] a = h.Party.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party = new string(a);
-                            h.Party = h.Party.Trim();
+                            chars[0] = ' ';
+                            person_1.Party = new string(chars);
+                            person_1.Party = person_1.Party.Trim();
                         }
                     }
                     //将空格的签名照片校正过来
-                    if (h.Sign.Length > 0)
+                    if (person_1.Sign.Length > 0)
                     {
-                        char[] a = h.Sign.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Sign.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Sign = new string(a);
-                            h.Sign = h.Sign.Trim();
+                            chars[0] = ' ';
+                            person_1.Sign = new string(chars);
+                            person_1.Sign = person_1.Sign.Trim();
                         }
                     }
 
                     //将空格的备用1校正过来
-                    if (h.Party_1.Length > 0)
+                    if (person_1.Party_1.Length > 0)
                     {
-                        char[] a = h.Party_1.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party_1.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party_1 = new string(a);
-                            h.Party_1 = h.Party_1.Trim();
+                            chars[0] = ' ';
+                            person_1.Party_1 = new string(chars);
+                            person_1.Party_1 = person_1.Party_1.Trim();
                         }
                     }
                     //将空格的备用2校正过来
-                    if (h.Party_2.Length > 0)
+                    if (person_1.Party_2.Length > 0)
                     {
-                        char[] a = h.Party_2.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party_2.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party_2 = new string(a);
-                            h.Party_2 = h.Party_2.Trim();
+                            chars[0] = ' ';
+                            person_1.Party_2 = new string(chars);
+                            person_1.Party_2 = person_1.Party_2.Trim();
                         }
                     }
 
                     //将空格的备用3校正过来
-                    if (h.Party_3.Length > 0)
+                    if (person_1.Party_3.Length > 0)
                     {
-                        char[] a = h.Party_3.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party_3.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party_3 = new string(a);
-                            h.Party_3 = h.Party_3.Trim();
+                            chars[0] = ' ';
+                            person_1.Party_3 = new string(chars);
+                            person_1.Party_3 = person_1.Party_3.Trim();
                         }
                     }
 
                     //将空格的备用4校正过来
-                    if (h.Party_4.Length > 0)
+                    if (person_1.Party_4.Length > 0)
                     {
-                        char[] a = h.Party_4.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party_4.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party_4 = new string(a);
-                            h.Party_4 = h.Party_4.Trim();
+                            chars[0] = ' ';
+                            person_1.Party_4 = new string(chars);
+                            person_1.Party_4 = person_1.Party_4.Trim();
                         }
                     }
 
                     //将空格的备用5校正过来
-                    if (h.Party_5.Length > 0)
+                    if (person_1.Party_5.Length > 0)
                     {
-                        char[] a = h.Party_5.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party_5.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party_5 = new string(a);
-                            h.Party_5 = h.Party_5.Trim();
+                            chars[0] = ' ';
+                            person_1.Party_5 = new string(chars);
+                            person_1.Party_5 = person_1.Party_5.Trim();
                         }
                     }
 
                     //将空格的备用6校正过来
-                    if (h.Party_6.Length > 0)
+                    if (person_1.Party_6.Length > 0)
                     {
-                        char[] a = h.Party_6.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party_6.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party_6 = new string(a);
-                            h.Party_6 = h.Party_6.Trim();
+                            chars[0] = ' ';
+                            person_1.Party_6 = new string(chars);
+                            person_1.Party_6 = person_1.Party_6.Trim();
                         }
                     }
 
                     //将空格的备用7校正过来
-                    if (h.Party_7.Length > 0)
+                    if (person_1.Party_7.Length > 0)
                     {
-                        char[] a = h.Party_7.ToCharArray();
-                        if (a[0] == 8)
+                        char[] chars = person_1.Party_7.ToCharArray();
+                        if (chars[0] == 8)
                         {
-                            a[0] = ' ';
-                            h.Party_7 = new string(a);
-                            h.Party_7 = h.Party_7.Trim();
+                            chars[0] = ' ';
+                            person_1.Party_7 = new string(chars);
+                            person_1.Party_7 = person_1.Party_7.Trim();
                         }
                     }
 
                     // Every person is written as one "per_ID" element, with all twelve fields as
                     // attributes and the empty strings kept.
-                    XElement person_id = new XElement("per_ID", new XAttribute("ID", h.Id), new XAttribute("Name", h.Name),
-                    new XAttribute("Sex", h.Sex), new XAttribute("Party", h.Party), new XAttribute("Party_1", h.Party_1), new XAttribute("Party_2", h.Party_2),
-                    new XAttribute("Party_3", h.Party_3), new XAttribute("Party_4", h.Party_4), new XAttribute("Party_5", h.Party_5), new XAttribute("Party_6", h.Party_6),
-                    new XAttribute("Party_7", h.Party_7), new XAttribute("Sign", h.Sign));
-                    new_pre.Add(person_id);
+                    XElement person_id = new XElement("per_ID", new XAttribute("ID", person_1.Id), new XAttribute("Name", person_1.Name),
+                    new XAttribute("Sex", person_1.Sex), new XAttribute("Party", person_1.Party), new XAttribute("Party_1", person_1.Party_1), new XAttribute("Party_2", person_1.Party_2),
+                    new XAttribute("Party_3", person_1.Party_3), new XAttribute("Party_4", person_1.Party_4), new XAttribute("Party_5", person_1.Party_5), new XAttribute("Party_6", person_1.Party_6),
+                    new XAttribute("Party_7", person_1.Party_7), new XAttribute("Sign", person_1.Sign));
+                    perList.Add(person_id);
 
                 }
             }
@@ -456,13 +456,13 @@ namespace WpfApplication13
                 biaojue_ selected = dataGrid_biaojue_jieguo.SelectedItem as biaojue_;
                 // The query is lazy and runs when Remove is called on it. It matches every element
                 // with that name, so duplicate names are all deleted together.
-                IEnumerable<XElement> a = from el in doc_per.Descendants("biaojue_xml")
-                                          where el.Attribute("Name").Value == selected.Name
-                                          select el;
+                IEnumerable<XElement> xml = from el in doc_per.Descendants("biaojue_xml")
+                                            where el.Attribute("Name").Value == selected.Name
+                                            select el;
                 biaojue_list.Remove(selected);
                 // Removing through the sequence lets the query be enumerated and its elements
                 // detached safely.
-                a.Remove();
+                xml.Remove();
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
 
             }
@@ -481,16 +481,16 @@ namespace WpfApplication13
                 pingfen_list_child.Clear();
                 // Single needs exactly one session with this timer. Zero or several matches throw,
                 // and the child list is then left empty.
-                XElement a = (from el in doc_per.Descendants("pingfen_shijian") where el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name select el).Single();
-                IEnumerable<biaojue_> a1 = from ell in a.Elements()
-                                           select new biaojue_
-                                           {
-                                               Name = ell.Attribute("name").Value,
-                                               Per_1 = Convert.ToInt32(ell.Attribute("score").Value),
-                                           };
-                foreach (biaojue_ b in a1)
+                XElement pingfen_shijian = (from el in doc_per.Descendants("pingfen_shijian") where el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name select el).Single();
+                IEnumerable<biaojue_> pingfen_rows = from ell in pingfen_shijian.Elements()
+                                                     select new biaojue_
+                                                     {
+                                                         Name = ell.Attribute("name").Value,
+                                                         Per_1 = Convert.ToInt32(ell.Attribute("score").Value),
+                                                     };
+                foreach (biaojue_ row in pingfen_rows)
                 {
-                    pingfen_list_child.Add(b);
+                    pingfen_list_child.Add(row);
                 }
                 dataGrid_pingfen_jieguo_Copy.ItemsSource = pingfen_list_child;
             }
@@ -510,10 +510,10 @@ namespace WpfApplication13
                 // The session is looked up by the timer text shown in the grid row. A null
                 // selection throws, and the catch then skips both the file save and the list
                 // removal.
-                IEnumerable<XElement> a = from el in doc_per.Descendants("xuanju_shijian")
-                                          where el.Attribute("timer").Value == (dataGrid6.SelectedItem as biaojue_).Name
-                                          select el;
-                a.Remove();
+                IEnumerable<XElement> xml = from el in doc_per.Descendants("xuanju_shijian")
+                                            where el.Attribute("timer").Value == (dataGrid6.SelectedItem as biaojue_).Name
+                                            select el;
+                xml.Remove();
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                 xuanju_name_list.Remove(dataGrid6.SelectedItem as biaojue_);
 
@@ -529,11 +529,11 @@ namespace WpfApplication13
             try
             {
                 biaojue_ selected = dataGrid_pingyi_jieguo.SelectedItem as biaojue_;
-                IEnumerable<XElement> a = from el in doc_per.Descendants("pingyi_xml")
-                                          where el.Attribute("Name").Value == selected.Name
-                                          select el;
+                IEnumerable<XElement> xml = from el in doc_per.Descendants("pingyi_xml")
+                                            where el.Attribute("Name").Value == selected.Name
+                                            select el;
                 pingyi_list.Remove(selected);
-                a.Remove();
+                xml.Remove();
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
 
             }
@@ -551,10 +551,10 @@ namespace WpfApplication13
                 // The detail grid is unbound first, so it does not keep showing rows of the
                 // deleted session.
                 dataGrid_pingfen_jieguo_Copy.ItemsSource = null;
-                IEnumerable<XElement> a = from el in doc_per.Descendants("pingfen_shijian")
-                                          where el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name
-                                          select el;
-                a.Remove();
+                IEnumerable<XElement> xml = from el in doc_per.Descendants("pingfen_shijian")
+                                            where el.Attribute("timer").Value == (dataGrid_pingfen_jieguo.SelectedItem as biaojue_).Name
+                                            select el;
+                xml.Remove();
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                 pingfen_name_list.Remove(dataGrid_pingfen_jieguo.SelectedItem as biaojue_);
 
@@ -576,7 +576,7 @@ namespace WpfApplication13
                 // 5. Here byte 2 is 0x07^10 = 0x0D and byte 3 is 0^0xEA = 0xEA.
                 sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6]);
                 sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5]);
-                Window3.SP_01.Write(sendBytes, 0, 7);
+                Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                 // The pauses between frames space out the writes on the serial line. The order of
                 // the frames is kept exactly as sent.
                 Thread.Sleep(66);
@@ -585,7 +585,7 @@ namespace WpfApplication13
                 sendBytes[6] = 54;
                 sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6]);
                 sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5]);
-                Window3.SP_01.Write(sendBytes, 0, 7);
+                Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                 Thread.Sleep(66);
                 // This third frame reuses the array from the second one. Every byte it reads is
                 // overwritten first, so no old value carries over.
@@ -593,7 +593,7 @@ namespace WpfApplication13
                 sendBytes[6] = 1;
                 sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6]);
                 sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5]);
-                Window3.SP_01.Write(sendBytes, 0, 7);
+                Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                 Thread.Sleep(566);
                 Pro_Re_DanYuan.Dispatcher.BeginInvoke((ThreadStart)delegate
                 {
@@ -614,7 +614,7 @@ namespace WpfApplication13
                         sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6]);
                         // In the 8-byte frame, byte 3 also folds in byte 7: 0^0xF0^10 = 0xFA.
                         sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5] ^ sendBytes[7]);
-                        Window3.SP_01.Write(sendBytes, 0, 8);
+                        Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                     }
                     // Invoke at Background priority lets the dispatcher repaint the bar between
                     // steps. The whole method runs on the UI thread, so the loop takes about 101 ×
@@ -732,20 +732,20 @@ namespace WpfApplication13
                 sendBytes[6] = 10;
                 sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6]);
                 sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5]);
-                Window3.SP_01.Write(sendBytes, 0, 7);
+                Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                 Thread.Sleep(66);
                 sendBytes = new byte[7];
                 sendBytes[0] = 0x00; sendBytes[1] = 0x00; sendBytes[4] = 0x07; sendBytes[5] = 0xEA;
                 sendBytes[6] = 52;
                 sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6]);
                 sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5]);
-                Window3.SP_01.Write(sendBytes, 0, 7);
+                Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                 Thread.Sleep(66);
                 sendBytes[0] = 0x00; sendBytes[1] = 0x00; sendBytes[4] = 0x07; sendBytes[5] = 0xF1;
                 sendBytes[6] = 1;
                 sendBytes[2] = (byte)(sendBytes[4] ^ sendBytes[6]);
                 sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5]);
-                Window3.SP_01.Write(sendBytes, 0, 7);
+                Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
                 Thread.Sleep(566);
                 sendBytes = new byte[8];
                 sendBytes[0] = 0x00; sendBytes[1] = 0x00; sendBytes[4] = 0x08; sendBytes[5] = 0xF0;
@@ -755,7 +755,7 @@ namespace WpfApplication13
                 sendBytes[3] = (byte)(sendBytes[1] ^ sendBytes[5] ^ sendBytes[7]);
                 // This frame is sent right after the 566 ms wait, before the progress bar appears.
                 // In the other test button it is sent halfway through the loop instead.
-                Window3.SP_01.Write(sendBytes, 0, 8);
+                Window3.SP_01.Write(sendBytes, 0, sendBytes.Length);
 
 
                 Pro_QIUJI.Dispatcher.BeginInvoke((ThreadStart)delegate
@@ -808,16 +808,16 @@ namespace WpfApplication13
             Send_.send_("Flag_Vol_EN");
             // Single requires exactly one "Flag" element. The attribute changes only in memory;
             // this handler does not save the file.
-            XElement _em = (from el in doc_per.Descendants("Flag") select el).Single();
-            _em.Attribute("Mai_Vol").Value = "0";
+            XElement doc_Flag = (from el in doc_per.Descendants("Flag") select el).Single();
+            doc_Flag.Attribute("Mai_Vol").Value = "0";
         }
         //调整安装方向1
         private void radioButton2_Click(object sender, RoutedEventArgs e)
         {
             Flag_M_Vol = 1;
             Send_.send_("Flag_Vol_EN");
-            XElement _em = (from el in doc_per.Descendants("Flag") select el).Single();
-            _em.Attribute("Mai_Vol").Value = "1";
+            XElement doc_Flag = (from el in doc_per.Descendants("Flag") select el).Single();
+            doc_Flag.Attribute("Mai_Vol").Value = "1";
         }
         private void radioButton2_Checked(object sender, RoutedEventArgs e)
         {
@@ -831,8 +831,7 @@ namespace WpfApplication13
         //幅屏的颜色更新为白色 1
         private void button1_Click(object sender, RoutedEventArgs e)
         {
-            // The image brush is replaced before the white brush is set, so any background picture
-            // is dropped.
+            // The white brush replaces any background picture.
             textBox_fu_ping.Background = new ImageBrush() { ImageSource = null };
             textBox_fu_ping.Background = new SolidColorBrush() { Color = Colors.White };
             
@@ -856,15 +855,15 @@ namespace WpfApplication13
                 // Single requires exactly one session with the current timer. The session's
                 // children are cleared and then rebuilt from the list, so rows deleted from the
                 // list also leave the file.
-                XElement _em = (from el in doc_per.Descendants("xuanju_shijian") where el.Attribute("timer").Value == xuanju_time select el).Single();
-                _em.RemoveNodes();
-                foreach (biaojue_ b in xuanju_list_child)
+                XElement xuanju_shijian = (from el in doc_per.Descendants("xuanju_shijian") where el.Attribute("timer").Value == xuanju_time select el).Single();
+                xuanju_shijian.RemoveNodes();
+                foreach (biaojue_ bj in xuanju_list_child)
                 {
-                    XElement _g = new XElement("xuanju_xml",
-                    new XAttribute("name", b.Name),
-                    new XAttribute("poll", b.Per_1),
-                    new XAttribute("percentage", b.Pct_1));
-                    _em.Add(_g);
+                    XElement newp = new XElement("xuanju_xml",
+                    new XAttribute("name", bj.Name),
+                    new XAttribute("poll", bj.Per_1),
+                    new XAttribute("percentage", bj.Pct_1));
+                    xuanju_shijian.Add(newp);
                 }
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
             }

@@ -32,11 +32,10 @@ namespace WpfApplication13
                     //记录xml文件中
                     foreach (object key in hashtable_biaojue.Keys)
                     {
-                        object ii = key;
-                        int iii = Convert.ToInt32(hashtable_biaojue[ii]);
+                        int value = Convert.ToInt32(hashtable_biaojue[key]);
                         // Only ballot values 1, 2 and 3 are counted. Any other value is skipped,
                         // so that entry also stays out of the cast total Per_4.
-                        switch (iii)
+                        switch (value)
                         {
                             case 1:
                                 // Every counted ballot raises its choice counter and Per_4
@@ -64,15 +63,15 @@ namespace WpfApplication13
                     // This guard keeps the division away from a zero total. With no delegates,
                     // every percentage is reported as 0%.
                     if (Window3.per_sum_.Per_sum != 0) {
-                        // The ratio is rounded to two decimals before it is scaled, so percentages
-                        // come out in whole-percent steps. For example, 12 of 50 gives 0.24, shown
-                        // as 24%. Pct_1 follows Per_3 and Pct_3 follows Per_1, so the percentage
-                        // order is the reverse of the counter order.
-                        biaojue.Pct_1 = ((Math.Round(((double)biaojue.Per_3 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_2 = ((Math.Round(((double)biaojue.Per_2 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_3 = ((Math.Round(((double)biaojue.Per_1 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_4 = ((Math.Round(((double)biaojue.Per_4 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_5 = ((Math.Round(((double)biaojue.Per_5 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        // The ratio is rounded to two decimals before it is scaled. For example, 12
+                        // of 50 gives 0.24, shown as 24%; the scaled double is shown as it is, so 1
+                        // of 7 gives 14.000000000000002%. Pct_1 follows Per_3 and Pct_3 follows
+                        // Per_1, so the first three percentages run opposite to their counters.
+                        biaojue.Pct_1 = ((Math.Round(((double)biaojue.Per_3 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_2 = ((Math.Round(((double)biaojue.Per_2 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_3 = ((Math.Round(((double)biaojue.Per_1 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_4 = ((Math.Round(((double)biaojue.Per_4 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_5 = ((Math.Round(((double)biaojue.Per_5 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
 
                     }
                     else {
@@ -102,11 +101,11 @@ namespace WpfApplication13
                     strList[0, 4] = biaojue.Per_1.ToString();
                     strList[0, 5] = biaojue.Per_4.ToString();
                     strList[0, 6] = biaojue.Per_5.ToString();
-                    strList[0, 7] = (biaojue.Pct_1).ToString();
-                    strList[0, 8] = (biaojue.Pct_2).ToString();
-                    strList[0, 9] = (biaojue.Pct_3).ToString();
-                    strList[0, 10] = (biaojue.Pct_4).ToString();
-                    strList[0, 11] = (biaojue.Pct_5).ToString();
+                    strList[0, 7] = biaojue.Pct_1;
+                    strList[0, 8] = biaojue.Pct_2;
+                    strList[0, 9] = biaojue.Pct_3;
+                    strList[0, 10] = biaojue.Pct_4;
+                    strList[0, 11] = biaojue.Pct_5;
                     tb_zan_cheng.Text = biaojue.Per_3.ToString();
                     tb_fan_dui.Text = biaojue.Per_2.ToString();
                     tb_qi_quan.Text = biaojue.Per_1.ToString();
@@ -137,7 +136,7 @@ namespace WpfApplication13
                     {
                         // Single throws unless exactly one biaojue_list_xml element exists in
                         // doc_per. When it throws, no row is appended.
-                        XElement doc_per_A = doc_per.Descendants("biaojue_list_xml").Select(ew => ew).Single();
+                        XElement doc_per_A = doc_per.Descendants("biaojue_list_xml").Single();
                         XElement doc_per_A_a = new XElement("biaojue_xml",
                             new XAttribute("per_1", biaojue.Per_1),
                             new XAttribute("per_2", biaojue.Per_2),
@@ -158,7 +157,7 @@ namespace WpfApplication13
                     }
                     #endregion
                     break;
-                case 2://表决结束  
+                case 2://选举结束  
                     Enable_Radion();//允许方法
                     M_Timer_Flag = true;
                     M_clock_handler = null;
@@ -172,17 +171,16 @@ namespace WpfApplication13
                     M_C1_8_Bt1_Copy1.Content = "Start election";
                     // Each value in hashtable_xuanju_piao is one candidate choice. hashtable_xuanju is keyed
                     // by that value and counts how often it occurs.
-                    foreach (object key in hashtable_xuanju_piao.Values)
+                    foreach (object choice in hashtable_xuanju_piao.Values)
                     {
-                        object obj = key;
-                        if (hashtable_xuanju.ContainsKey(obj))
+                        if (hashtable_xuanju.ContainsKey(choice))
                         {
-                            hashtable_xuanju[obj] = Convert.ToInt32(hashtable_xuanju[obj]) + 1;
+                            hashtable_xuanju[choice] = Convert.ToInt32(hashtable_xuanju[choice]) + 1;
                         }
                         else {//插入,若插入的不存在的键则新增一个键值对
                             // The first vote for a candidate creates the key with a count of 1.
                             // Later votes for that candidate increment it.
-                            hashtable_xuanju.Add(obj, 1);
+                            hashtable_xuanju.Add(choice, 1);
                         }
                     }
                     #region 记录结果
@@ -192,7 +190,7 @@ namespace WpfApplication13
                         // if the lookup below throws. Its time also names the XML record.
                         sj = System.DateTime.Now.ToString();
                         xuanju_name_list.Add(new biaojue_ { Name = sj});
-                        XElement doc_per_A = doc_per.Descendants("xuanju_list_xml").Select(ew => ew).Single();
+                        XElement doc_per_A = doc_per.Descendants("xuanju_list_xml").Single();
                         // One timestamp element per election. The per-candidate rows below are
                         // nested inside it.
                         XElement doc_per_A_a = new XElement("xuanju_shijian", new XAttribute("timer", sj));
@@ -202,14 +200,13 @@ namespace WpfApplication13
                         // Hashtable gives no fixed order to the keys.
                         foreach (object key in hashtable_xuanju.Keys)
                         {
-                            object obj = key;
                             #region 选举统计
                             if (Window3.per_sum_.Per_sum == 0)
                             {
                                 xuanju_list.Add(new biaojue_
                                 {
-                                    Name = obj.ToString(),
-                                    Per_1 = Convert.ToInt32(hashtable_xuanju[obj]),
+                                    Name = key.ToString(),
+                                    Per_1 = Convert.ToInt32(hashtable_xuanju[key]),
                                     Pct_1 = "0%"
                                 });
                             }
@@ -217,9 +214,9 @@ namespace WpfApplication13
                             {
                                 xuanju_list.Add(new biaojue_
                                 {
-                                    Name = obj.ToString(),
-                                    Per_1 = Convert.ToInt32(hashtable_xuanju[obj]),
-                                    Pct_1 = ((Math.Round((Convert.ToDouble(hashtable_xuanju[obj]) / (Window3.per_sum_.Per_sum)), 2) * 100).ToString() + "%")
+                                    Name = key.ToString(),
+                                    Per_1 = Convert.ToInt32(hashtable_xuanju[key]),
+                                    Pct_1 = ((Math.Round((Convert.ToDouble(hashtable_xuanju[key]) / (Window3.per_sum_.Per_sum)), 2) * 100).ToString() + "%")
                                 });
                             }
                             #endregion
@@ -227,8 +224,8 @@ namespace WpfApplication13
                             if (Window3.per_sum_.Per_sum == 0)
                             {
                                 XElement doc_per_A_a1 = new XElement("xuanju_xml",
-                                    new XAttribute("name", obj.ToString()),
-                                    new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[obj])),
+                                    new XAttribute("name", key.ToString()),
+                                    new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[key])),
                                     new XAttribute("percentage", "0%")
                                     );
                                 // Candidate rows go under this election's timestamp element, not
@@ -238,9 +235,9 @@ namespace WpfApplication13
                             else
                             {
                                 XElement doc_per_A_a1 = new XElement("xuanju_xml",
-                                    new XAttribute("name", obj.ToString()),
-                                    new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[obj])),
-                                    new XAttribute("percentage", Math.Round(Convert.ToDouble(hashtable_xuanju[obj]) / (Window3.per_sum_.Per_sum), 2) * 100 + "%"));
+                                    new XAttribute("name", key.ToString()),
+                                    new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[key])),
+                                    new XAttribute("percentage", Math.Round(Convert.ToDouble(hashtable_xuanju[key]) / (Window3.per_sum_.Per_sum), 2) * 100 + "%"));
                                 doc_per_A_a.Add(doc_per_A_a1);
                             }
                             #endregion
@@ -270,9 +267,8 @@ namespace WpfApplication13
                     tabControl3.SelectedIndex = 2;
                     foreach (object key in hashtable_pingyi.Keys)
                     {
-                        object ii = key;
-                        int iii = Convert.ToInt32(hashtable_pingyi[ii]);
-                        switch (iii)
+                        int value = Convert.ToInt32(hashtable_pingyi[key]);
+                        switch (value)
                         {
                             case 1:
                                 biaojue.Per_1++;
@@ -303,11 +299,11 @@ namespace WpfApplication13
                     Tb_pingyi_weian.Text = biaojue.Per_5.ToString();
                     if (Window3.per_sum_.Per_sum != 0) {
 
-                        biaojue.Pct_1 = ((Math.Round(((double)biaojue.Per_3 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_2 = ((Math.Round(((double)biaojue.Per_2 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_3 = ((Math.Round(((double)biaojue.Per_1 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_4 = ((Math.Round(((double)biaojue.Per_4 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
-                        biaojue.Pct_5 = ((Math.Round(((double)biaojue.Per_5 / (double)Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_1 = ((Math.Round(((double)biaojue.Per_3 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_2 = ((Math.Round(((double)biaojue.Per_2 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_3 = ((Math.Round(((double)biaojue.Per_1 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_4 = ((Math.Round(((double)biaojue.Per_4 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
+                        biaojue.Pct_5 = ((Math.Round(((double)biaojue.Per_5 / Window3.per_sum_.Per_sum), 2) * 100)).ToString() + "%";
                     }
                     else {
 
@@ -336,11 +332,11 @@ namespace WpfApplication13
                     strList[2, 2] = biaojue.Per_1.ToString();               
                     strList[2, 3] = biaojue.Per_4.ToString();
                     strList[2, 4] = biaojue.Per_5.ToString();
-                    strList[2, 7] = (biaojue.Pct_1).ToString();
-                    strList[2, 8] = (biaojue.Pct_2).ToString();
-                    strList[2, 9] = (biaojue.Pct_3).ToString();
-                    strList[2, 10] = (biaojue.Pct_4).ToString();
-                    strList[2, 11] = (biaojue.Pct_5).ToString();
+                    strList[2, 7] = biaojue.Pct_1;
+                    strList[2, 8] = biaojue.Pct_2;
+                    strList[2, 9] = biaojue.Pct_3;
+                    strList[2, 10] = biaojue.Pct_4;
+                    strList[2, 11] = biaojue.Pct_5;
                     // This reuses the string declared in case 1 and gives it a fresh timestamp for
                     // this record.
                     sj = System.DateTime.Now.ToString();
@@ -361,7 +357,7 @@ namespace WpfApplication13
                     #region 记录结果
                     try
                     {
-                        XElement doc_per_A = doc_per.Descendants("pingyi_list_xml").Select(ew => ew).Single();
+                        XElement doc_per_A = doc_per.Descendants("pingyi_list_xml").Single();
                         XElement doc_per_A_a = new XElement("pingyi_xml",
                             new XAttribute("per_1", biaojue.Per_1),
                             new XAttribute("per_2", biaojue.Per_2),
@@ -400,7 +396,7 @@ namespace WpfApplication13
                     #region 记录结果
                     try
                     {
-                        XElement doc_per_A = doc_per.Descendants("pingfen_list_xml").Select(ew => ew).Single();
+                        XElement doc_per_A = doc_per.Descendants("pingfen_list_xml").Single();
                         XElement doc_per_A_a = new XElement("pingfen_shijian", new XAttribute("timer", sj));
                         doc_per_A.Add(doc_per_A_a);
                         #endregion
@@ -408,20 +404,19 @@ namespace WpfApplication13
                         // percentage or verdict is derived for scoring.
                         foreach (object key in hashtable_pingfen.Keys)
                         {
-                            object obj = key;
                             pingfen_list.Add(new biaojue_
                             {
-                                Name = obj.ToString(),
-                                Per_1 = Convert.ToInt32(hashtable_pingfen[obj])
+                                Name = key.ToString(),
+                                Per_1 = Convert.ToInt32(hashtable_pingfen[key])
                             });
                             #region 记录结果
                             // Score rows go under this round's pingfen_shijian timestamp element.
-                            XElement doc_per_A_a1 = new XElement("pingfen_xml", new XAttribute("name", obj.ToString()), new XAttribute("score", Convert.ToInt32(hashtable_pingfen[obj])));
+                            XElement doc_per_A_a1 = new XElement("pingfen_xml", new XAttribute("name", key.ToString()), new XAttribute("score", Convert.ToInt32(hashtable_pingfen[key])));
                             doc_per_A_a.Add(doc_per_A_a1);
                             #endregion
                         }
-                        // ItemsSource is bound to the same list that accumulates across rounds, so
-                        // earlier rounds stay visible in the grid.
+                        // ItemsSource is bound to pingfen_list itself, which is cleared when the
+                        // score round starts, so the grid shows this round.
                         dataGrid_pingfen.ItemsSource = pingfen_list;
                         doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
                     }

@@ -257,10 +257,10 @@ namespace WpfApplication13
                         // The same timestamp string is used as the list Name and the XML Name.
                         // Entries can be matched by this text, and its format follows the current
                         // culture.
-                        string string1 = DateTime.Now.ToString();
+                        string B_date = DateTime.Now.ToString();
                         biaojue_list.Add(new biaojue_
                         {
-                            Name = string1,
+                            Name = B_date,
                             Name_zt = biaojue.Name_zt,
                             Per_1 = biaojue.Per_1,
                             Per_2 = biaojue.Per_2,
@@ -287,7 +287,7 @@ namespace WpfApplication13
                             new XAttribute("per_6", biaojue.Per_6),
                             new XAttribute("per_7", biaojue.Per_7),
                             new XAttribute("Name_zt", biaojue.Name_zt),
-                            new XAttribute("Name", string1));
+                            new XAttribute("Name", B_date));
                             xe1.Add(xe2);
                             doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + "..\\..\\source\\Yu_hui_Ren_Yan.xml");
                         }
@@ -326,7 +326,7 @@ namespace WpfApplication13
                         M_T_5_B_FS1.IsEnabled = false;
                         M_C1_8_Bt1_Copy1.Content = "Stop";
                         // Election results are tallied per candidate, not per option. hashtable_xuanju_piao
-                        // maps each key to the chosen name.
+                        // maps each seat to the candidate chosen.
                         per_xuanju_sum_.Per_sum = Window3.per_sum_.Per_sum;
                         per_xuanju_sum_.Per_in = 0;
                         M_S.Per_in = CB_s1.SelectedIndex;
@@ -374,17 +374,17 @@ namespace WpfApplication13
                         Send_.send_("C_1");
                         #region 记录选民XML2 保存
                         M_C1_8_Bt1_Copy1.Content = "Start election";
-                        // Each key in hashtable_xuanju_piao adds one vote to its value's tally. Candidates
-                        // nobody chose never appear.
-                        foreach (object s in hashtable_xuanju_piao.Values)
+                        // Each value in hashtable_xuanju_piao adds one vote to its candidate's tally.
+                        // Candidates nobody chose never appear.
+                        foreach (object choice in hashtable_xuanju_piao.Values)
                         {
-                            if (hashtable_xuanju.ContainsKey(s))
+                            if (hashtable_xuanju.ContainsKey(choice))
                             {
-                                hashtable_xuanju[s] = (Convert.ToInt32(hashtable_xuanju[s]) + 1);
+                                hashtable_xuanju[choice] = (Convert.ToInt32(hashtable_xuanju[choice]) + 1);
                             }
                             else
                             {
-                                hashtable_xuanju.Add(s, 1);
+                                hashtable_xuanju.Add(choice, 1);
                             }
                         }
                         // One time names both the list entry and the XML timer attribute.
@@ -403,9 +403,9 @@ namespace WpfApplication13
                             new XAttribute("timer", xuanju_shijian));
                             xe1.Add(xe2);
                             //调用keys属性 并且通过ienumerator接口遍历它 
-                            foreach (object o in hashtable_xuanju.Keys)
+                            foreach (object key in hashtable_xuanju.Keys)
                             {
-                                string xuanju_xh;
+                                string bt_pct;
                                 // A zero total gives "0%" for every candidate instead of dividing.
                                 // Otherwise each share is votes over the registered total, for
                                 // example 12 of 40 gives "30%".
@@ -413,28 +413,28 @@ namespace WpfApplication13
                                 {
                                     xuanju_list.Add(new biaojue_
                                     {
-                                        Name = o.ToString(),
-                                        Per_1 = Convert.ToInt32(hashtable_xuanju[o]),
+                                        Name = key.ToString(),
+                                        Per_1 = Convert.ToInt32(hashtable_xuanju[key]),
                                         Pct_1 = "0%"
                                     });
-                                    xuanju_xh = "0%";
+                                    bt_pct = "0%";
                                 }
                                 else
                                 {
                                     xuanju_list.Add(new biaojue_
                                     {
-                                        Name = o.ToString(),
-                                        Per_1 = Convert.ToInt32(hashtable_xuanju[o]),
-                                        Pct_1 = (Math.Round(Convert.ToDouble(hashtable_xuanju[o]) / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"
+                                        Name = key.ToString(),
+                                        Per_1 = Convert.ToInt32(hashtable_xuanju[key]),
+                                        Pct_1 = (Math.Round(Convert.ToDouble(hashtable_xuanju[key]) / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%"
                                     }
                                     );
-                                    xuanju_xh = (Math.Round(Convert.ToDouble(hashtable_xuanju[o]) / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
+                                    bt_pct = (Math.Round(Convert.ToDouble(hashtable_xuanju[key]) / Window3.per_sum_.Per_sum, 2) * 100).ToString() + "%";
                                 }
                                 XElement xe3 =
                                       new XElement("xuanju_xml",
-                                      new XAttribute("name", o.ToString()),
-                                      new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[o])),
-                                      new XAttribute("percentage", xuanju_xh));
+                                      new XAttribute("name", key.ToString()),
+                                      new XAttribute("poll", Convert.ToInt32(hashtable_xuanju[key])),
+                                      new XAttribute("percentage", bt_pct));
                                 xe2.Add(xe3);
                             }
                             // The same xuanju_list instance is assigned again; it is an
@@ -460,12 +460,12 @@ namespace WpfApplication13
             xuanju_time = (dataGrid6.SelectedItem as biaojue_).Name;
             // Elections are found by timer text. Two elections saved with the same timestamp
             // string would both match, and their candidates would be merged.
-            IEnumerable<XElement> xx =
+            IEnumerable<XElement> xuanju_shijian =
                from el in doc_per.Descendants("xuanju_shijian")
                where el.Attribute("timer").Value == (dataGrid6.SelectedItem as biaojue_).Name
                select el;
             IEnumerable<biaojue_> data =
-                from ell in xx.Elements()
+                from ell in xuanju_shijian.Elements()
                 select new biaojue_
                 {
                     // Each child xuanju_xml must carry name, poll and percentage attributes. A
@@ -511,8 +511,8 @@ namespace WpfApplication13
                         per_pingyi_sum_.Per_in = 0;
                         M_S.Per_in = CB_s1.SelectedIndex;
                         M_S.Per_sum = CB_m1.SelectedIndex;
-                        // hashtable_pingyi is cleared only at start. Its entries are still there after
-                        // stop, until the next comment round starts.
+                        // hashtable_pingyi is cleared at start and by the numbering reset. Its entries
+                        // are still there after stop.
                         hashtable_pingyi.Clear();
                         biaojue.Per_1 = 0;
                         biaojue.Per_2 = 0;

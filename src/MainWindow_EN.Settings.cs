@@ -17,7 +17,6 @@ namespace WpfApplication13
     {
         private void M_C1_8_Bt1_Click(object sender, RoutedEventArgs e)
         {
-            bool bo = true;
             // A scoring round may only start or stop while the election, comment and voting rounds
             // are idle, each shown by its own button reading "Stop".
             if (M_C1_8_Bt1_Copy1.Content.ToString() == "Stop")
@@ -65,7 +64,7 @@ namespace WpfApplication13
                                 if (first_1.IsChecked == false)
                                     Send_.send_("D_0");
                                 else
-                                    if (first_1.IsChecked == bo)
+                                    if (first_1.IsChecked == true)
                                         Send_.send_("D_2");
                                 // A short pause separates the two commands so the device sees them
                                 // as separate messages.
@@ -103,20 +102,20 @@ namespace WpfApplication13
                                     // Single throws unless the file holds exactly one
                                     // "pingfen_list_xml" element; the catch then drops the whole
                                     // save and the grid update after it.
-                                    var sdff = (from ew in doc_per.Descendants("pingfen_list_xml") select ew).Single();
+                                    var pingfen_list_xml = (from ew in doc_per.Descendants("pingfen_list_xml") select ew).Single();
                                     // Each stop writes one timestamped group holding one entry for
                                     // every scorer in hashtable_pingfen.
-                                    XElement biaojue_shijian = new XElement("pingfen_shijian", new XAttribute("timer", time));
-                                    sdff.Add(biaojue_shijian);
+                                    XElement Date_pingfen = new XElement("pingfen_shijian", new XAttribute("timer", time));
+                                    pingfen_list_xml.Add(Date_pingfen);
                                     foreach (var item in hashtable_pingfen.Keys)
                                     {
                                         // Each stored score is turned into an int; a value that
                                         // cannot convert throws and ends the save.
                                         pingfen_list.Add(new biaojue_ { Name = item.ToString(), Per_1 = Convert.ToInt32(hashtable_pingfen[item]) });//评分结论
                                         XElement pingfen1 = new XElement("pingfen_xml",
-                                            new XAttribute("name", item.ToString()),//评分人的姓名
+                                            new XAttribute("name", item.ToString()),//评分人的座位号
                                             new XAttribute("score", Convert.ToInt32(hashtable_pingfen[item])));//评分分数
-                                        biaojue_shijian.Add(pingfen1);
+                                        Date_pingfen.Add(pingfen1);
                                     }
                                     dataGrid_pingfen.ItemsSource = pingfen_list;
                                     doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
@@ -142,13 +141,12 @@ namespace WpfApplication13
                     // The count expected to sign in is taken from the total seat count at the
                     // moment the round starts.
                     Window3.per_sum_.Per_sum_in = Window3.per_sum_.Per_sum;
-                    foreach (human df_45 in person)
+                    foreach (human per in person)
                     {
-                        human df_04_1f1 = df_45;
-                        df_04_1f1.Sign = "not sign in ";
+                        per.Sign = "not sign in ";
                         // Every known seat is reset to 0 here, so only replies received during
                         // this round can turn a seat to 1 before Stop.
-                        hashtable_qiandao[int.Parse(df_04_1f1.Id)] = 0;
+                        hashtable_qiandao[int.Parse(per.Id)] = 0;
                     }
                     Send_.send_("qian_dao");
                     bt_bu_qian_dao.IsEnabled = false;
@@ -159,17 +157,16 @@ namespace WpfApplication13
                     Send_.send_("jie_su_qian_dao");
                     bt_bu_qian_dao.IsEnabled = true;
                     M_C_13_B1.Content = "Start Sign In";
-                    foreach (human df in person)
+                    foreach (human per in person)
                     {
-                        human df_04 = df;
-                        object a = hashtable_qiandao[int.Parse(df_04.Id)];
-                        // The indexer returns null for a missing key, so a is read before the
+                        object sign_state = hashtable_qiandao[int.Parse(per.Id)];
+                        // The indexer returns null for a missing key, so sign_state is read before the
                         // ContainsKey check without throwing; only a stored value of 1 marks the
                         // person as signed in. People never marked keep the "not sign in " text
                         // set at start.
-                        if (hashtable_qiandao.ContainsKey(int.Parse(df_04.Id)) && Convert.ToInt16(a) == 1)
+                        if (hashtable_qiandao.ContainsKey(int.Parse(per.Id)) && Convert.ToInt16(sign_state) == 1)
                         {
-                            df_04.Sign = "sign in";
+                            per.Sign = "sign in";
                         }
                     }
                     break;
@@ -254,7 +251,7 @@ namespace WpfApplication13
                 // The account record is the "word" element whose key is "1"; Single throws when
                 // there is not exactly one.
                 var ql_PassWord = (from db in doc_PassWord.Descendants("word") where db.Attribute("key").Value == "1" select db).Single();
-                ql_PassWord.SetAttributeValue("Name", Name_new.Text.Trim().ToString());
+                ql_PassWord.SetAttributeValue("Name", Name_new.Text.Trim());
                 // The new password is stored in the "ID" attribute as plain text.
                 ql_PassWord.SetAttributeValue("ID", passWord_new.Password);
                 doc_PassWord.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Pass.xml");
@@ -483,9 +480,9 @@ namespace WpfApplication13
 
         private void bt_bei_jing_xuan_ze_Click(object sender, RoutedEventArgs e)
         {
-            OpenFileDialog op = new OpenFileDialog();
-            op.Filter = "*.jpg,*.png,*.jpeg,*.bmp,*.gif,*.tiff|*.jpg;*.png;*.jpeg;*.bmp;*.gif;*.tiff";
-            if (op.ShowDialog() == true)
+            OpenFileDialog dialog = new OpenFileDialog();
+            dialog.Filter = "*.jpg,*.png,*.jpeg,*.bmp,*.gif,*.tiff|*.jpg;*.png;*.jpeg;*.bmp;*.gif;*.tiff";
+            if (dialog.ShowDialog() == true)
             {
                 try
                 {
@@ -493,7 +490,7 @@ namespace WpfApplication13
                     // message, keeping the old background.
                     textBox_fu_ping.Background = new ImageBrush
                     {
-                        ImageSource = new BitmapImage(new Uri(op.FileName))
+                        ImageSource = new BitmapImage(new Uri(dialog.FileName))
                     };
                 }
                 catch (Exception)
@@ -550,8 +547,6 @@ namespace WpfApplication13
                         // Clearing Mhand_handler before subscribing drops handlers left from an earlier
                         // assignment round, so Stop only replays this round's updates.
                         Mhand_handler = null;
-                        // The handler is added on every start and never removed here, so repeated
-                        // rounds subscribe it again each time.
                         MhandEvent += UpdateDatagrid_person;
                         Send_.send_("xu_hao_fen_pei");
                         break;
@@ -614,18 +609,18 @@ namespace WpfApplication13
 
         private void Window_Closed(object sender, EventArgs e)
         {
-            XElement pers = null;
+            XElement old_perList = null;
             try
             {
-                IEnumerable<XElement> perss = from ew in doc_per.Descendants("perList") select ew;
-                foreach (var item in perss)
+                IEnumerable<XElement> perLists = from ew in doc_per.Descendants("perList") select ew;
+                foreach (var item in perLists)
                 {
-                    pers = item;
+                    old_perList = item;
                 }
-                // The loop keeps only the last "perList" element; with none, pers stays null and
+                // The loop keeps only the last "perList" element; with none, old_perList stays null and
                 // Remove throws, so the catch shows the error and the list is not saved, though
                 // the process still exits below.
-                pers.Remove();
+                old_perList.Remove();
                 XElement perList = new XElement("perList");
                 doc_per.Add(perList);
                 foreach (human person_1 in person)
@@ -732,7 +727,7 @@ namespace WpfApplication13
                             person_1.Party_7 = new string(chars).Trim();
                         }
                     }
-                    XElement haha = new XElement("per_ID", new XAttribute("ID", person_1.Id),
+                    XElement person_id = new XElement("per_ID", new XAttribute("ID", person_1.Id),
                             new XAttribute("Name", person_1.Name),
                             new XAttribute("Sex", person_1.Sex),
                             new XAttribute("Party", person_1.Party),
@@ -747,7 +742,7 @@ namespace WpfApplication13
                             new XAttribute("Sign", person_1.Sign)
                             );
 
-                    perList.Add(haha);
+                    perList.Add(person_id);
                 }
                 doc_per.Save(AppDomain.CurrentDomain.BaseDirectory + @"..\..\source\Yu_hui_Ren_Yan.xml");
             }
@@ -798,14 +793,14 @@ namespace WpfApplication13
                     Send_.send_("jie_su_bu_qian_dao");
                     bt_bu_qian_dao.Content = "MakeUp Sign In";
                     M_C_13_B1.IsEnabled = true;
-                    foreach (human df in person)
+                    foreach (human per in person)
                     {
-                        // Unlike the normal sign-in stop, statuses are not reset first, so people
-                        // already signed in stay signed in.
-                        object a = hashtable_qiandao[int.Parse(df.Id)];
-                        if (hashtable_qiandao.ContainsKey(int.Parse(df.Id)) && Convert.ToInt16(a) == 1)
+                        // Unlike the normal sign-in, this round reset no statuses at its start, so
+                        // people already signed in stay signed in.
+                        object sign_state = hashtable_qiandao[int.Parse(per.Id)];
+                        if (hashtable_qiandao.ContainsKey(int.Parse(per.Id)) && Convert.ToInt16(sign_state) == 1)
                         {
-                            df.Sign = "sign in";
+                            per.Sign = "sign in";
                         }
                     }
                     break;

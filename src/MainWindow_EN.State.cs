@@ -21,12 +21,12 @@ namespace WpfApplication13
     public partial class MainWindow_EN : Window
     {
         //计时线程扎D
-        public static bool M_Timer_Flag = true;//计时线程标记bit = true开始true停止
+        public static bool M_Timer_Flag = true;//计时线程标记bit = true开始false停止
         /// <summary>
         /// Static fields here live for the whole process and are shared by every window instance,
         /// so creating a new MainWindow_EN does not reset them.
         /// </summary>
-        public static human_sum M_S = new human_sum { Per_sum = 0, Per_in = 0 };//定义above->Per_sum=45,below->Per_sum=21,同意->Per_sum=120 //定义正在录入 //
+        public static human_sum M_S = new human_sum { Per_sum = 0, Per_in = 0 };//倒计时：Per_sum为分，Per_in为秒
 
         public delegate void M_clock(int i);  //委托
 
@@ -35,14 +35,14 @@ namespace WpfApplication13
         /// Fixed at 4 by 12. Every entry starts null, and an index outside that range throws
         /// IndexOutOfRangeException.
         /// </summary>
-        public static string[,] strList = new string[4, 12];//电话号码
+        public static string[,] strList = new string[4, 12];//各轮结果
 
         //存储扎D数
         public static human_sum per_biaojue_sum_ = new human_sum { Per_sum = 0, Per_in = 0 };
         public static human_sum per_xuanju_sum_ = new human_sum { Per_sum = 0, Per_in = 0 };
         public static human_sum per_pingyi_sum_ = new human_sum { Per_sum = 0, Per_in = 0 };
         public static human_sum per_pingfen_sum_ = new human_sum { Per_sum = 0, Per_in = 0 };
-        //定义用于表决、选举、评议、评分候选人数量
+        //选举、评分各轮的时间
         public static ObservableCollection<biaojue_> xuanju_name_list = new ObservableCollection<biaojue_>();
         public static ObservableCollection<biaojue_> pingfen_name_list = new ObservableCollection<biaojue_>();
         //定义用于滚动扎D人员清单
@@ -53,9 +53,9 @@ namespace WpfApplication13
         //定义子选举和子评分滚动清单
         public static ObservableCollection<biaojue_> xuanju_list_child = new ObservableCollection<biaojue_>();// 子选举滚动扎D
         public static ObservableCollection<biaojue_> pingfen_list_child = new ObservableCollection<biaojue_>();// 子评分滚动扎D
-        //定义Hashtable计数用于表决、选举、评分
+        //定义Hashtable计数用于选举
         public static Hashtable hashtable_xuanju = new Hashtable();//选举
-        //定义Hashtable计数用于评议
+        //每个席位的表决、评议、选举、评分
         public static Hashtable hashtable_biaojue = new Hashtable();
         /// <summary>
         /// A Hashtable returns null for a missing key instead of throwing, so a count read must
@@ -64,14 +64,14 @@ namespace WpfApplication13
         public static Hashtable hashtable_pingyi = new Hashtable();
         public static Hashtable hashtable_xuanju_piao = new Hashtable();
         public static Hashtable hashtable_pingfen = new Hashtable();
-        //定义Hashtable计数用于表决、评分
+        //每个席位的签到状态
         public static Hashtable hashtable_qiandao = new Hashtable();
-        //评议赞成、反对、弃权标志
+        //修改密码的提示保留一次
         public static bool Tb_4_keep = false;
         
         /// <summary>
-        /// On .NET Framework 4.0 an ObservableCollection bound to a WPF list must be changed on the
-        /// dispatcher thread; a change from another thread throws NotSupportedException.
+        /// An ObservableCollection bound to a WPF list must be changed on the dispatcher thread; a
+        /// change from another thread throws NotSupportedException.
         /// </summary>
         public static ObservableCollection<human> person = new ObservableCollection<human>();//前台人员表格
         
@@ -110,14 +110,14 @@ namespace WpfApplication13
             /// value must be a boxed double; an int or a null throws on the cast. Math.Round rounds
             /// halves to even, so 12.5 gives "12%", 13.5 gives "14%" and 99.6 gives "100%".
             /// </summary>
-            public object Convert(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             {
-                double temp_01 = (double)value;
-                temp_01 = Math.Round(temp_01, 0);
+                double pct = (double)value;
+                pct = Math.Round(pct, 0);
 
                 // The number is formatted with the current thread culture, not the culture
                 // argument.
-                return temp_01 + "%";
+                return pct + "%";
 
             }
 
@@ -125,7 +125,7 @@ namespace WpfApplication13
             /// <summary>
             /// Throws on any write back, so this converter works only on one-way bindings.
             /// </summary>
-            public object ConvertBack(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
             {
                 throw new NotImplementedException();
             }
@@ -135,17 +135,17 @@ namespace WpfApplication13
         public class Text_02toPathConverter : IValueConverter
         {
 
-            public object Convert(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
             {
-                double temp_02 = (double)value;
-                temp_02 = Math.Round(temp_02, 0);
+                double pct = (double)value;
+                pct = Math.Round(pct, 0);
 
-                return temp_02 + "%";
+                return pct + "%";
 
             }
 
 
-            public object ConvertBack(object value, Type tagetType, object parameter, CultureInfo culture)
+            public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
             {
                 throw new NotImplementedException();
             }

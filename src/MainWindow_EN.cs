@@ -245,12 +245,9 @@ namespace WpfApplication13
             //投票方式
             try
             {
-            // This local shadows the field of the same name, so the field, the working row of
-            // each round, is not left pointing at a history row.
-            biaojue_ biaojue;
             // Single() requires exactly one Flag element, and Mai_Vol must parse as an integer.
             // Any failure falls to the catch below, which exits the application.
-            XElement doc_Flag = doc_per.Descendants("Flag").Select(el => el).Single();
+            XElement doc_Flag = doc_per.Descendants("Flag").Single();
             Flag_M_Vol = int.Parse(doc_Flag.Attribute("Mai_Vol").Value);
             // Only 0 and 1 select a voting radio button. Other values leave both unchecked and
             // send nothing.
@@ -268,45 +265,45 @@ namespace WpfApplication13
                     break;
             }
             //签到
-            var per = from el in doc_per.Descendants("per_ID")
-                      select new human
-                      {
-                          Name = el.Attribute("Name").Value,
-                          Id = el.Attribute("ID").Value,
-                          Party = el.Attribute("Party").Value,
-                          Party_1 = el.Attribute("Party_1").Value,
-                          Party_2 = el.Attribute("Party_2").Value,
-                          Party_3 = el.Attribute("Party_3").Value,
-                          Party_4 = el.Attribute("Party_4").Value,
-                          Party_5 = el.Attribute("Party_5").Value,
-                          Party_6 = el.Attribute("Party_6").Value,
-                          Party_7 = el.Attribute("Party_7").Value,
-                          Sex = el.Attribute("Sex").Value,
-                          Sign = el.Attribute("Sign").Value
-                      };
+            var per_human_max = from el in doc_per.Descendants("per_ID")
+                                select new human
+                                {
+                                    Name = el.Attribute("Name").Value,
+                                    Id = el.Attribute("ID").Value,
+                                    Party = el.Attribute("Party").Value,
+                                    Party_1 = el.Attribute("Party_1").Value,
+                                    Party_2 = el.Attribute("Party_2").Value,
+                                    Party_3 = el.Attribute("Party_3").Value,
+                                    Party_4 = el.Attribute("Party_4").Value,
+                                    Party_5 = el.Attribute("Party_5").Value,
+                                    Party_6 = el.Attribute("Party_6").Value,
+                                    Party_7 = el.Attribute("Party_7").Value,
+                                    Sex = el.Attribute("Sex").Value,
+                                    Sign = el.Attribute("Sign").Value
+                                };
           
             // The Sign value from the file is discarded. Every participant starts unsigned in the
             // current language, and for an unknown language the file value is kept.
-            foreach (var v in per)
+            foreach (var per in per_human_max)
             {
                 switch (Window3.Language_Flag)
                 {
                     case "CH":
-                         v.Sign = "未签到";
+                         per.Sign = "未签到";
                         break;
                     case "EN":
-                        v.Sign = "not sign in";
+                        per.Sign = "not sign in";
                         break;
                     default:
                         break;
                 }
 
-                person.Add(v);
+                person.Add(per);
                 // ID 0 is listed but is not counted in Per_sum and gets no hashtable_qiandao entry. A
                 // duplicate non-zero ID throws in hashtable_qiandao.Add and ends the load.
-                if (int.Parse(v.Id) != 0)
+                if (int.Parse(per.Id) != 0)
                 {
-                    hashtable_qiandao.Add(int.Parse(v.Id), 0);
+                    hashtable_qiandao.Add(int.Parse(per.Id), 0);
                     // Per_sum becomes the number of expected attendees, which is bound to
                     // TextBlock_per_sum and Tb_ying_dao_renshu.
                     Window3.per_sum_.Per_sum += 1;//	参加大会的人数
@@ -320,36 +317,34 @@ namespace WpfApplication13
 
             // Every per_1 to per_7 attribute must parse as an integer. A missing or non-numeric
             // value aborts the whole load.
-            var person_1 = from el in doc_per.Descendants("biaojue_xml")
-                           select new biaojue_
-                           {
-                               Per_1 = int.Parse(el.Attribute("per_1").Value),
-                               Per_2 = int.Parse(el.Attribute("per_2").Value),
-                               Per_3 = int.Parse(el.Attribute("per_3").Value),
-                               Per_4 = int.Parse(el.Attribute("per_4").Value),
-                               Per_5 = int.Parse(el.Attribute("per_5").Value),
-                               Per_6 = int.Parse(el.Attribute("per_6").Value),
-                               Per_7 = int.Parse(el.Attribute("per_7").Value),
-                               Name = el.Attribute("Name").Value,
-                               Name_zt = el.Attribute("Name_zt").Value
-                           };
-            foreach (var v in person_1)
+            var per_biaojue_max = from el in doc_per.Descendants("biaojue_xml")
+                                  select new biaojue_
+                                  {
+                                      Per_1 = int.Parse(el.Attribute("per_1").Value),
+                                      Per_2 = int.Parse(el.Attribute("per_2").Value),
+                                      Per_3 = int.Parse(el.Attribute("per_3").Value),
+                                      Per_4 = int.Parse(el.Attribute("per_4").Value),
+                                      Per_5 = int.Parse(el.Attribute("per_5").Value),
+                                      Per_6 = int.Parse(el.Attribute("per_6").Value),
+                                      Per_7 = int.Parse(el.Attribute("per_7").Value),
+                                      Name = el.Attribute("Name").Value,
+                                      Name_zt = el.Attribute("Name_zt").Value
+                                  };
+            foreach (var bj in per_biaojue_max)
             {
-                biaojue = v;
-                biaojue_list.Add(biaojue);
+                biaojue_list.Add(bj);
             }
             dataGrid_biaojue_jieguo.ItemsSource = biaojue_list;
             //
             //选举-时间
-            var timer = from el in doc_per.Descendants("xuanju_shijian")
-                        select new biaojue_
-                        {
-                            Name = el.Attribute("timer").Value
-                        };
-            foreach (var v in timer)
+            var per_xuanju_nam = from el in doc_per.Descendants("xuanju_shijian")
+                                 select new biaojue_
+                                 {
+                                     Name = el.Attribute("timer").Value
+                                 };
+            foreach (var bj in per_xuanju_nam)
             {
-                biaojue = v;
-                xuanju_name_list.Add(biaojue);
+                xuanju_name_list.Add(bj);
             }
             dataGrid6.ItemsSource = xuanju_name_list;
 
@@ -359,10 +354,9 @@ namespace WpfApplication13
                                {
                                    Name = el.Attribute("timer").Value
                                };
-            foreach (var v in pingfen_name)
+            foreach (var bj in pingfen_name)
             {
-                biaojue = v;
-                pingfen_name_list.Add(biaojue);
+                pingfen_name_list.Add(bj);
             }
             dataGrid_pingfen_jieguo.ItemsSource = pingfen_name_list;
 
@@ -380,10 +374,9 @@ namespace WpfApplication13
                              Name = el.Attribute("Name").Value,
                              Name_zt = el.Attribute("Name_zt").Value
                          };
-            foreach (var v in pingyi)
+            foreach (var bj in pingyi)
             {
-                biaojue = v;
-                pingyi_list.Add(biaojue);
+                pingyi_list.Add(bj);
             }
             dataGrid_pingyi_jieguo.ItemsSource = pingyi_list;
 
@@ -573,7 +566,7 @@ namespace WpfApplication13
         private void T_A_Click(object sender, RoutedEventArgs e)
         {
 
-            // Each T_x_Click toggles a panel's visibility and keeps a matching flag in step.
+            // Each T_x_Click shows or hides one menu radio and keeps a matching flag in step.
             // T_D_Click uses T_A_F and T_A_1, not a D-named pair.
             if (!T_D_F)
             {
@@ -688,8 +681,8 @@ namespace WpfApplication13
 
         private void T_B_1_Checked(object sender, RoutedEventArgs e)
         {
-            // These tab indexes must match the page order of Tab_C_1 in XAML. auto_ relies on 4 to
-            // 7 as the session pages.
+            // These tab indexes must match the page order of Tab_C_1 in InitializeComponent. auto_
+            // relies on 4 to 7 as the session pages.
             Tab_C_1.SelectedIndex = 4;
             Send_.send_("zhu_jie_mian");
         }
@@ -734,8 +727,8 @@ namespace WpfApplication13
 
         private void Bt_BJ_Click(object sender, RoutedEventArgs e)
         {
-            // Id1 selects what Window2 displays. This handler uses 0, 1 and 3, and auto_ uses 2
-            // and 9 to 12.
+            // Id1 selects what Window2 displays. These three handlers use 1, 3 and 0, and auto_
+            // uses 2 and 9 to 12.
             SI_win2.Id1 = 1;
         }
 

@@ -10,7 +10,7 @@ namespace WpfApplication13.BindMode
     public class Mode1 : INotifyPropertyChanged
     {
         private int id_Mode_1;
-        #region MyRegion
+        #region 发言模式
 
         public int Id_Mode_1
         {
@@ -33,7 +33,7 @@ namespace WpfApplication13.BindMode
         #endregion
 
         private int id_Mode_2;
-        #region ID Mode2
+        #region 发言人数
 
         public int Id_Mode_2
         {
@@ -54,7 +54,7 @@ namespace WpfApplication13.BindMode
         #endregion
 
         private int id_Mode_3;
-        #region ID list1
+        #region 输入音量
 
         public int Id_Mode_3
         {
@@ -75,7 +75,7 @@ namespace WpfApplication13.BindMode
         #endregion
 
         private int id_Mode_4;
-        #region ID Weixuanju
+        #region 输出音量
 
         public int Id_Mode_4
         {
@@ -96,7 +96,7 @@ namespace WpfApplication13.BindMode
         #endregion
 
         private int id_Mode_5;
-        #region ID BiaoJue1
+        #region 电话会议
 
         public int Id_Mode_5
         {
@@ -117,7 +117,7 @@ namespace WpfApplication13.BindMode
         #endregion
 
         private int id_Mode_6;
-        #region ID List2
+        #region 球机协议
 
         public int Id_Mode_6
         {
@@ -138,7 +138,7 @@ namespace WpfApplication13.BindMode
         #endregion
 
         private int id_Mode_7;
-        #region ID BaoJue2
+        #region 球机号
 
         public int Id_Mode_7
         {
@@ -159,7 +159,7 @@ namespace WpfApplication13.BindMode
         #endregion
 
         private int id_Mode_8;
-        #region ID BiaoJue Yian
+        #region 预设点
 
         public int Id_Mode_8
         {
